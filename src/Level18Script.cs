@@ -1,0 +1,56 @@
+using UnityEngine;
+
+public class Level18Script : MonoBehaviour {
+	public GameObject RealTarget,BriefCaseMan;
+	/// <summary>
+	/// This field hides UnityEngine.Time inside this class.
+	/// </summary>
+	public float Time;
+	// Use this for initialization
+	void Start () 
+	{
+		Invoke("DoAI",Time);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void DoAI()
+	{
+		// The shooting sequence runs only if RealTarget still exists, LevelAIScript is disabled
+		// and Gun.Var1 is 0.
+		if(RealTarget&&!GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled && (Gun.Var1==0))
+		{
+			
+			RealTarget.transform.LookAt(BriefCaseMan.transform.position);	
+			RealTarget.GetComponent<Animator>().SetBool("Shoot",true);
+			BriefCaseMan.GetComponent<Animator>().SetBool("Death",true);
+			
+			GameObject pr=GameObject.Find("Paths Run");
+			// The loop starts at 1, so the first child path is never activated here.
+			for(int i=1;i<=pr.transform.childCount-1;i++)
+			{
+				pr.transform.GetChild(i).gameObject.SetActive(true);
+			}
+			GameObject CH=GameObject.Find("Characters");
+			// Children 0 and 1 are skipped, and every later child needs an Animator.
+			for(int i=2;i<=CH.transform.childCount-1;i++)
+			{
+				CH.transform.GetChild(i).gameObject.GetComponent<Animator>().enabled=true;
+				CH.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
+			}
+			Invoke("DoFail",2);
+			
+		}
+	}
+	void DoFail()
+	{
+		// Gun.Var1 is checked again after two seconds, so a change in the meantime prevents the
+		// failure.
+		if(Gun.Var1==0)
+		{
+			GameObject.Find("Main Script").GetComponent<GameStat>().FailFun2();
+		}
+	}
+}

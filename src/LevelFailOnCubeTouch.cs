@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class LevelFailOnCubeTouch : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () 
+	{
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnTriggerEnter(Collider obj)
+	{
+		// The match is by object name, and the touch is ignored while Gun.Var1 is 2.
+		if((obj.gameObject.name=="Fail Cube")&& (Gun.Var1!=2))
+		{
+			GameObject.Find("Main Script").GetComponent<GameStat>().FailFun2();
+		}
+	}
+}

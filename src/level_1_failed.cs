@@ -1,0 +1,55 @@
+using UnityEngine;
+
+/// <summary>
+/// Records the level result in the "level_failed_complete" PlayerPrefs key once a watched civilian
+/// is destroyed.
+/// </summary>
+public class level_1_failed : MonoBehaviour {
+	public GameObject civil_red;           // Assign Different civilian to this game object
+	public GameObject civil_blue;
+	public GameObject civil_green;   
+
+	bool temp;
+	bool check = true;
+
+	// Use this for initialization
+	void Start () {
+		check = true;
+		temp = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Checks run in order, so if several civilians vanish in one frame, red wins and its
+		// "complete" is kept.
+		if(check){
+			if(civil_red == null && temp == false) {
+				check = false;
+				temp = true;
+				PlayerPrefs.SetString ("level_failed_complete", "complete");
+			}
+			if(civil_green == null && temp == false) {
+				check = false;
+				temp = true;
+				PlayerPrefs.SetString ("level_failed_complete", "failed");
+			}
+			if(civil_blue == null && temp == false) {
+				check = false;
+				temp = true;
+				PlayerPrefs.SetString ("level_failed_complete", "failed");
+			}
+		}
+	}
+
+	/// <summary>
+	/// Touching a "civil_enemy" object fails the level, but only while no result has been written
+	/// yet.
+	/// </summary>
+	void OnTriggerEnter(Collider col){
+		if (col.gameObject.tag == "civil_enemy" && temp == false) {
+			temp = true;
+			PlayerPrefs.SetString ("level_failed_complete", "failed");
+		}
+	}
+
+}

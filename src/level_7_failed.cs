@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// The level completes once the watched object is destroyed; there is no fail path.
+/// </summary>
+public class level_7_failed : MonoBehaviour {
+	public GameObject civil;
+	bool temp;
+	bool check = true;
+
+	// Use this for initialization
+	void Start () {
+		check = true;
+		temp = false;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (check) {
+			if (civil == null && temp == false) {
+				check = false;
+				temp = true;
+				PlayerPrefs.SetString ("level_failed_complete", "complete");
+			}
+		
+		}
+	}
+}
