@@ -37,7 +37,7 @@ public class _loading_screen : MonoBehaviour {
         AsyncOperation async = SceneManager.LoadSceneAsync (_scene_index);
         async.allowSceneActivation = false;
 
-        while (!async.isDone) {
+        while (async.progress < 0.9f) {
 
             // The bar moves at most 1.0 per second, so a jump in progress still takes time to
             // show. For example, going from 0 to 0.9 takes about 0.9 s.

@@ -15,9 +15,9 @@ public class levelSelection : MonoBehaviour
 		
 		// Coming from the in-game next button opens the mission list directly. The flag is cleared
 		// so a later visit opens the main menu.
-		if (PauseGame.IsNextLevelButtonClick) {
+		if (pause_game.level_panel) {
 			
-			PauseGame.IsNextLevelButtonClick = false;
+			pause_game.level_panel = false;
 			mission.SetActive(true);
 			levelsel.SetActive(false);
 			main.SetActive(false);

@@ -1,0 +1,7 @@
+using UnityEngine;
+using UnityEngine.AI;
+
+public class EvacuationAI1 : MonoBehaviour
+{
+    public NavMeshAgent agent;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>Turns a wheel or a rotor.</summary>
+public class RotateTyre : MonoBehaviour
+{
+    public float speed;
+}

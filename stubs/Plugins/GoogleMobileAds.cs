@@ -1,0 +1,112 @@
+// Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api): no ad network here. A banner keeps
+// whether it is shown; an interstitial or rewarded video is never loaded by a request, only by a
+// test's own call to Fill; showing a loaded one raises the events the scripts registered.
+using System;
+using System.Collections.Generic;
+
+namespace GoogleMobileAds.Api
+{
+    public enum AdPosition { Top, Bottom, TopLeft, TopRight, BottomLeft, BottomRight, Center }
+
+    public class AdSize
+    {
+        public static readonly AdSize Banner = new AdSize(320, 50);
+        public static readonly AdSize MediumRectangle = new AdSize(300, 250);
+        public static readonly AdSize FullBanner = new AdSize(468, 60);
+        public static readonly AdSize SmartBanner = new AdSize(0, 0);
+        public readonly int Width, Height;
+        public AdSize(int width, int height) { Width = width; Height = height; }
+    }
+
+    public class AdRequest
+    {
+        public readonly Dictionary<string, string> Extras = new Dictionary<string, string>();
+        public class Builder
+        {
+            readonly AdRequest request = new AdRequest();
+            public Builder AddExtra(string key, string value) { request.Extras[key] = value; return this; }
+            public AdRequest Build() => request;
+        }
+    }
+
+    public class AdFailedToLoadEventArgs : EventArgs { public string Message; }
+    public class Reward : EventArgs { public string Type; public double Amount; }
+
+    public static class MobileAds
+    {
+        public static string AppId { get; private set; }
+        public static void Initialize(string appId) => AppId = appId;
+    }
+
+    public class BannerView
+    {
+        public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdClosed, OnAdLeavingApplication;
+        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+        public string AdUnitId { get; private set; }
+        public AdSize Size { get; private set; }
+        public AdPosition Position { get; private set; }
+        public bool Shown { get; private set; }
+        public bool Destroyed { get; private set; }
+
+        // The project's ads plug-in creates a banner first and places it with _BannerView.
+        public void _BannerView(string adUnitId, AdSize size, AdPosition position)
+        {
+            AdUnitId = adUnitId; Size = size; Position = position;
+            Shown = true; Destroyed = false;
+        }
+        public void LoadAd(AdRequest request) => OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No network" });
+        public void SetPosition(AdPosition position) => Position = position;
+        public void Show() => Shown = !Destroyed;
+        public void Hide() => Shown = false;
+        public void Destroy() { Shown = false; Destroyed = true; }
+    }
+
+    public class InterstitialAd
+    {
+        public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdClosed, OnAdLeavingApplication;
+        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+        bool loaded;
+        public readonly string AdUnitId;
+        public int TimesShown { get; private set; }
+
+        public InterstitialAd(string adUnitId) { AdUnitId = adUnitId; }
+        public void LoadAd(AdRequest request) => OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No network" });
+        public bool IsLoaded() => loaded;
+        /// <summary>A test's own call: an ad arrives.</summary>
+        public void Fill() { loaded = true; OnAdLoaded?.Invoke(this, EventArgs.Empty); }
+        public void Show()
+        {
+            if (!loaded) return;
+            loaded = false;
+            TimesShown++;
+            OnAdOpening?.Invoke(this, EventArgs.Empty);
+            OnAdClosed?.Invoke(this, EventArgs.Empty);
+        }
+        public void Destroy() => loaded = false;
+    }
+
+    public class RewardBasedVideoAd
+    {
+        public static RewardBasedVideoAd Instance { get; private set; } = new RewardBasedVideoAd();
+        public event EventHandler<EventArgs> OnAdLoaded, OnAdOpening, OnAdStarted, OnAdClosed, OnAdLeavingApplication;
+        public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+        public event EventHandler<Reward> OnAdRewarded;
+        bool loaded;
+
+        /// <summary>Starts again with no video and no listeners, as a new app start.</summary>
+        public static void Reset() => Instance = new RewardBasedVideoAd();
+        public void LoadAd(AdRequest request, string adUnitId) => OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No network" });
+        public bool IsLoaded() => loaded;
+        /// <summary>A test's own call: a video arrives.</summary>
+        public void Fill() { loaded = true; OnAdLoaded?.Invoke(this, EventArgs.Empty); }
+        public void Show()
+        {
+            if (!loaded) return;
+            loaded = false;
+            OnAdOpening?.Invoke(this, EventArgs.Empty);
+            OnAdStarted?.Invoke(this, EventArgs.Empty);
+            OnAdRewarded?.Invoke(this, new Reward { Type = "coins", Amount = 1 });
+            OnAdClosed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}

@@ -1,0 +1,96 @@
+// Stand-in for the Unity engine (UnityEngine): GameObject, with its components, tag and active state.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> components = new List<Component>();
+        internal bool keptOnLoad;
+        bool activeSelfValue = true;
+
+        public string tag { get; set; } = "Untagged";
+        public int layer { get; set; }
+        public Transform transform { get; private set; }
+        public GameObject gameObject => this;
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name, params Type[] components)
+        {
+            this.name = name;
+            transform = new Transform { owner = this };
+            this.components.Add(transform);
+            Engine.Register(this);
+            foreach (var type in components) AddComponent(type);
+        }
+        internal GameObject(string name, bool active) : this(name) { activeSelfValue = active; }
+
+        public bool activeSelf => activeSelfValue;
+        public bool activeInHierarchy => !destroyed && activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        public void SetActive(bool value)
+        {
+            if (activeSelfValue == value) return;
+            activeSelfValue = value;
+            Engine.Refresh(this);
+        }
+        public bool CompareTag(string t) => tag == t;
+
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
+        public Component AddComponent(Type type)
+        {
+            foreach (RequireComponent need in type.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (var t in need.types)
+                    if (GetComponent(t) == null) AddComponent(t);
+            var c = (Component)Activator.CreateInstance(type, true);
+            c.owner = this;
+            components.Add(c);
+            Engine.Refresh(this);
+            return c;
+        }
+        internal void AddCopy(Component c) => components.Add(c);
+
+        public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
+        public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
+        public T[] GetComponents<T>() => components.Where(c => !c.destroyed).OfType<T>().ToArray();
+        public T GetComponentInChildren<T>() => GetComponentsInChildren<T>(false).FirstOrDefault();
+        public T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
+            transform.SelfAndDescendants().Where(t => includeInactive || t.gameObject.activeInHierarchy)
+                .SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
+        public T GetComponentInParent<T>()
+        {
+            for (var t = transform; t != null; t = t.parent)
+            {
+                var c = t.gameObject.GetComponent<T>();
+                if (c != null) return c;
+            }
+            return default;
+        }
+
+        // Calls the named method on every script of this object, as Unity's SendMessage does.
+        public void SendMessage(string methodName, object value = null)
+        {
+            bool found = false;
+            foreach (var b in components.OfType<MonoBehaviour>().ToList())
+                found |= Engine.Call(b, methodName, value == null ? Array.Empty<object>() : new[] { value });
+            if (!found) Debug.LogError($"SendMessage {methodName} has no receiver!");
+        }
+
+        public static GameObject Find(string name)
+        {
+            if (name.Contains('/'))
+            {
+                var parts = name.TrimStart('/').Split('/', 2);
+                var root = Engine.Objects.FirstOrDefault(g => g.transform.parent == null && g.name == parts[0] && g.activeInHierarchy);
+                var found = root?.transform.Find(parts[1]);
+                return found != null && found.gameObject.activeInHierarchy ? found.gameObject : null;
+            }
+            return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
+        }
+        public static GameObject FindGameObjectWithTag(string tag) => Engine.Objects.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
+        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
+        public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
+    }
+}
