@@ -9,11 +9,10 @@ namespace UnityEngine
     public class AndroidJavaObject
     {
         public readonly string ClassName;
-        public readonly object[] Arguments;
         /// <summary>The methods called on this object, in order, with their arguments.</summary>
         public readonly List<(string method, object[] args)> Calls = new List<(string, object[])>();
 
-        public AndroidJavaObject(string className, params object[] args) { ClassName = className; Arguments = args; }
+        public AndroidJavaObject(string className, params object[] args) { ClassName = className; }
         public void Call(string method, params object[] args) => Calls.Add((method, args));
         public T Call<T>(string method, params object[] args)
         {

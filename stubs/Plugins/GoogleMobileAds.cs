@@ -10,12 +10,7 @@ namespace GoogleMobileAds.Api
 
     public class AdSize
     {
-        public static readonly AdSize Banner = new AdSize(320, 50);
-        public static readonly AdSize MediumRectangle = new AdSize(300, 250);
-        public static readonly AdSize FullBanner = new AdSize(468, 60);
-        public static readonly AdSize SmartBanner = new AdSize(0, 0);
-        public readonly int Width, Height;
-        public AdSize(int width, int height) { Width = width; Height = height; }
+        public static readonly AdSize Banner = new AdSize(), MediumRectangle = new AdSize(), FullBanner = new AdSize(), SmartBanner = new AdSize();
     }
 
     public class AdRequest
@@ -34,8 +29,7 @@ namespace GoogleMobileAds.Api
 
     public static class MobileAds
     {
-        public static string AppId { get; private set; }
-        public static void Initialize(string appId) => AppId = appId;
+        public static void Initialize(string appId) { }
     }
 
     public class BannerView

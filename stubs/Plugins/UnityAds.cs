@@ -16,10 +16,9 @@ namespace UnityEngine.Advertisements
     {
         const string DefaultPlacement = "video";
         static readonly HashSet<string> ready = new HashSet<string>();
-        public static string GameId { get; private set; }
         public static int TimesShown { get; private set; }
 
-        public static void Initialize(string gameId) => GameId = gameId;
+        public static void Initialize(string gameId) { }
         public static bool IsReady() => IsReady(DefaultPlacement);
         public static bool IsReady(string placementId) => ready.Contains(placementId);
         public static void Show() => Show(DefaultPlacement, null);
@@ -32,6 +31,6 @@ namespace UnityEngine.Advertisements
 
         /// <summary>A test's own call: an ad for this placement arrives ("video" when none is named).</summary>
         public static void Fill(string placementId = DefaultPlacement) => ready.Add(placementId);
-        public static void Reset() { ready.Clear(); TimesShown = 0; GameId = null; }
+        public static void Reset() { ready.Clear(); TimesShown = 0; }
     }
 }

@@ -10,15 +10,11 @@ namespace UnityEngine
     public class Texture2D : Texture { }
     public class Sprite : Object { }
     public class AudioClip : Object { }
-    public class Material : Object
-    {
-        public Color color = Color.white;
-        public Texture mainTexture;
-    }
+    public class Material : Object { }
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60f, farClipPlane = 1000f, nearClipPlane = 0.3f, depth;
+        public float farClipPlane = 1000f;
         public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera")
             .Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
     }
@@ -26,22 +22,14 @@ namespace UnityEngine
     public class Renderer : Component
     {
         public bool enabled = true;
-        public Material material = new Material();
-        public Material[] materials = { };
     }
     public class MeshRenderer : Renderer { }
-    public class SkinnedMeshRenderer : Renderer { }
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite;
-        public Color color = Color.white;
     }
 
-    public class Light : Behaviour
-    {
-        public float intensity = 1f;
-        public Color color = Color.white;
-    }
+    public class Light : Behaviour { }
 
     public static class RenderSettings
     {
@@ -57,9 +45,7 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
-        public float volume = 1f, pitch = 1f;
-        public bool loop, mute, playOnAwake = true;
+        public float volume = 1f;
         public bool isPlaying { get; private set; }
         bool paused;
         /// <summary>The clips played with PlayOneShot, in order.</summary>
@@ -71,31 +57,23 @@ namespace UnityEngine
         public void UnPause() { if (paused) { isPlaying = true; paused = false; } }
         public void PlayOneShot(AudioClip c) => OneShots.Add(c);
         public void PlayOneShot(AudioClip c, float volumeScale) => OneShots.Add(c);
-        public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
-        void OnEnable() { if (playOnAwake && clip != null) Play(); }
+        /// <summary>The clips played at a point in the world, in order.</summary>
+        public static readonly List<AudioClip> PlayedAtPoint = new List<AudioClip>();
+        public static void PlayClipAtPoint(AudioClip c, Vector3 position) => PlayedAtPoint.Add(c);
     }
-
-    public class RuntimeAnimatorController : Object { }
 
     // Parameters are kept; the current state changes only through Play.
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         public float speed = 1f;
-        public RuntimeAnimatorController runtimeAnimatorController;
         public string CurrentState { get; private set; } = "";
 
         public void SetBool(string name, bool value) => parameters[name] = value;
         public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && v is bool b && b;
         public void SetTrigger(string name) => parameters[name] = true;
-        public void ResetTrigger(string name) => parameters[name] = false;
-        public void SetInteger(string name, int value) => parameters[name] = value;
-        public int GetInteger(string name) => parameters.TryGetValue(name, out var v) && v is int i ? i : 0;
-        public void SetFloat(string name, float value) => parameters[name] = value;
-        public float GetFloat(string name) => parameters.TryGetValue(name, out var v) && v is float f ? f : 0f;
         public void Play(string state) => CurrentState = state;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => new AnimatorStateInfo { state = CurrentState };
-        public void Play(string state, int layer) => CurrentState = state;
         internal override Component CloneFor(GameObject target)
         {
             var copy = (Animator)base.CloneFor(target);
@@ -131,23 +109,17 @@ namespace UnityEngine
     }
     public class AnimationClip : Object { }
 
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-
-    // Forces are kept as velocity; nothing is simulated.
+    // A force is kept as the velocity it gives; nothing is simulated.
     public class Rigidbody : Component
     {
-        public Vector3 velocity, angularVelocity;
-        public bool isKinematic, useGravity = true, freezeRotation;
-        public float mass = 1f;
-        public void AddForce(Vector3 force) => AddForce(force, ForceMode.Force);
-        public void AddForce(Vector3 force, ForceMode mode) => velocity += mode == ForceMode.Impulse || mode == ForceMode.VelocityChange ? force / (mode == ForceMode.Impulse ? mass : 1) : force * Time.fixedDeltaTime / mass;
-        public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode = ForceMode.Force) => AddForce(force, mode);
+        public Vector3 velocity;
+        public bool isKinematic, freezeRotation;
+        public void AddForce(Vector3 force) => velocity += force * Time.fixedDeltaTime;
     }
 
     public class Collider : Component
     {
-        public bool enabled = true, isTrigger;
-        public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
+        public bool enabled = true;
         // The ray's distance to this collider's bounds, or -1 where it misses.
         internal virtual float Hit(Vector3 origin, Vector3 dir) => -1;
 
@@ -200,22 +172,12 @@ namespace UnityEngine
             HitBox(origin, dir, transform.TransformPoint(center), Vector3.Scale(new Vector3(radius, height / 2, radius), transform.lossyScale));
     }
 
-    public class MeshCollider : Collider { }
-
-    public struct Ray
-    {
-        public Vector3 origin, direction;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
-        public Vector3 GetPoint(float distance) => origin + direction * distance;
-    }
-
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
         public Vector3 point { get; internal set; }
         public float distance { get; internal set; }
         public Transform transform => collider?.transform;
-        public Rigidbody rigidbody => collider?.attachedRigidbody;
     }
 
     public class Collision
@@ -239,14 +201,5 @@ namespace UnityEngine
             hit = new RaycastHit { collider = nearest.c, distance = nearest.d, point = origin + dir * nearest.d };
             return true;
         }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance = float.MaxValue) => Raycast(ray.origin, ray.direction, out hit, maxDistance);
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.MaxValue) => Raycast(origin, direction, out _, maxDistance);
-    }
-
-    public class ParticleSystem : Component
-    {
-        public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
     }
 }

@@ -39,7 +39,7 @@ namespace UnityEngine
         /// <summary>Clears every object, timer, input and record, for a fresh start.</summary>
         public static void Reset()
         {
-            foreach (var g in Objects.ToList()) g.destroyed = true;
+            foreach (var c in Objects.SelectMany(g => g.components.Cast<Object>().Append(g)).ToList()) c.destroyed = true;
             Objects.Clear(); invokes.Clear(); coroutines.Clear(); destroys.Clear();
             Errors.Clear(); Log.Clear();
             pendingScene = null; pendingAsync = null; currentScene = -1; building = 0; fixedTime = 0;
@@ -49,6 +49,7 @@ namespace UnityEngine
             Application.Reset();
             UnityEngine.Analytics.Analytics.Events.Clear();
             AudioListener.volume = 1;
+            AudioSource.PlayedAtPoint.Clear();
         }
 
         /// <summary>Loads a scene at once, as the player does with the first scene of the build list.</summary>
@@ -294,7 +295,7 @@ namespace UnityEngine
 
         static GameObject CopyTree(Transform source, Dictionary<Object, Object> map)
         {
-            var go = new GameObject(source.name, source.gameObject.activeSelf) { tag = source.gameObject.tag, layer = source.gameObject.layer };
+            var go = new GameObject(source.name, source.gameObject.activeSelf) { tag = source.gameObject.tag };
             go.transform.localPosition = source.localPosition;
             go.transform.localRotation = source.localRotation;
             go.transform.localScale = source.localScale;

@@ -13,7 +13,6 @@ namespace UnityEngine
         bool activeSelfValue = true;
 
         public string tag { get; set; } = "Untagged";
-        public int layer { get; set; }
         public Transform transform { get; private set; }
         public GameObject gameObject => this;
 
@@ -69,28 +68,8 @@ namespace UnityEngine
             return default;
         }
 
-        // Calls the named method on every script of this object, as Unity's SendMessage does.
-        public void SendMessage(string methodName, object value = null)
-        {
-            bool found = false;
-            foreach (var b in components.OfType<MonoBehaviour>().ToList())
-                found |= Engine.Call(b, methodName, value == null ? Array.Empty<object>() : new[] { value });
-            if (!found) Debug.LogError($"SendMessage {methodName} has no receiver!");
-        }
-
-        public static GameObject Find(string name)
-        {
-            if (name.Contains('/'))
-            {
-                var parts = name.TrimStart('/').Split('/', 2);
-                var root = Engine.Objects.FirstOrDefault(g => g.transform.parent == null && g.name == parts[0] && g.activeInHierarchy);
-                var found = root?.transform.Find(parts[1]);
-                return found != null && found.gameObject.activeInHierarchy ? found.gameObject : null;
-            }
-            return Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
-        }
+        public static GameObject Find(string name) => Engine.Objects.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         public static GameObject FindGameObjectWithTag(string tag) => Engine.Objects.FirstOrDefault(g => g.tag == tag && g.activeInHierarchy);
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Objects.Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
     }
 }

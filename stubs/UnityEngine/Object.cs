@@ -15,7 +15,6 @@ namespace UnityEngine
         string objectName = "";
 
         public virtual string name { get => objectName; set => objectName = value; }
-        public int GetInstanceID() => id;
         public override string ToString() => name;
 
         static bool IsNull(Object o) => (object)o == null || o.destroyed;
@@ -46,7 +45,6 @@ namespace UnityEngine
         {
             if (!IsNull(obj)) Engine.ScheduleDestroy(obj, Time.time + t);
         }
-        public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) Engine.DestroyNow(obj); }
 
         public static void DontDestroyOnLoad(Object target)
         {
@@ -81,7 +79,6 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() => owner.GetComponentInChildren<T>();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => owner.GetComponentsInChildren<T>(includeInactive);
         public T GetComponentInParent<T>() => owner.GetComponentInParent<T>();
-        public void SendMessage(string method, object value = null) => owner.SendMessage(method, value);
 
         // A copy for Instantiate: fields are copied, arrays and lists too, and the engine then points
         // references to the copied hierarchy at the new objects.
@@ -107,7 +104,6 @@ namespace UnityEngine
             get => isEnabled;
             set { if (isEnabled == value) return; isEnabled = value; Engine.Refresh(this); }
         }
-        public bool isActiveAndEnabled => isEnabled && owner.activeInHierarchy;
         internal override void ResetRuntimeState() { awoken = live = started = false; }
     }
 
@@ -118,7 +114,6 @@ namespace UnityEngine
         public void CancelInvoke() => Engine.CancelInvokes(this, null);
         public void CancelInvoke(string methodName) => Engine.CancelInvokes(this, methodName);
         public bool IsInvoking(string methodName) => Engine.IsInvoking(this, methodName);
-        public bool IsInvoking() => Engine.IsInvoking(this, null);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine, null);
         public Coroutine StartCoroutine(string methodName)
@@ -134,7 +129,6 @@ namespace UnityEngine
         public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, c => c.methodName == methodName);
         public void StopCoroutine(IEnumerator routine) => Engine.StopCoroutines(this, c => c.Runs(routine));
         public void StopCoroutine(Coroutine routine) => Engine.StopCoroutines(this, c => c == routine);
-        public void StopAllCoroutines() => Engine.StopCoroutines(this, c => true);
 
         public static void print(object message) => Debug.Log(message);
     }

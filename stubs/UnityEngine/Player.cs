@@ -15,7 +15,6 @@ namespace UnityEngine
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float timeSinceLevelLoad => time;
         public static int frameCount { get; private set; }
 
         internal static void Advance(float dt)
@@ -29,14 +28,11 @@ namespace UnityEngine
         internal static void Reset() { timeScale = 1; deltaTime = unscaledDeltaTime = time = unscaledTime = 0; frameCount = 0; }
     }
 
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor }
-
     public static class Application
     {
         /// <summary>Every address opened, in order.</summary>
         public static readonly List<string> OpenedURLs = new List<string>();
         public static bool QuitRequested { get; private set; }
-        public static RuntimePlatform platform => RuntimePlatform.Android;
 
         public static int loadedLevel => Engine.currentScene;
         public static string loadedLevelName => Engine.currentScene >= 0 ? Engine.Scenes[Engine.currentScene] : "";
@@ -68,7 +64,6 @@ namespace UnityEngine
         /// <summary>When set, each line is also written to the console.</summary>
         public static bool Echo;
         public static void Log(object message) => Write(message?.ToString() ?? "Null");
-        public static void LogWarning(object message) => Write("Warning: " + message);
         public static void LogError(object message)
         {
             Engine.Errors.Add(message?.ToString());
@@ -82,12 +77,11 @@ namespace UnityEngine
         }
     }
 
-    public enum KeyCode { None, Escape, Space, Return, Mouse0 }
+    public enum KeyCode { None, Escape }
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position, deltaPosition;
         public TouchPhase phase;
     }
@@ -95,35 +89,29 @@ namespace UnityEngine
     public static class Input
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
-        static readonly HashSet<string> buttons = new HashSet<string>(), buttonsDown = new HashSet<string>(), buttonsUp = new HashSet<string>();
+        static readonly HashSet<string> buttons = new HashSet<string>(), buttonsDown = new HashSet<string>();
         static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static Touch[] frameTouches = Array.Empty<Touch>();
 
-        public static Vector3 mousePosition { get; set; }
         public static bool GetKey(KeyCode key) => held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
         public static bool GetKeyUp(KeyCode key) => up.Contains(key);
         public static bool GetButton(string name) => buttons.Contains(name);
         public static bool GetButtonDown(string name) => buttonsDown.Contains(name);
-        public static bool GetButtonUp(string name) => buttonsUp.Contains(name);
         public static float GetAxis(string name) => axes.TryGetValue(name, out var v) ? v : 0f;
-        public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
-        public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
-        public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
         public static Touch[] touches => frameTouches;
         public static int touchCount => frameTouches.Length;
-        public static Touch GetTouch(int index) => frameTouches[index];
 
         // The host's part: what the player does in the next frame.
         public static void PressKey(KeyCode key) { held.Add(key); down.Add(key); }
         public static void ReleaseKey(KeyCode key) { held.Remove(key); up.Add(key); }
         public static void PressButton(string name) { buttons.Add(name); buttonsDown.Add(name); }
-        public static void ReleaseButton(string name) { buttons.Remove(name); buttonsUp.Add(name); }
+        public static void ReleaseButton(string name) => buttons.Remove(name);
         public static void SetAxis(string name, float value) => axes[name] = value;
         public static void SetTouches(params Touch[] t) => frameTouches = t;
 
-        internal static void EndFrame() { down.Clear(); up.Clear(); buttonsDown.Clear(); buttonsUp.Clear(); frameTouches = Array.Empty<Touch>(); }
-        internal static void Reset() { EndFrame(); held.Clear(); buttons.Clear(); axes.Clear(); mousePosition = Vector3.zero; }
+        internal static void EndFrame() { down.Clear(); up.Clear(); buttonsDown.Clear(); frameTouches = Array.Empty<Touch>(); }
+        internal static void Reset() { EndFrame(); held.Clear(); buttons.Clear(); axes.Clear(); }
     }
 
     public enum CursorLockMode { None, Locked, Confined }
@@ -132,11 +120,6 @@ namespace UnityEngine
     {
         public static bool visible = true;
         public static CursorLockMode lockState;
-    }
-
-    public static class Screen
-    {
-        public static int width = 1280, height = 720;
     }
 
     public class WWW

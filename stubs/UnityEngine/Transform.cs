@@ -48,8 +48,6 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string path) => Find(path);
-        public bool IsChildOf(Transform p) => this == p || (parentValue != null && parentValue.IsChildOf(p));
 
         public Vector3 lossyScale => parentValue == null ? localScale : Vector3.Scale(parentValue.lossyScale, localScale);
         public Vector3 position
@@ -76,7 +74,6 @@ namespace UnityEngine
             var s = lossyScale;
             return new Vector3(s.x == 0 ? 0 : local.x / s.x, s.y == 0 ? 0 : local.y / s.y, s.z == 0 ? 0 : local.z / s.z);
         }
-        public Vector3 TransformDirection(Vector3 d) => rotation * d;
 
         public void Translate(Vector3 v) => Translate(v, Space.Self);
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z), Space.Self);
