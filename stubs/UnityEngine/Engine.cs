@@ -303,12 +303,26 @@ namespace UnityEngine
             map[source] = go.transform;
             foreach (var c in source.gameObject.components.Where(c => !(c is Transform) && !c.destroyed))
             {
-                var copy = c.CloneFor(go);
+                var copy = c is MonoBehaviour ? CopyScript(c, go) : c.CloneFor(go);
                 go.AddCopy(copy);
                 map[c] = copy;
             }
             foreach (var child in source.children.ToList()) CopyTree(child, map).transform.SetParent(go.transform, false);
             return go;
+        }
+
+        // A script is made anew, and only what Unity serializes is copied: public fields and those
+        // marked [SerializeField]; the rest keep the values the script's initializers give them.
+        static Component CopyScript(Component source, GameObject target)
+        {
+            var copy = (Behaviour)Activator.CreateInstance(source.GetType(), true);
+            copy.owner = target;
+            copy.enabled = ((Behaviour)source).enabled;
+            for (var t = source.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField))))
+                        f.SetValue(copy, f.GetValue(source));
+            return copy;
         }
 
         static void Remap(Component c, Dictionary<Object, Object> map)
@@ -329,21 +343,15 @@ namespace UnityEngine
         }
 
         // ----- Scenes and the end of the frame -----
-        internal static bool RequestScene(int index)
+        internal static bool InBuild(int index, string name = null)
         {
-            if (index < 0 || index >= Scenes.Length)
-            {
-                Debug.LogError($"Scene with build index: {index} couldn't be loaded because it has not been added to the build settings.");
-                return false;
-            }
-            pendingScene = index;
-            return true;
+            if (index >= 0 && index < Scenes.Length) return true;
+            Debug.LogError($"Scene '{name ?? index.ToString()}' couldn't be loaded because it has not been added to the build settings.");
+            return false;
         }
-        internal static int SceneIndex(string name)
+        internal static void RequestScene(int index, string name = null)
         {
-            int i = Array.IndexOf(Scenes, name);
-            if (i < 0) Debug.LogError($"Scene '{name}' couldn't be loaded because it has not been added to the build settings or the AssetBundle has not been loaded.");
-            return i;
+            if (InBuild(index, name)) pendingScene = index;
         }
 
         static void Swap(int index)

@@ -37,7 +37,7 @@ namespace UnityEngine
         public static int loadedLevel => Engine.currentScene;
         public static string loadedLevelName => Engine.currentScene >= 0 ? Engine.Scenes[Engine.currentScene] : "";
         public static void LoadLevel(int index) => Engine.RequestScene(index);
-        public static void LoadLevel(string name) => LoadLevel(Engine.SceneIndex(name));
+        public static void LoadLevel(string name) => Engine.RequestScene(Array.IndexOf(Engine.Scenes, name), name);
         public static void OpenURL(string url) => OpenedURLs.Add(url);
         public static void Quit() => QuitRequested = true;
         internal static void Reset() { OpenedURLs.Clear(); QuitRequested = false; }
@@ -139,13 +139,9 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         public static void LoadScene(int index) => Engine.RequestScene(index);
-        public static void LoadScene(string name) => LoadScene(Engine.SceneIndex(name));
-        public static AsyncOperation LoadSceneAsync(int index)
-        {
-            if (index < 0 || index >= Engine.Scenes.Length) { Engine.RequestScene(index); return null; }
-            return Engine.pendingAsync = new AsyncOperation { sceneIndex = index };
-        }
-        public static AsyncOperation LoadSceneAsync(string name) => LoadSceneAsync(Engine.SceneIndex(name));
+        public static void LoadScene(string name) => Engine.RequestScene(Array.IndexOf(Engine.Scenes, name), name);
+        public static AsyncOperation LoadSceneAsync(int index) =>
+            Engine.InBuild(index) ? Engine.pendingAsync = new AsyncOperation { sceneIndex = index } : null;
         public static Scene GetActiveScene() => new Scene { buildIndex = Engine.currentScene, name = Application.loadedLevelName };
     }
 }
