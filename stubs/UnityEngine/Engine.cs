@@ -320,7 +320,7 @@ namespace UnityEngine
             copy.enabled = ((Behaviour)source).enabled;
             for (var t = source.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsInitOnly && !f.IsNotSerialized && (f.IsPublic || f.IsDefined(typeof(SerializeField))))
+                    if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute)) && (f.IsPublic || f.IsDefined(typeof(SerializeField))))
                         f.SetValue(copy, f.GetValue(source));
             return copy;
         }
