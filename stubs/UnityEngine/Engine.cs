@@ -27,13 +27,12 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<(Object target, float time)> destroys = new List<(Object, float)>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
-        static int building, lastId = 1 << 20;
+        static int building;
         static int? pendingScene;
         internal static AsyncOperation pendingAsync;
         internal static int currentScene = -1;
         static float fixedTime;
 
-        internal static int NewId() => ++lastId;
         internal static void Register(GameObject g) => Objects.Add(g);
 
         /// <summary>Clears every object, timer, input and record, for a fresh start.</summary>
@@ -274,7 +273,7 @@ namespace UnityEngine
             c.destroyed = true;
         }
 
-        internal static Object Clone(Object original, Transform parent)
+        internal static Object Clone(Object original)
         {
             var source = original as GameObject ?? ((Component)original).gameObject;
             var map = new Dictionary<Object, Object>();
@@ -285,7 +284,6 @@ namespace UnityEngine
                 copy.name = source.name + "(Clone)";
                 foreach (var pair in map.Where(p => p.Value is Component && !(p.Value is Transform)))
                     Remap((Component)pair.Value, map);
-                if (parent != null) copy.transform.SetParent(parent, false);
             }
             finally { building--; }
             var root = (GameObject)map[source];

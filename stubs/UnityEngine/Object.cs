@@ -10,7 +10,8 @@ namespace UnityEngine
     public class Object
     {
         static int lastId;
-        internal int id = ++lastId;
+        internal int id = NextId();
+        internal static int NextId() => ++lastId;
         internal bool destroyed;
         string objectName = "";
 
@@ -28,17 +29,15 @@ namespace UnityEngine
         public override bool Equals(object other) => other is Object o ? this == o : other == null && IsNull(this);
         public override int GetHashCode() => id;
 
-        public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, null);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Engine.Clone(original, parent);
+        public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original);
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            var copy = (T)Engine.Clone(original, null);
+            var copy = (T)Engine.Clone(original);
             var t = copy is GameObject g ? g.transform : ((Component)(Object)copy).transform;
             t.position = position;
             t.rotation = rotation;
             return copy;
         }
-        public static Object Instantiate(Object original) => Engine.Clone(original, null);
 
         public static void Destroy(Object obj) => Destroy(obj, 0f);
         public static void Destroy(Object obj, float t)
@@ -85,7 +84,7 @@ namespace UnityEngine
         internal virtual Component CloneFor(GameObject target)
         {
             var c = (Component)MemberwiseClone();
-            c.id = Engine.NewId();
+            c.id = NextId();
             c.owner = target;
             c.destroyed = false;
             c.ResetRuntimeState();
