@@ -74,12 +74,6 @@ namespace UnityEngine
         public void SetTrigger(string name) => parameters[name] = true;
         public void Play(string state) => CurrentState = state;
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) => new AnimatorStateInfo { state = CurrentState };
-        internal override Component CloneFor(GameObject target)
-        {
-            var copy = (Animator)base.CloneFor(target);
-            foreach (var p in parameters) copy.parameters[p.Key] = p.Value;
-            return copy;
-        }
     }
 
     public struct AnimatorStateInfo

@@ -197,13 +197,9 @@ namespace UnityEngine
             return c;
         }
 
-        internal static void StopCoroutines(MonoBehaviour b, Func<Coroutine, bool> which)
+        internal static void StopCoroutines(Behaviour b, Func<Coroutine, bool> which)
         {
             foreach (var c in coroutines.Where(c => c.owner == (object)b && which(c)).ToList()) { c.done = true; coroutines.Remove(c); }
-        }
-        static void StopCoroutines(Behaviour b, Func<Coroutine, bool> which)
-        {
-            if (b is MonoBehaviour mb) StopCoroutines(mb, which);
         }
 
         static void Advance(Coroutine c)
@@ -330,13 +326,15 @@ namespace UnityEngine
                 {
                     var v = f.GetValue(c);
                     if (v is Object o && map.TryGetValue(o, out var mapped)) f.SetValue(c, mapped);
-                    else if (v is Array a && !f.FieldType.IsInterface)
+                    else if (v is Array a)
                     {
                         var copy = (Array)a.Clone();
                         for (int i = 0; i < copy.Length; i++)
                             if (copy.GetValue(i) is Object e && map.TryGetValue(e, out var m)) copy.SetValue(m, i);
                         f.SetValue(c, copy);
                     }
+                    // A list or dictionary (an Animator's parameters, say) is the copy's own, not shared.
+                    else if (v is ICollection && v.GetType().IsGenericType) f.SetValue(c, Activator.CreateInstance(v.GetType(), v));
                 }
         }
 
