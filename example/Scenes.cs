@@ -15,6 +15,7 @@ public static class Scenes
         if (index == 0) new GameObject("Loading").AddComponent<LoadingScenee>();
         if (index == 1) Splash();
         if (index == 2) Menu();
+        if (index == 3) MyLevels();
     }
 
     static void Splash()
@@ -27,11 +28,17 @@ public static class Scenes
         new GameObject("Splash").AddComponent<NewSplashScript>();
     }
 
-    static void Menu()
+    // The ads manager is made in the menu and kept across scenes.
+    static void Ads()
     {
         var ads = Fill(new GameObject("Ads Manager").AddComponent<_ads_manager>());
         ads.gameObject.AddComponent<InappPurchasing>();
         ads.rewarded_panel = Blank("rewarded_panel", 2);
+    }
+
+    static void Menu()
+    {
+        Ads();
 
         var robin = new GameObject("Robin's Script");
         robin.AddComponent<UpgradeTutorial>().enabled = false;
@@ -50,6 +57,124 @@ public static class Scenes
         menu.music_on_off_btns = new[] { Blank("music_off"), Blank("music_on") };
         menu.sound_on_off_btns = new[] { Blank("sound_off"), Blank("sound_on") };
         menu.panelforquit = new[] { menu.QuitPanel, menu.SettingPanel, menu.ShopPanel, menu.gun_offeer_panel };
+    }
+
+    // The shooting scene: the level manager, the briefing, the gun on the camera rig (looking down +z
+    // from the origin), the kill-cam bullet and its cameras. The level's characters come from Character.
+    static void MyLevels()
+    {
+        if (UnityEngine.Object.FindObjectOfType<_ads_manager>() == null) Ads();
+        var manager = new GameObject("Weltarex Script");
+        manager.AddComponent<AudioSource>();
+        var stat = Fill(manager.AddComponent<GameStat>());
+        manager.AddComponent<EnemyCounter>();
+        stat.CFCanvas.AddComponent<Canvas>();
+        stat.CanvasOfPanel.AddComponent<Canvas>();
+        stat.money_button.AddComponent<Button>();
+        var levels = new GameObject("Levels");
+        Fill(levels.AddComponent<LevelAIScript>()).enabled = false;
+        new GameObject("Player") { tag = "PlayerCube" };
+
+        var zoom = Blank("ZoomSlider").AddComponent<Slider>();
+        zoom.gameObject.SetActive(true);
+        zoom.maxValue = 3;
+        var scope = Blank("Scope Overlay");
+        var guns = new GameObject[4];
+        for (int i = 0; i < guns.Length; i++)
+        {
+            guns[i] = Blank("Gun " + i);
+            guns[i].tag = "gun_used";
+            guns[i].AddComponent<Animation>();
+            var gun = Fill(guns[i].AddComponent<Gun>());
+            gun.ZoomSlider = zoom;
+            gun.Scope = scope;
+        }
+        guns[PlayerPrefs.GetInt("gun")].SetActive(true);
+        new GameObject("Gun Holder") { tag = "gun_used2" }.AddComponent<Animation>();
+        new GameObject("WeltarexScope") { tag = "WeltarexScope" }.transform.position = new Vector3(0, 0, 0.5f);
+
+        var view = new GameObject("GunView") { tag = "MainCamera" };
+        view.AddComponent<Camera>();
+        var zoomEffect = Fill(view.AddComponent<CameraZoominEffect>());
+        zoomEffect.MyGuns = guns;
+        zoomEffect.MyScope = scope;
+
+        var bullet = Blank("Kill Cam Bullet", 4);
+        bullet.tag = "Bullet";
+        bullet.transform.position = new Vector3(0, 0, 1);
+        bullet.AddComponent<AudioSource>();
+        var flight = Fill(bullet.AddComponent<bullet_follow_action>());
+        var shell = bullet.transform.GetChild(0).gameObject;
+        shell.AddComponent<MeshRenderer>();
+        shell.AddComponent<AudioSource>();
+        for (int i = 0; i < 2; i++) new GameObject("part " + i).AddComponent<MeshRenderer>().transform.SetParent(shell.transform);
+        bullet.transform.GetChild(1).gameObject.AddComponent<MeshRenderer>();
+        flight.GunToBeShownOnFire = Blank("GunToBeShownOnFire", 4);
+        flight.GunToBeShownOnFire.SetActive(true);
+        flight.MuzzleTobeShownOnFire = new[] { Blank("muzzle 0"), Blank("muzzle 1"), Blank("muzzle 2"), Blank("muzzle 3") };
+        flight.BulletCamera.AddComponent<bullet_follow_camera>().bullet = bullet;
+        var target = Blank("Kill Cam Target");
+        target.tag = "love";
+        flight.muzzle = target;
+        foreach (var gun in guns.Select(g => g.GetComponent<Gun>()))
+        {
+            gun.KillCamBullet = bullet;
+            gun.KillCamTarget = target;
+            gun.Bullet = Blank("Sniper Bullet").AddComponent<AS_Bullet>();
+            gun.Bullet.Damage = 100;
+        }
+
+        var briefing = Fill(new GameObject("Mission Briefing").AddComponent<mission_briefing_script>());
+        briefing.ZoomSlider = zoom.gameObject;
+        briefing.look_touch_pad.AddComponent<ControlFreak2.TouchTrackPad>();
+        briefing.Levels = new GameObject[37];
+        briefing.Levels[PlayerPrefs.GetInt("level_num1")] = Blank("Level", 3);
+        briefing.Levels[PlayerPrefs.GetInt("level_num1")].SetActive(true);
+        Fill(briefing.Levels[PlayerPrefs.GetInt("level_num1")].AddComponent<mission_initial_work>());
+        foreach (var text in new[] { briefing.mission_number_text, briefing.mission_short_briefing, briefing.mission_detail_briefing, briefing.TargetText })
+            text.AddComponent<Text>();
+        briefing.Texts_target = briefing.short_briefing_strings = briefing.detail_briefing_strings = Enumerable.Repeat("", 37).ToArray();
+
+        var pause = Fill(new GameObject("Pause").AddComponent<pause_game>());
+        pause.gun = guns[PlayerPrefs.GetInt("gun")].GetComponent<Gun>();
+        pause.FailPanel = stat.FailPanel;
+        pause.CompletePanel = stat.CompletePanel;
+        pause.touch_canvas.AddComponent<Canvas>();
+        pause.coins_text.AddComponent<Text>();
+
+        var loading = Fill(new GameObject("Level Loading").AddComponent<level_loading>());
+        loading.ZoomSlider = zoom;
+        loading.MyScope = scope;
+        loading.touch_canvas.AddComponent<Canvas>();
+        loading.ammo_white = Enumerable.Range(0, 6).Select(i => new GameObject("ammo_white_" + i)).ToArray();
+        loading.whiteScreen.gameObject.SetActive(true);
+
+        var parts = Fill(new GameObject("Upgrades").AddComponent<UpgradationWorkOnLevels>());
+        parts.ZoomSlider = zoom.gameObject;
+        parts.Guns = guns;
+        parts.Gun1Scopes = Enumerable.Range(0, 4).Select(i => Blank("Gun1Scope" + i)).ToArray();
+        parts.Gun1Muzzles = Enumerable.Range(0, 3).Select(i => Blank("Gun1Muzzle" + i)).ToArray();
+        parts.Gun1Magazines = Enumerable.Range(0, 3).Select(i => Blank("Gun1Magazine" + i)).ToArray();
+    }
+
+    /// <summary>
+    /// A character of the level: its DamageManager on the root (tagged "Criminal" for a target), a head
+    /// (Hit_Head, sphere) above a body (Hit_Body, box), standing at the given point.
+    /// </summary>
+    public static GameObject Character(string name, string tag, Vector3 at)
+    {
+        var root = new GameObject(name) { tag = tag };
+        root.transform.position = at;
+        root.AddComponent<Animator>();
+        root.AddComponent<DamageManager>();
+        var body = new GameObject(name + " body");
+        body.transform.SetParent(root.transform, false);
+        body.AddComponent<Hit_Body>().GetComponent<BoxCollider>().size = new Vector3(0.6f, 1.4f, 0.4f);
+        var head = new GameObject(name + " head");
+        head.transform.SetParent(root.transform, false);
+        head.transform.localPosition = new Vector3(0, 1, 0);
+        head.AddComponent<Hit_Head>().GetComponent<SphereCollider>().radius = 0.15f;
+        return root;
     }
 
     /// <summary>A blank object standing where the scene has a panel, a button or art; hidden until a script shows it.</summary>

@@ -1,14 +1,106 @@
+using ControlFreak2;
 using UnityEngine;
+using UnityEngine.UI;
 
-/// <summary>The gun script on the objects tagged "gun_used" / "gun_used2".</summary>
+/// <summary>The gun script on the objects tagged "gun_used" / "gun_used2": zoom, fire, and what the shot did.</summary>
 public class Gun : MonoBehaviour
 {
     /// <summary>What the shot did: 0 no decisive shot yet, 1 a criminal was hit, 2 an innocent was hit, 4 all criminals dead.</summary>
     public static int Var1;
+    /// <summary>Non-zero once the level can no longer go on: an innocent was shot.</summary>
     public static int dummyVar;
     public static int HeadshotCounter;
     public static string InnocentName;
+    /// <summary>True while aiming is live; false from the decisive shot on.</summary>
     public static bool Active;
 
     public bool Zooming;
+    public Slider ZoomSlider;
+    /// <summary>The scope overlay, shown while zooming.</summary>
+    public GameObject Scope;
+    /// <summary>The bullet carrying bullet_follow_action, shown for the decisive shot, and its "love" target.</summary>
+    public GameObject KillCamBullet, KillCamTarget;
+    public AS_Bullet Bullet;
+
+    float zoom;
+    Vector3 pendingPoint;
+    bool pending;
+
+    void Awake()
+    {
+        Var1 = dummyVar = HeadshotCounter = 0;
+        InnocentName = "";
+        Active = true;
+        // The magazine that level_loading shows: gun 0 by its magazine upgrade, guns 1 and 2 fixed.
+        int gun = PlayerPrefs.GetInt("gun"), magazine = PlayerPrefs.GetInt("GunMagazine1");
+        if (gun == 0) PlayerPrefs.SetInt("NumOfBullets", magazine == 0 ? 2 : magazine == 1 ? 3 : 4);
+        if (gun == 1) PlayerPrefs.SetInt("NumOfBullets", 4);
+        if (gun == 2) PlayerPrefs.SetInt("NumOfBullets", 6);
+    }
+
+    void Update()
+    {
+        // The slider zooms; pause may turn Zooming off until the slider moves again.
+        if (ZoomSlider != null && ZoomSlider.value != zoom)
+        {
+            zoom = ZoomSlider.value;
+            Zooming = zoom > ZoomSlider.minValue;
+        }
+        if (Zooming && Scope != null) Scope.transform.localScale = Vector3.one;
+
+        // The kill-cam bullet has reached its target: the shot strikes now.
+        if (pending && Vector3.Distance(KillCamBullet.transform.position, pendingPoint) < 0.5f)
+        {
+            pending = false;
+            Shoot(pendingPoint);
+        }
+
+        if (Active && CF2Input.GetButtonDown("Fire1")) Fire();
+    }
+
+    void Fire()
+    {
+        RaycastHit hit;
+        var hitter = Physics.Raycast(transform.position, transform.forward, out hit) ? hit.collider.GetComponent<AS_BulletHiter>() : null;
+        var victim = hitter != null ? hitter.RootObject.GetComponent<DamageManager>() : null;
+        if (victim == null || victim.CompareTag("floor"))
+        {
+            // A miss alerts the level.
+            GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled = true;
+            if (hitter != null) Shoot(hit.point);
+            return;
+        }
+        bool criminal = victim.CompareTag("Criminal");
+        if (criminal)
+            Var1 = 1;
+        else
+        {
+            InnocentName = victim.name;
+            Var1 = 2;
+            dummyVar = 1;
+            GameStat.instance.FailFun();
+        }
+        if (!criminal || EnemyCounter.instance.TotalEnemies == 1) KillCam(hit.point);
+        else Shoot(hit.point);
+    }
+
+    /// <summary>The decisive shot: aiming ends and the bullet camera follows the bullet to the target.</summary>
+    void KillCam(Vector3 point)
+    {
+        Active = false;
+        Zooming = false;
+        if (KillCamBullet == null) { Shoot(point); return; }
+        KillCamTarget.transform.position = point;
+        KillCamTarget.SetActive(true);
+        KillCamBullet.SetActive(true);
+        pendingPoint = point;
+        pending = true;
+    }
+
+    /// <summary>Fires the kit's bullet at the point; it hits what its ray meets there.</summary>
+    void Shoot(Vector3 point)
+    {
+        var bullet = Instantiate(Bullet, transform.position, Quaternion.LookRotation(point - transform.position));
+        bullet.gameObject.SetActive(true);
+    }
 }

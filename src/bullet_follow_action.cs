@@ -57,7 +57,7 @@ public class bullet_follow_action : MonoBehaviour
 
 
 	//For targeted innocent select anim
-	string InnocentName;
+	string InnocentName => Gun.InnocentName;
 
 	//FOR when bullet hits innocent
 	public bool DeadFlag;

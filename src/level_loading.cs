@@ -198,7 +198,7 @@ if(PlayerPrefs.GetInt("user")==0)
 	{
 		// Refills only while enemies remain and Gun.dummyVar is 0. Otherwise the fire button stays
 		// hidden.
-		if(GameObject.Find("Level Manager").GetComponent<EnemyCounter>().TotalEnemies!=0 && Gun.dummyVar == 0)
+		if(GameObject.Find("Weltarex Script").GetComponent<EnemyCounter>().TotalEnemies!=0 && Gun.dummyVar == 0)
 		{
 			bullet_count = 0;
 			WhiteBullets = PlayerPrefs.GetInt("NumOfBullets");

@@ -94,7 +94,7 @@ public class pause_game : MonoBehaviour
 			// The pause key works only for user 1, with no fail or complete panel showing,
 			// GameStat allowing pause, Gun.Active set and no briefing open. While the shop is open
 			// it never resumes.
-			if(PlayerPrefs.GetInt("user")==1 && !FailPanel.activeInHierarchy && !CompletePanel.activeInHierarchy && GameObject.Find ("Level Manager").GetComponent<GameStat> ().CheckPauseFlag && Gun.Active &&!mission_briefing_script.instance.briefing_bool)
+			if(PlayerPrefs.GetInt("user")==1 && !FailPanel.activeInHierarchy && !CompletePanel.activeInHierarchy && GameObject.Find ("Weltarex Script").GetComponent<GameStat> ().CheckPauseFlag && Gun.Active &&!mission_briefing_script.instance.briefing_bool)
 			{
 			if(!PauseFlag)
 			{

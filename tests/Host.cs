@@ -28,7 +28,7 @@ public abstract class Host
     }
 
     /// <summary>Scripts' errors would show in Unity's console; a test fails on any.</summary>
-    protected static void AssertNoErrors() => Assert.Empty(Engine.Errors);
+    protected static void AssertNoErrors() => Assert.True(Engine.Errors.Count == 0, string.Join("\n", Engine.Errors));
 
     protected static T Find<T>() where T : Object => Object.FindObjectOfType<T>();
 }
