@@ -71,6 +71,21 @@ public static class Scenes
         stat.CFCanvas.AddComponent<Canvas>();
         stat.CanvasOfPanel.AddComponent<Canvas>();
         stat.money_button.AddComponent<Button>();
+        stat.skip_panel_new_gun_btn.AddComponent<Button>();
+        var score = Fill(stat.CompletePanel.AddComponent<CompleteMissionAnimatedScore>());
+        score.CounterScr = manager.GetComponent<EnemyCounter>();
+        score.LevelRewards = Enumerable.Range(1, 37).Select(i => 100 * i).ToArray();
+        foreach (var row in new[] { score.MissionRewardText, score.EnemiesKilledReward, score.HeadshotText, score.TotalText })
+        {
+            var parent = Blank(row.name + " row");
+            parent.transform.SetParent(stat.CompletePanel.transform);
+            row.transform.SetParent(parent.transform);
+        }
+        score.double_reward_text1.AddComponent<Text>();
+        score.double_reward_text2.AddComponent<Text>();
+        new GameObject("Analytics").AddComponent<AnalyticScript>();
+        var indicators = new GameObject("Indicators", typeof(IndicatorViewer));
+        Blank("enemy indicator").transform.SetParent(indicators.transform);
         var levels = new GameObject("Levels");
         Fill(levels.AddComponent<LevelAIScript>()).enabled = false;
         new GameObject("Player") { tag = "PlayerCube" };
@@ -127,13 +142,38 @@ public static class Scenes
         var briefing = Fill(new GameObject("Mission Briefing").AddComponent<mission_briefing_script>());
         briefing.ZoomSlider = zoom.gameObject;
         briefing.look_touch_pad.AddComponent<ControlFreak2.TouchTrackPad>();
+        briefing.briefing_panel.SetActive(true);
+        var tutorial = Fill(briefing.gameObject.AddComponent<TutorialLevel>());
+        tutorial.enabled = false;
+        tutorial.look_touch_pad = briefing.look_touch_pad;
+        tutorial.Slider = zoom.gameObject;
+        tutorial.texts_of_aniamtions = Enumerable.Range(0, 3).Select(i => Blank("tutorial text " + i).AddComponent<Text>()).ToArray();
+        Fill(new GameObject("Briefing Camera").AddComponent<briefing_cam_work>());
         briefing.Levels = new GameObject[37];
         briefing.Levels[PlayerPrefs.GetInt("level_num1")] = Blank("Level", 3);
         briefing.Levels[PlayerPrefs.GetInt("level_num1")].SetActive(true);
-        Fill(briefing.Levels[PlayerPrefs.GetInt("level_num1")].AddComponent<mission_initial_work>());
+        var humans = Blank("humans");
+        humans.SetActive(true);
+        humans.transform.SetParent(briefing.Levels[PlayerPrefs.GetInt("level_num1")].transform);
+        var initial = Fill(briefing.Levels[PlayerPrefs.GetInt("level_num1")].AddComponent<mission_initial_work>());
+        initial.humans = new[] { humans };
+        humans.AddComponent<Animator>();
+        Blank("target indicator").transform.SetParent(humans.transform);
         foreach (var text in new[] { briefing.mission_number_text, briefing.mission_short_briefing, briefing.mission_detail_briefing, briefing.TargetText })
             text.AddComponent<Text>();
-        briefing.Texts_target = briefing.short_briefing_strings = briefing.detail_briefing_strings = Enumerable.Repeat("", 37).ToArray();
+        briefing.Texts_target = Enumerable.Range(1, 37).Select(i => "Target " + i).ToArray();
+        briefing.short_briefing_strings = Enumerable.Range(1, 37).Select(i => "Take out the <color=#FF0000>target</color> " + i + ".").ToArray();
+        briefing.detail_briefing_strings = Enumerable.Range(1, 37).Select(i => "Briefing " + i).ToArray();
+        briefing.cross_promo_init_imgs = new[] { Blank("promo_init_0"), Blank("promo_init_1") };
+        briefing.cross_promo_init_links = new[] { "https://promo.example/init0", "https://promo.example/init1" };
+        foreach (var tyre in new[] { briefing.tyre1, briefing.tyre2 })
+        {
+            tyre.SetActive(true);
+            tyre.AddComponent<RotateTyre>().speed = 360;
+            tyre.GetComponent<RotateTyre>().enabled = false;
+        }
+        initial.tyrelvl17_1 = briefing.tyre1;
+        initial.tyrelvl17_2 = briefing.tyre2;
 
         var pause = Fill(new GameObject("Pause").AddComponent<pause_game>());
         pause.gun = guns[PlayerPrefs.GetInt("gun")].GetComponent<Gun>();
@@ -141,6 +181,10 @@ public static class Scenes
         pause.CompletePanel = stat.CompletePanel;
         pause.touch_canvas.AddComponent<Canvas>();
         pause.coins_text.AddComponent<Text>();
+        pause.rateus_panel.AddComponent<Animator>();
+        pause.white_stars = Enumerable.Range(0, 5).Select(i => Blank("white star " + i)).ToArray();
+        pause.rate_us_text_catagory = Enumerable.Range(0, 5).Select(i => Blank("rate text " + i).AddComponent<Text>()).ToArray();
+        pause.gun2 = pause.gun3 = pause.gun;
 
         var loading = Fill(new GameObject("Level Loading").AddComponent<level_loading>());
         loading.ZoomSlider = zoom;
@@ -148,6 +192,12 @@ public static class Scenes
         loading.touch_canvas.AddComponent<Canvas>();
         loading.ammo_white = Enumerable.Range(0, 6).Select(i => new GameObject("ammo_white_" + i)).ToArray();
         loading.whiteScreen.gameObject.SetActive(true);
+        loading.DirectionLight.SetActive(true);
+        loading.Night = new Material { name = "Night" };
+
+        var result = Fill(new GameObject("Level Result").AddComponent<level_failed_complete>());
+        result.touch_canvas.AddComponent<Canvas>();
+        result.gun = result.gun2 = pause.gun;
 
         var parts = Fill(new GameObject("Upgrades").AddComponent<UpgradationWorkOnLevels>());
         parts.ZoomSlider = zoom.gameObject;

@@ -27,7 +27,6 @@ public class DamageManager : MonoBehaviour
         if (CompareTag("Criminal"))
         {
             if (Hit_Head.head_shot) Gun.HeadshotCounter++;
-            Hit_Head.head_shot = false;
             if (--EnemyCounter.instance.TotalEnemies == 0) Gun.Var1 = 4;
         }
         if (CompareTag("floor")) return;

@@ -100,6 +100,7 @@ public class Gun : MonoBehaviour
     /// <summary>Fires the kit's bullet at the point; it hits what its ray meets there.</summary>
     void Shoot(Vector3 point)
     {
+        Hit_Head.head_shot = false;
         var bullet = Instantiate(Bullet, transform.position, Quaternion.LookRotation(point - transform.position));
         bullet.gameObject.SetActive(true);
     }

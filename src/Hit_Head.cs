@@ -4,7 +4,7 @@ using UnityEngine;
 public class Hit_Head : AS_BulletHiter {
 
 	/// <summary>
-	/// Static, so shared by every head in the scene; DamageManager clears it when it counts the headshot.
+	/// Static, so shared by every head in the scene; Gun clears it before each shot.
 	/// </summary>
 	public static bool head_shot = false;
 	public int Suffix = 2;

@@ -12,7 +12,6 @@ public class ShootingTests : Host
         PlayerPrefs.SetInt("level_num", level);
         PlayerPrefs.SetInt("level_num1", level);
         PlayerPrefs.SetInt("level_complete", level);
-        PlayerPrefs.SetString("level_failed_complete", "null");
         Engine.LoadScene(3);
         Engine.Step();
         return Object.FindObjectOfType<Gun>();

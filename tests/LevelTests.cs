@@ -1,0 +1,313 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Analytics;
+using UnityEngine.UI;
+using Xunit;
+
+// J7 briefing, J12 complete, J13 failed, J14 pause, and the tutorial level of J3, in scene 3.
+public class LevelTests : Host
+{
+    static mission_briefing_script Level(int level, int user = 1)
+    {
+        PlayerPrefs.SetInt("user", user);
+        PlayerPrefs.SetInt("level_num", level);
+        PlayerPrefs.SetInt("level_num1", level);
+        PlayerPrefs.SetInt("level_complete", level);
+        Engine.LoadScene(3);
+        Engine.Step();
+        return mission_briefing_script.instance;
+    }
+
+    static GameObject Indicator => Object.FindObjectOfType<IndicatorViewer>().transform.GetChild(0).gameObject;
+
+    [Fact]
+    public void TheBriefingTypesItsTextsFreezesTheLevelAndStartsItOnDismissal()
+    {
+        var briefing = Level(16);
+        Assert.Equal("mission 17", briefing.mission_number_text.GetComponent<Text>().text);
+        Assert.Equal("Target 17", briefing.TargetText.GetComponent<Text>().text);
+        Assert.Contains(Analytics.Events, e => e.name == "Level_17_Start_v28");
+        Assert.NotEqual("Take out the <color=#FF0000>target</color> 17.", briefing.text_short_desp.text);
+        var human = mission_initial_work.instance.humans[0];
+
+        Engine.Run(2.1f);
+        Assert.Equal("Take out the <color=#FF0000>t</color><color=#FF0000>a</color><color=#FF0000>r</color><color=#FF0000>g</color><color=#FF0000>e</color><color=#FF0000>t</color> 17.", briefing.text_short_desp.text);
+        Assert.Equal("Briefing 17", briefing.text_long_desp.text);
+        Assert.False(human.GetComponent<Animator>().enabled);
+        Assert.True(briefing.briefing_bool);
+
+        briefing.briefing_panel_off();
+        Engine.Run(0.5f);
+        Assert.False(briefing.briefing_bool);
+        Assert.True(human.GetComponent<Animator>().enabled);
+        Assert.True(briefing.pause_btn.activeSelf);
+        Assert.True(briefing.ZoomSlider.activeSelf);
+        Assert.False(briefing.look_touch_pad.GetComponent<ControlFreak2.TouchTrackPad>().cantBeControlledDirectly);
+        Assert.NotEqual(Quaternion.identity, briefing.tyre1.transform.rotation);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void TheFirstLevelsShowTheTargetIndicatorWhileTracking()
+    {
+        var briefing = Level(1);
+        Engine.Run(0.2f);
+        Assert.False(Indicator.activeSelf);
+        briefing.briefing_panel_off();
+        Engine.Step();
+        Assert.True(mission_initial_work.instance.humans[0].transform.GetChild(0).gameObject.activeSelf);
+        Assert.True(Indicator.activeSelf);
+
+        Input.PressKey(KeyCode.Escape);
+        Engine.Step();
+        Assert.True(pause_game.instance.PauseFlag);
+        Assert.False(Indicator.activeSelf);
+        Input.PressKey(KeyCode.Escape);
+        Engine.Step();
+        Assert.False(pause_game.instance.PauseFlag);
+        Assert.True(Indicator.activeSelf);
+    }
+
+    [Fact]
+    public void PauseIsRefusedWhileTheBriefingIsUpTheGunIsDownOrTheUserIsNew()
+    {
+        Level(5);
+        Input.PressKey(KeyCode.Escape);
+        Engine.Step();
+        Assert.False(pause_game.instance.PauseFlag);
+
+        mission_briefing_script.instance.briefing_panel_off();
+        Gun.Active = false;
+        Input.PressKey(KeyCode.Escape);
+        Engine.Step();
+        Assert.False(pause_game.instance.PauseFlag);
+
+        Gun.Active = true;
+        Input.PressButton("Pause");
+        Engine.Step();
+        Assert.True(pause_game.instance.PauseFlag);
+        Assert.True(pause_game.instance.pause_canvas.activeSelf);
+        Assert.False(Object.FindObjectOfType<Gun>().Zooming);
+
+        GameStat.instance.PauseFun();
+        Assert.Equal(101, GameStat.instance.CanvasOfPanel.GetComponent<Canvas>().sortingOrder);
+        GameStat.instance.ResumeFun();
+        Assert.False(GameStat.instance.PausePanel.activeSelf);
+    }
+
+    [Fact]
+    public void CompletingTheNewestLevelPaysTheRewardAndOpensTheNextLevel()
+    {
+        Level(1).briefing_panel_off();
+        PlayerPrefs.SetInt("coins", 1000);
+        Gun.HeadshotCounter = 1;
+        EnemyCounter.instance.TotalEnemies = 0;
+        Engine.Step();
+        Assert.Equal("GOOD JOB!", GameStat.instance.CompleteText.text);
+        Assert.Equal(2, PlayerPrefs.GetInt("level_complete"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_lvl2"));
+        Assert.Contains(Analytics.Events, e => e.name == "Level_2_complete_v28");
+
+        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 2.1f);
+        Engine.Step();
+        var score = CompleteMissionAnimatedScore.instance;
+        Assert.Equal(200 + 100 + 200, score.TotalReward);
+        Assert.Equal(1500, PlayerPrefs.GetInt("coins"));
+        Assert.False(score.TotalText.transform.parent.gameObject.activeSelf);
+        Engine.Run(2.6f);
+        Assert.True(score.TotalText.transform.parent.gameObject.activeSelf);
+        Assert.True(score.NextButton.interactable);
+
+        GameStat.instance.NextButton();
+        Engine.Step();
+        Assert.Equal(2, Application.loadedLevel);
+        Assert.Equal(1, GameStat.DummyStats);
+    }
+
+    [Fact]
+    public void ReplayingAnOlderLevelDoesNotRaiseProgress()
+    {
+        Level(1);
+        PlayerPrefs.SetInt("level_complete", 5);
+        GameStat.instance.CompleteFun();
+        Assert.Equal(5, PlayerPrefs.GetInt("level_complete"));
+    }
+
+    [Fact]
+    public void TheThirdResultAsksForARating()
+    {
+        Level(1);
+        NewSplashScript.b = 2;
+        EnemyCounter.instance.TotalEnemies = 0;
+        Engine.Run(3.2f);
+        Assert.True(GameStat.instance.RateUsPanel.activeSelf);
+        Assert.Equal(1, PlayerPrefs.GetInt("FirstRate"));
+        Assert.Equal(0, NewSplashScript.b);
+    }
+
+    [Theory]
+    [InlineData(1, 3, "Out of Bullets")]
+    [InlineData(2, 3, "You lost your Target")]
+    [InlineData(2, 5, "Hostage is killed by the gangster.")]
+    [InlineData(2, 14, "Target is out of range of your gun, Please Upgrade Your Gun Muzzle.")]
+    [InlineData(2, 13, "ATM System is hacked.")]
+    [InlineData(3, 3, "You are dead")]
+    [InlineData(4, 3, "Hostages are killed by the terrorists.")]
+    [InlineData(5, 3, "Bomb is Planted on the building.")]
+    public void EachFailureGivesItsReason(int which, int level, string reason)
+    {
+        Level(level);
+        var stat = GameStat.instance;
+        new System.Action[] { stat.FailFun, stat.FailFun1, stat.FailFun2, stat.FailFun3, stat.FailFun4, stat.FailFun5 }[which]();
+        Assert.False(stat.CheckPauseFlag);
+        Assert.False(stat.GunView.activeSelf);
+        RunUntil(() => stat.FailPanel.activeSelf, 4f);
+        Assert.Equal(reason, stat.FailReason.text);
+        Assert.Contains(Analytics.Events, e => e.name == "Level_Fail_" + (level + 1) + "_v28");
+    }
+
+    [Fact]
+    public void TheSecondFailOnTheNewestLevelOffersASkip()
+    {
+        GameStat.skip_level_val = 0;
+        Level(4).briefing_panel_off();
+        GameStat.instance.FailFun3();
+        Engine.Run(1.1f);
+        Assert.False(GameStat.instance.skip_level_panel.activeSelf);
+        GameStat.instance.FailFun3();
+        Engine.Run(1.1f);
+        Assert.True(GameStat.instance.skip_level_panel.activeSelf);
+
+        GameStat.instance.skip_level_reward_return();
+        Engine.Step();
+        Assert.Equal(5, PlayerPrefs.GetInt("level_complete"));
+        Assert.Equal(2, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void TheRatingShowsTheStarsAndTheButtonsForThatCount()
+    {
+        Level(1);
+        var pause = pause_game.instance;
+        pause.rate_us_count(2);
+        Assert.Equal(new[] { true, true, false, false, false }, pause.white_stars.Select(s => s.activeSelf));
+        Assert.True(pause.yes_btn.activeSelf);
+        Assert.False(pause.rate_us_btn.activeSelf);
+        Assert.True(pause.rate_us_text_catagory[1].gameObject.activeSelf);
+
+        pause.rate_us_count(4);
+        Assert.Equal(4, pause.white_stars.Count(s => s.activeSelf));
+        Assert.True(pause.rate_us_btn.activeSelf);
+        Assert.False(pause.yes_btn.activeSelf);
+        Assert.Equal(" Awesome! Please rate our game on Play Store", pause.rate_us_txt.text);
+    }
+
+    [Fact]
+    public void RestartCountsATryAndReloadsTheLevel()
+    {
+        Level(1);
+        PlayerPrefs.SetInt("ammo", 3);
+        pause_game.instance.restart_level();
+        Engine.Step();
+        Assert.Equal(1, PlayerPrefs.GetInt("try_counter"));
+        Assert.Equal(3, PlayerPrefs.GetInt("ammo_pack"));
+        Assert.Equal(3, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void TheTutorialLevelLeadsANewPlayerFromZoomToAimToFire()
+    {
+        var briefing = Level(0, user: 0);
+        briefing.briefing_panel_off();
+        var tutorial = briefing.GetComponent<TutorialLevel>();
+        Assert.True(tutorial.enabled);
+        tutorial.texts_of_aniamtions[0].text = "Zoom in";
+        Engine.Run(3f);
+        Assert.True(tutorial.ObjectOfTutorial.activeSelf);
+        Assert.True(tutorial.Hand.activeSelf);
+        Assert.Equal("Zoom in", tutorial.text_to_animate.text);
+        Assert.Contains(Analytics.Events, e => e.name == "Level_1_zoom_v28");
+
+        tutorial.ZoomImage.SetActive(true);
+        var slider = tutorial.Slider.GetComponent<Slider>();
+        slider.value = slider.maxValue;
+        Engine.Run(0.2f);
+        Assert.True(tutorial.RotationObject.activeSelf);
+        Assert.False(briefing.look_touch_pad.GetComponent<ControlFreak2.TouchTrackPad>().cantBeControlledDirectly);
+        Assert.Contains(Analytics.Events, e => e.name == "Level_1_aim_v28");
+    }
+
+    [Fact]
+    public void TheUpgradesBoughtInTheMenuTakeEffectInTheLevel()
+    {
+        PlayerPrefs.SetInt("GunScope1", 2);
+        PlayerPrefs.SetInt("GunMuzzle1", 1);
+        Level(3);
+        Engine.Step();
+        var parts = Object.FindObjectOfType<UpgradationWorkOnLevels>();
+        Assert.Equal(4, parts.ZoomSlider.GetComponent<Slider>().maxValue);
+        Assert.True(parts.Gun1Scopes[2].activeSelf);
+        Assert.True(parts.Gun1Muzzles[1].activeSelf);
+        Assert.False(parts.Gun1Muzzles[0].activeSelf);
+    }
+
+    [Theory]
+    [InlineData(true, 1500)]
+    [InlineData(false, 500)]
+    public void TheOlderResultScriptPaysForTheKindOfShot(bool headshot, int pay)
+    {
+        Level(3);
+        PlayerPrefs.SetInt("try_counter", 5);
+        Hit_Head.head_shot = headshot;
+        PlayerPrefs.SetString("level_failed_complete", "complete");
+        Engine.Run(1.1f);
+        var result = Object.FindObjectOfType<level_failed_complete>();
+        Assert.Equal(pay, PlayerPrefs.GetInt("coins"));
+        Assert.Equal(pay.ToString(), result.total.text);
+        Assert.True(result.complete_canvas.activeSelf);
+        Assert.True(result.rateus_panel.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("try_counter"));
+        Assert.Equal(4, PlayerPrefs.GetInt("level_complete"));
+    }
+
+    [Fact]
+    public void TheOlderResultScriptShowsAFailure()
+    {
+        Level(3);
+        PlayerPrefs.SetString("level_failed_complete", "failed");
+        Engine.Run(1.1f);
+        var result = Object.FindObjectOfType<level_failed_complete>();
+        Assert.Equal("You Killed Wrong Person", result.failed_text.text);
+        Assert.True(result.failed_canvas.activeSelf);
+        Assert.False(Object.FindObjectOfType<Gun>().enabled);
+        Assert.Equal(1, PlayerPrefs.GetInt("failed_counter"));
+    }
+
+    [Fact]
+    public void TheLastLevelShowsTheCrossPromoBeforeLeaving()
+    {
+        var briefing = Level(36);
+        GameStat.instance.NextButton();
+        Engine.Step();
+        Assert.Equal(3, Application.loadedLevel);
+        Assert.True(briefing.cross_promo_init_imgs[briefing.cross_promo_init_val].activeSelf);
+        briefing.promo_init_open_link(1);
+        Assert.Equal("https://promo.example/init1", Application.OpenedURLs.Last());
+        briefing.promo_init_fun_hide();
+        Engine.Step();
+        Assert.Equal(2, Application.loadedLevel);
+    }
+
+    [Fact]
+    public void NightLevelsTurnTheLightOffAndTheScreenFadesIn()
+    {
+        Level(13);
+        var loading = Object.FindObjectOfType<level_loading>();
+        Assert.False(loading.DirectionLight.activeSelf);
+        Assert.Same(loading.Night, RenderSettings.skybox);
+        Assert.True(RenderSettings.fog);
+        Assert.Equal(1f, loading.whiteScreen.color.a);
+        Engine.Run(1.1f);
+        Assert.Equal(0f, loading.whiteScreen.color.a);
+    }
+}
