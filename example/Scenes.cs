@@ -57,6 +57,74 @@ public static class Scenes
         menu.music_on_off_btns = new[] { Blank("music_off"), Blank("music_on") };
         menu.sound_on_off_btns = new[] { Blank("sound_off"), Blank("sound_on") };
         menu.panelforquit = new[] { menu.QuitPanel, menu.SettingPanel, menu.ShopPanel, menu.gun_offeer_panel };
+        new GameObject("Main Camera").AddComponent<MyCameraFollow>();
+
+        // The four guns on show, each: gun > model (tagged "GUN", spinning) > parts > Scope, Muzzle,
+        // Magazine, Ammo with four options each.
+        var guns = new GameObject[4];
+        var parts = new GameObject[4, 4][];
+        string[] kinds = { "Scope", "Muzzle", "Magazine", "Ammo" };
+        for (int g = 0; g < 4; g++)
+        {
+            guns[g] = Blank("Gun " + g);
+            guns[g].transform.SetParent(menu.Guns.transform);
+            var model = new GameObject("Gun " + g + " model") { tag = "GUN" };
+            model.transform.SetParent(guns[g].transform);
+            model.AddComponent<rotate_object>();
+            model.AddComponent<BoxCollider>();
+            var holder = new GameObject("Gun " + g + " parts");
+            holder.transform.SetParent(model.transform);
+            for (int k = 0; k < 4; k++)
+            {
+                var kind = Blank(kinds[k], 4);
+                kind.SetActive(true);
+                kind.tag = "Weltarex" + kinds[k];
+                kind.transform.SetParent(holder.transform);
+                parts[g, k] = Enumerable.Range(0, 4).Select(i => kind.transform.GetChild(i).gameObject).ToArray();
+                for (int i = 1; i < 4; i++) parts[g, k][i].SetActive(false);
+            }
+        }
+        var selection = Fill(menu.GunSelection.AddComponent<GunSelection>());
+        selection.GunSelectionPanel = menu.GunSelection;
+        selection.LevelPanel = menu.LevelSelection;
+        selection.MainPanel = menu.MainPanel;
+        selection.Guns = guns;
+        selection.Damage = StatBar("Damage");
+        selection.Range = StatBar("Range");
+        selection.MaxZoom = StatBar("MaxZoom");
+        selection.Stability = StatBar("Stability");
+        selection.BuyButton = Blank("BuyButton", 1);
+        Blank("BuyButton icon").transform.SetParent(selection.BuyButton.transform.GetChild(0));
+        Blank("BuyButton price").AddComponent<Text>().transform.SetParent(selection.BuyButton.transform.GetChild(0));
+        selection.Gun1Scopes = parts[0, 0]; selection.Gun1Muzzles = parts[0, 1]; selection.Gun1Magazines = parts[0, 2]; selection.Gun1Ammos = parts[0, 3];
+
+        var upgrade = Fill(robin.AddComponent<UpgradationOfGuns>());
+        upgrade.Guns = guns;
+        upgrade.Gun_Selection = menu.GunSelection;
+        upgrade.UpgradePanel = menu.GunUpgradation;
+        upgrade.Damage = selection.Damage; upgrade.Range = selection.Range; upgrade.MaxZoom = selection.MaxZoom; upgrade.Stability = selection.Stability;
+        upgrade.upgrade_btns = kinds.Select(k => { var b = Blank(k); b.AddComponent<Image>(); return b; }).ToArray();
+        upgrade.Gun1Scopes = parts[0, 0]; upgrade.Gun1Muzzles = parts[0, 1]; upgrade.Gun1Magazines = parts[0, 2]; upgrade.Gun1Ammos = parts[0, 3];
+        upgrade.Gun2Scopes = parts[1, 0]; upgrade.Gun2Muzzles = parts[1, 1]; upgrade.Gun2Magazines = parts[1, 2]; upgrade.Gun2Ammos = parts[1, 3];
+        upgrade.Gun3Scopes = parts[2, 0]; upgrade.Gun3Muzzles = parts[2, 1]; upgrade.Gun3Magazines = parts[2, 2]; upgrade.Gun3Ammos = parts[2, 3];
+        upgrade.Gun4Scopes = parts[3, 0]; upgrade.Gun4Muzzles = parts[3, 1]; upgrade.Gun4Magazines = parts[3, 2]; upgrade.Gun4Ammos = parts[3, 3];
+        Fill(robin.AddComponent<MyLevelSelection>()).ScrollBarOfLevels.gameObject.SetActive(true);
+
+        // The level map's loading bar, which loads the shooting scene.
+        var loading = Fill(new GameObject("Level Loading Screen").AddComponent<_loading_screen>());
+        loading._scene_index = 3;
+    }
+
+    // A stat bar of the gun screens: a frame with its back and fill images, and a text.
+    static GameObject StatBar(string name)
+    {
+        var bar = new GameObject(name);
+        var frame = new GameObject(name + " frame");
+        frame.transform.SetParent(bar.transform);
+        new GameObject(name + " back").AddComponent<Image>().transform.SetParent(frame.transform);
+        new GameObject(name + " fill").AddComponent<Image>().transform.SetParent(frame.transform);
+        new GameObject(name + " text").AddComponent<Text>().transform.SetParent(bar.transform);
+        return bar;
     }
 
     // The shooting scene: the level manager, the briefing, the gun on the camera rig (looking down +z

@@ -1,0 +1,170 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// J4 choose and buy guns, J5 upgrade parts, J6 choose a level, in the menu.
+public class GunTests : Host
+{
+    static MainMenu Menu(int coins = 0, int levelComplete = 0)
+    {
+        foreach (var key in new[] { "Tutorial_lvl1", "Tutorial_lvl2", "Tutorial_lvl3", "Upgrade_Tutorial", "user", "user_first_time" })
+            PlayerPrefs.SetInt(key, 1);
+        PlayerPrefs.SetInt("coins", coins);
+        PlayerPrefs.SetInt("level_complete", levelComplete);
+        Engine.LoadScene(2);
+        Engine.Run(0.2f);
+        return MainMenu.instance;
+    }
+
+    [Fact]
+    public void APlayerBuysAGunEquipsItAndPlaysTheLevelTheMapOffers()
+    {
+        var menu = Menu(coins: 700000, levelComplete: 12);
+        menu.Play();
+        var selection = menu.GunSelection.GetComponent<GunSelection>();
+        Engine.Step();
+        selection.Right();
+        selection.Right();
+        Engine.Step();
+        Assert.True(selection.BuyButton.activeSelf);
+        selection.BuyGun();
+        Assert.True(selection.BuyConfirmPanel.activeSelf);
+        Assert.Equal("KM 50", selection.ConfirmGunNameText.text);
+        selection.ConfirmGunBuy();
+        Engine.Step();
+        Assert.Equal(100000, PlayerPrefs.GetInt("coins"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Gun3"));
+        Assert.True(selection.EquipButton.activeSelf);
+
+        selection.Equip();
+        Engine.Run(0.1f);
+        Assert.Equal(2, PlayerPrefs.GetInt("gun"));
+        Assert.True(menu.LevelSelection.activeSelf);
+        Assert.False(menu.GunSelection.activeSelf);
+        Assert.Equal("LevelSelection", menu.BackString);
+        Assert.Equal(0.33f, MyLevelSelection.instance.ScrollBarOfLevels.value);
+        Assert.Equal(12, PlayerPrefs.GetInt("level_num"));
+
+        _loading_screen.instance._start_loading();
+        RunUntil(() => Application.loadedLevel == 3, 3f);
+        Engine.Step();
+        Assert.Equal("mission 13", mission_briefing_script.instance.mission_number_text.GetComponent<Text>().text);
+        Assert.Equal(3, EnemyCounter.instance.TotalEnemies);
+        Assert.True(Object.FindObjectOfType<Gun>().transform.parent == null);
+        Assert.Equal("Gun 2", Object.FindObjectOfType<Gun>().name);
+        AssertNoErrors();
+    }
+
+    [Theory]
+    [InlineData(1, 299999, false)]
+    [InlineData(1, 300000, true)]
+    [InlineData(2, 599999, false)]
+    [InlineData(3, 300000, true)]
+    public void AGunIsOfferedOnlyToAPlayerWithItsPrice(int gun, int coins, bool offered)
+    {
+        var menu = Menu(coins);
+        menu.Play();
+        var selection = menu.GunSelection.GetComponent<GunSelection>();
+        for (int i = 0; i < gun; i++) selection.Right();
+        selection.BuyGun();
+        Assert.Equal(offered, selection.BuyConfirmPanel.activeSelf);
+        Assert.Equal(!offered, selection.SorryPanel.activeSelf);
+        selection.SorryCancel();
+        selection.CancelBuy();
+        Assert.False(selection.SorryPanel.activeSelf || selection.BuyConfirmPanel.activeSelf);
+        Assert.Equal(coins, PlayerPrefs.GetInt("coins"));
+    }
+
+    [Fact]
+    public void TheGunScreenWalksThroughFourGunsAndShowsTheSavedStats()
+    {
+        PlayerPrefs.SetInt("GunMuzzle1", 1);
+        var menu = Menu();
+        menu.Play();
+        var selection = menu.GunSelection.GetComponent<GunSelection>();
+        Engine.Step();
+        Assert.Equal("50 ft", selection.Range.transform.GetChild(1).GetComponent<Text>().text);
+        Assert.Equal(0.5f, selection.Range.transform.GetChild(0).GetChild(1).GetComponent<Image>().fillAmount);
+        var camera = GameObject.Find("Main Camera").GetComponent<MyCameraFollow>();
+        Assert.Same(selection.Guns[0].transform.GetChild(0), camera.target);
+        selection.Left();
+        Assert.Equal(0, selection.i);
+        for (int i = 0; i < 5; i++) selection.Right();
+        Assert.Equal(3, selection.i);
+        Engine.Step();
+        Assert.True(selection.ComingSoon.activeSelf);
+        Assert.False(selection.EquipButton.activeSelf);
+        Assert.Same(selection.Guns[3].transform.GetChild(0), camera.target);
+        Assert.Equal(camera.target.position + camera.offset, camera.transform.position);
+    }
+
+    [Theory]
+    [InlineData(0, 0f)]
+    [InlineData(10, 0.13f)]
+    [InlineData(16, 0.33f)]
+    [InlineData(23, 0.5f)]
+    [InlineData(24, 0.68f)]
+    [InlineData(35, 0.87f)]
+    [InlineData(36, 1f)]
+    public void TheMapOpensAtTheProgressAndOffersTheNextLevel(int levelComplete, float scroll)
+    {
+        var menu = Menu(levelComplete: levelComplete);
+        menu.Play();
+        menu.GunSelection.GetComponent<GunSelection>().Equip();
+        Engine.Run(0.1f);
+        Assert.Equal(scroll, MyLevelSelection.instance.ScrollBarOfLevels.value);
+        Assert.Equal(levelComplete, PlayerPrefs.GetInt("level_num"));
+        Assert.Equal(levelComplete, PlayerPrefs.GetInt("level_num1"));
+    }
+
+    [Theory]
+    [InlineData("Scope", 1, 4000, "GunScope1")]
+    [InlineData("Muzzle", 2, 14000, "GunMuzzle1")]
+    [InlineData("Magazine", 3, 15000, "GunMagazine1")]
+    [InlineData("Ammo", 1, 8000, "GunAmmo1")]
+    public void BuyingAPartTakesItsPriceAndStoresIt(string part, int option, int price, string key)
+    {
+        var menu = Menu(coins: 30000);
+        var upgrade = menu.GetComponent<UpgradationOfGuns>();
+        MyLevelSelection.instance.HighlightedScope.SetActive(true);
+        menu.Play();
+        Engine.Step();
+        upgrade.UpgradeButtonWork();
+        typeof(UpgradationOfGuns).GetMethod(part + "Open").Invoke(upgrade, null);
+        while ((part == "Scope" ? upgrade.k : part == "Muzzle" ? upgrade.l : part == "Magazine" ? upgrade.m : upgrade.n) < option) upgrade.Right();
+        upgrade.pressed_color = Color.red;
+        upgrade.buton_pressed_color();
+        Assert.Equal(Color.red, upgrade.upgrade_btns.First(b => b.name == part).GetComponent<Image>().color);
+        upgrade.BuyPart();
+        Assert.True(upgrade.ConfirmPanel.activeSelf);
+        upgrade.ConfirmBuyPart();
+        Assert.Equal(option, PlayerPrefs.GetInt(key));
+        Assert.Equal(30000 - price, PlayerPrefs.GetInt("coins"));
+        Assert.False(upgrade.ConfirmPanel.activeSelf);
+        Assert.Equal(part != "Scope", MyLevelSelection.instance.HighlightedScope.activeSelf);
+
+        upgrade.Equip();
+        Assert.Equal("GunSelection", menu.BackString);
+        Assert.True(menu.GunSelection.activeSelf);
+        Assert.False(menu.GunUpgradation.activeSelf);
+        Assert.True(upgrade.Guns[0].transform.GetChild(0).GetComponent<rotate_object>().enabled);
+    }
+
+    [Fact]
+    public void APartTooDearShowsTheSorryPanel()
+    {
+        var menu = Menu(coins: 3999);
+        var upgrade = menu.GetComponent<UpgradationOfGuns>();
+        menu.Play();
+        Engine.Step();
+        upgrade.ScopeOpen();
+        upgrade.Right();
+        upgrade.BuyPart();
+        Assert.True(upgrade.SorryPanel.activeSelf);
+        Assert.False(upgrade.ConfirmPanel.activeSelf);
+        upgrade.CancelBuyPart();
+        Assert.False(upgrade.SorryPanel.activeSelf);
+        Assert.Equal(0, PlayerPrefs.GetInt("GunScope1"));
+    }
+}
