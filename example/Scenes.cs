@@ -32,8 +32,15 @@ public static class Scenes
     static void Ads()
     {
         var ads = Fill(new GameObject("Ads Manager").AddComponent<_ads_manager>());
-        ads.gameObject.AddComponent<InappPurchasing>();
+        ads.gameObject.AddComponent<InappPurchasing>().InappKeys = new[] { "remove_ads", "coins_5000", "coins_10000", "coins_15000", "coins_15000_no_ads", "gun_no_ads", "gun_3", "special_gun_2", "special_gun_3" };
         ads.rewarded_panel = Blank("rewarded_panel", 2);
+        ads._admob_Banner = "banner-unit";
+        ads._admob_Interstitial = ads._admob_interstital_complete = "interstitial-complete-unit";
+        ads._admob_interstital_fail = "interstitial-fail-unit";
+        ads._admob_interstital_pause = "interstitial-pause-unit";
+        ads._notification_title = "Sniper";
+        ads._notification_Message = "Your next mission is waiting.";
+        ads._notification_Seconds = 86400;
     }
 
     static void Menu()

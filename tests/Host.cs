@@ -16,6 +16,7 @@ public abstract class Host
         GoogleMobileAds.Api.RewardBasedVideoAd.Reset();
         UnityEngine.Advertisements.Advertisement.Reset();
         Assets.SimpleAndroidNotifications.NotificationManager.Sent.Clear();
+        UnityEngine.Purchasing.StoreController.Reset();
         Engine.Scenes = Scenes.Names;
         Engine.SceneBuilder = Scenes.Build;
     }
