@@ -117,6 +117,31 @@ public static class Scenes
         upgrade.Gun4Scopes = parts[3, 0]; upgrade.Gun4Muzzles = parts[3, 1]; upgrade.Gun4Magazines = parts[3, 2]; upgrade.Gun4Ammos = parts[3, 3];
         Fill(robin.AddComponent<MyLevelSelection>()).ScrollBarOfLevels.gameObject.SetActive(true);
 
+        // The mission statements typed out on the level map, and the share and mail buttons.
+        var statements = Enumerable.Range(1, 37).Select(i => "Mission <color=#FF0000>" + i + "</color> statement.").ToArray();
+        var heading = Blank("mission_text");
+        heading.tag = "mission_text";
+        heading.SetActive(true);
+        heading.transform.SetParent(menu.LevelSelection.transform);
+        heading.AddComponent<Text>();
+        var typed = Fill(new GameObject("Mission Statement").AddComponent<AnimatedText>());
+        typed.transform.SetParent(menu.LevelSelection.transform);
+        typed.MissionStateMent = new string[37];
+        typed.guns_img = Enumerable.Range(0, 4).Select(i => Blank("gun image " + i)).ToArray();
+        typed.mission_number.AddComponent<Text>();
+        var typed1 = Fill(new GameObject("Mission Short Statement").AddComponent<AnimatedText1>());
+        var typed2 = Fill(new GameObject("Mission Statement 2").AddComponent<AnimatedText2>());
+        var typed3 = Fill(new GameObject("Mission Statement 3").AddComponent<AnimatedText3>());
+        typed1.MissionStateMent = typed2.MissionStateMent = statements;
+        typed3.MissionStateMent = new string[37];
+        typed3.mission_briefing.AddComponent<Text>();
+        foreach (var text in new Component[] { typed1, typed2, typed3 }) text.transform.SetParent(menu.LevelSelection.transform);
+        var upgradeTutorial = Fill(robin.GetComponent<UpgradeTutorial>());
+        upgradeTutorial.ConfirmCancelButton.AddComponent<Button>();
+        upgradeTutorial.RecommendedImage_cancel.AddComponent<Button>();
+        upgradeTutorial.ConfirmPanel = upgrade.ConfirmPanel;
+        new GameObject("Share").AddComponent<ShareApp>().gameObject.AddComponent<SendMailClass>();
+
         // The level map's loading bar, which loads the shooting scene.
         var loading = Fill(new GameObject("Level Loading Screen").AddComponent<_loading_screen>());
         loading._scene_index = 3;
@@ -302,12 +327,17 @@ public static class Scenes
         return root;
     }
 
-    /// <summary>A blank object standing where the scene has a panel, a button or art; hidden until a script shows it.</summary>
+    /// <summary>A blank object standing where the scene has a panel, a button or art; hidden, with its children, until a script shows it.</summary>
     public static GameObject Blank(string name, int children = 0)
     {
         var go = new GameObject(name);
         go.SetActive(false);
-        for (int i = 0; i < children; i++) new GameObject(name + "_" + i).transform.SetParent(go.transform);
+        for (int i = 0; i < children; i++)
+        {
+            var child = new GameObject(name + "_" + i);
+            child.SetActive(false);
+            child.transform.SetParent(go.transform);
+        }
         return go;
     }
 

@@ -12,9 +12,9 @@ public class AnimatedText2 : MonoBehaviour
 
     void OnEnable()
     {
-        // A missing level_num reads as 0; the value must index the inspector-filled array. The
-        // text is only set here, not animated.
+        // A missing level_num reads as 0; the value must index the inspector-filled array.
         text_short_desp.text = MissionStateMent[PlayerPrefs.GetInt("level_num", 0)];
+        StartCoroutine("typewriter_Effect_short_desp");
     }
 
     IEnumerator typewriter_Effect_short_desp()

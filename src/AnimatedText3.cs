@@ -70,6 +70,7 @@ public class AnimatedText3 : MonoBehaviour
 		text_desp = mission_briefing.GetComponent<Text>(); //Retrieve the Text component.
 				if(text_desp != null)
 		    	{
+					StartCoroutine("typewriter_Effect");
 		    	}
 	}
 	
