@@ -308,6 +308,60 @@ public static class Scenes
     }
 
     /// <summary>
+    /// The older menus, which the build list has no scene for: the start screen (start_game_new), the
+    /// mission list (levelSelection) and the older gun shop (gun_upgrade, sniper_purchase, follow_camera).
+    /// </summary>
+    public static void OlderMenu()
+    {
+        var coins = new GameObject("coins") { tag = "coins_text" };
+        coins.AddComponent<Text>();
+        var start = Fill(new GameObject("Old Menu").AddComponent<start_game_new>());
+        start.Damage = OldBar("Damage"); start.Range = OldBar("Range"); start.Zoom = OldBar("Zoom"); start.Stability = OldBar("Stability");
+        start.main_sound_slider.AddComponent<Slider>().value = 1;
+        start.click_sound_slider.AddComponent<Slider>().value = 1;
+
+        var missions = Fill(new GameObject("Old Mission Menu").AddComponent<levelSelection>());
+        missions.b = Enumerable.Range(0, 10).Select(i => Blank("level button " + i).AddComponent<Button>()).ToArray();
+        missions.mis = Enumerable.Range(0, 5).Select(i => Blank("mission button " + i).AddComponent<Button>()).ToArray();
+        foreach (var button in missions.b.Skip(1).Concat(missions.mis.Skip(1))) button.interactable = false;
+        missions.level = Enumerable.Range(0, 5).Select(i => Blank("mission " + i)).ToArray();
+
+        // Each gun: tagged "gun_in", its model tagged "GUN", and scope, muzzle, magazine and ammo with three options.
+        var guns = Enumerable.Range(0, 4).Select(g =>
+        {
+            var gun = Blank("Old Gun " + g);
+            gun.tag = "gun_in";
+            new GameObject("model") { tag = "GUN" }.transform.SetParent(gun.transform);
+            foreach (var kind in new[] { "scope", "muzzle", "magazine", "ammo" })
+            {
+                var part = Blank(kind, 3);
+                part.tag = kind;
+                part.SetActive(true);
+                part.transform.SetParent(gun.transform);
+            }
+            return gun;
+        }).ToArray();
+        var shop = Fill(new GameObject("Old Gun Shop").AddComponent<gun_upgrade>());
+        shop.guns = guns;
+        shop.Damage = start.Damage; shop.Range = start.Range; shop.Zoom = start.Zoom; shop.Stability = start.Stability;
+        shop.buy_btn = Blank("buy_btn", 1);
+        shop.buy_btn.transform.GetChild(0).gameObject.AddComponent<Text>();
+        shop.foc = new GameObject("Old Gun Camera").AddComponent<follow_camera>();
+        new GameObject("upgrade") { tag = "upgrade" }.AddComponent<Button>();
+        new GameObject("Old Purchase").AddComponent<sniper_purchase>().Gun = guns;
+    }
+
+    // A stat bar of the older menus: a slider whose fifth child is its text.
+    static GameObject OldBar(string name)
+    {
+        var bar = Blank(name, 5);
+        bar.SetActive(true);
+        bar.AddComponent<Slider>().maxValue = 10;
+        bar.transform.GetChild(4).gameObject.AddComponent<Text>();
+        return bar;
+    }
+
+    /// <summary>
     /// A character of the level: its DamageManager on the root (tagged "Criminal" for a target), a head
     /// (Hit_Head, sphere) above a body (Hit_Body, box), standing at the given point.
     /// </summary>
