@@ -187,7 +187,10 @@ public static class Scenes
         var indicators = new GameObject("Indicators", typeof(IndicatorViewer));
         Blank("enemy indicator").transform.SetParent(indicators.transform);
         var levels = new GameObject("Levels");
-        Fill(levels.AddComponent<LevelAIScript>()).enabled = false;
+        var events = Fill(levels.AddComponent<LevelAIScript>());
+        events.enabled = false;
+        Blank("warning", 3).transform.SetParent(events.WarningImage.transform);
+        events.WarningImage.transform.GetChild(0).GetChild(1).gameObject.AddComponent<Text>();
         new GameObject("Player") { tag = "PlayerCube" };
 
         var zoom = Blank("ZoomSlider").AddComponent<Slider>();
@@ -272,6 +275,20 @@ public static class Scenes
             tyre.AddComponent<RotateTyre>().speed = 360;
             tyre.GetComponent<RotateTyre>().enabled = false;
         }
+        // Each level's failure timer, switched on when its briefing is dismissed.
+        Timer<Level2FailDueToLostTarget>(briefing.initial_failure_time_script);
+        Timer<Level12FailDueToLostTarget>(briefing.initial_failure_time_script12);
+        Timer<Level18Script>(briefing.initial_failure_time_script_lvl18);
+        Timer<Level2FailDueToLostTarget>(briefing.initial_failure_time_script_lvl19);
+        Timer<Level21Work>(briefing.initial_failure_time_script_lvl21);
+        Timer<Level22Work>(briefing.initial_failure_time_script_lvl22);
+        Timer<Level26Work>(briefing.initial_failure_time_script_lvl26);
+        Timer<Level28Work>(briefing.initial_failure_time_script_lvl28);
+        Timer<Level31Work>(briefing.initial_failure_time_script_lvl31);
+        Timer<Level3Work>(briefing.initial_failure_time_script_lvl33);
+        Timer<Level35Work>(briefing.initial_failure_time_script_lvl35);
+        Timer<Level36Work>(briefing.initial_failure_time_script_lvl36);
+        Timer<Level37Work>(briefing.initial_failure_time_script_lvl37);
         initial.tyrelvl17_1 = briefing.tyre1;
         initial.tyrelvl17_2 = briefing.tyre2;
 
@@ -359,6 +376,12 @@ public static class Scenes
         bar.AddComponent<Slider>().maxValue = 10;
         bar.transform.GetChild(4).gameObject.AddComponent<Text>();
         return bar;
+    }
+
+    static void Timer<T>(GameObject holder) where T : MonoBehaviour
+    {
+        holder.SetActive(true);
+        Fill(holder.AddComponent<T>()).enabled = false;
     }
 
     /// <summary>

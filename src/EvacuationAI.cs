@@ -1,8 +1,32 @@
 using UnityEngine;
 using UnityEngine.AI;
 
-/// <summary>A bystander that runs where its agent is sent.</summary>
+/// <summary>
+/// A bystander that runs, with its NavMeshAgent, to its Destination or wherever a level script sends
+/// it; the level scripts stop and resume the agent, and switching this off makes it stand.
+/// </summary>
 public class EvacuationAI : MonoBehaviour
 {
     public NavMeshAgent agent;
+    public Transform Destination;
+
+    void Awake()
+    {
+        if (agent == null) agent = GetComponent<NavMeshAgent>();
+    }
+
+    void OnEnable()
+    {
+        agent.Resume();
+    }
+
+    void OnDisable()
+    {
+        agent.Stop();
+    }
+
+    void Start()
+    {
+        if (Destination != null) agent.SetDestination(Destination.position);
+    }
 }

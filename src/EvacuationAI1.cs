@@ -1,7 +1,4 @@
-using UnityEngine;
-using UnityEngine.AI;
-
-public class EvacuationAI1 : MonoBehaviour
+/// <summary>The same bystander AI, under the name some levels use.</summary>
+public class EvacuationAI1 : EvacuationAI
 {
-    public NavMeshAgent agent;
 }

@@ -37,7 +37,7 @@ public class Level12FailDueToLostTarget : MonoBehaviour {
 		// Failure happens only if the target still exists three seconds after it enters the car.
 		if(Target)
 		{
-			GameObject.Find("Main Script").GetComponent<GameStat>().FailFun2();
+			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}
 		
 	}

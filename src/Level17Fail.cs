@@ -18,7 +18,7 @@ public class Level17Fail : MonoBehaviour {
 		if(flag && (obj.gameObject.name=="RTyre1"))
 		{
 			flag=false;
-			GameObject.Find("Main Script").GetComponent<GameStat>().FailFun2();
+			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}
 	}
 }

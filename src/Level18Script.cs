@@ -50,7 +50,7 @@ public class Level18Script : MonoBehaviour {
 		// failure.
 		if(Gun.Var1==0)
 		{
-			GameObject.Find("Main Script").GetComponent<GameStat>().FailFun2();
+			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}
 	}
 }

@@ -1,5 +1,13 @@
-using UnityEngine;
-
-public class Level36Work : MonoBehaviour
+/// <summary>Mission 36's timer: unless every criminal is dead in time, the bomb is planted.</summary>
+public class Level36Work : Level2FailDueToLostTarget
 {
+    protected override bool Failed()
+    {
+        return Gun.Var1 != 4;
+    }
+
+    protected override void Fail(GameStat stat)
+    {
+        stat.FailFun5();
+    }
 }

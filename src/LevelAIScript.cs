@@ -611,7 +611,7 @@ public class LevelAIScript : MonoBehaviour
 	{	
 		if(Gun.dummyVar==0)
 		{
-			GameObject.Find("Manager Script").GetComponent<GameStat>().FailFun2();
+			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}
 	}
 
@@ -620,7 +620,7 @@ public class LevelAIScript : MonoBehaviour
 			// This shows the failure element on the banner panel before GameStat handles the
 			// failure.
 			WarningImage.transform.GetChild(0).GetChild(2).gameObject.SetActive(true);
-			GameObject.Find("Manager Script").GetComponent<GameStat>().FailFun3();
+			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun3();
 	}
 
 	void OnMuzzle()

@@ -17,7 +17,7 @@ public class LevelFailOnCubeTouch : MonoBehaviour {
 		// The match is by object name, and the touch is ignored while Gun.Var1 is 2.
 		if((obj.gameObject.name=="Fail Cube")&& (Gun.Var1!=2))
 		{
-			GameObject.Find("Main Script").GetComponent<GameStat>().FailFun2();
+			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}
 	}
 }

@@ -116,6 +116,7 @@ public class mission_briefing_script : MonoBehaviour {
 	/// </summary>
 	public void mission_init_work(){
 		mission_initial_work.instance.initial_behaviours ();
+		initial_behaviours ();
 	}
 
 
@@ -124,6 +125,7 @@ public class mission_briefing_script : MonoBehaviour {
 	/// </summary>
 	public void mission_init_work_redo(){
 		mission_initial_work.instance.initial_behaviours_redo ();
+		initial_behaviours_redo ();
 	}
 
 
