@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.AI;
 using UnityEngine.UI;
 
 public static class Scenes
@@ -16,6 +17,7 @@ public static class Scenes
         if (index == 1) Splash();
         if (index == 2) Menu();
         if (index == 3) MyLevels();
+        if (index == 4 || index == 5) OlderGameplay();
     }
 
     static void Splash()
@@ -322,6 +324,56 @@ public static class Scenes
         parts.Gun1Scopes = Enumerable.Range(0, 4).Select(i => Blank("Gun1Scope" + i)).ToArray();
         parts.Gun1Muzzles = Enumerable.Range(0, 3).Select(i => Blank("Gun1Muzzle" + i)).ToArray();
         parts.Gun1Magazines = Enumerable.Range(0, 3).Select(i => Blank("Gun1Magazine" + i)).ToArray();
+    }
+
+    // The older timed gameplay ("main", "main_scene"): the player at its start points, and five missions of ten
+    // enemy soldiers each, who patrol two walk points and fire the ParagonAI bullet at the player's "Hit" point.
+    static void OlderGameplay()
+    {
+        var player = new GameObject("Player") { tag = "Player" };
+        player.AddComponent<BoxCollider>().size = new Vector3(6, 2, 6);
+        player.AddComponent<Player>().PlayerStartingPoint = Enumerable.Range(1, 50).Select(i =>
+        {
+            var start = new GameObject("Start " + i);
+            start.transform.position = new Vector3(0, 0, -i);
+            return start.transform;
+        }).ToArray();
+        var aim = new GameObject("Hit") { tag = "Hit" };
+        aim.transform.SetParent(player.transform, false);
+        aim.transform.localPosition = new Vector3(0, 0.5f, 0);
+        var hit = Fill(player.AddComponent<player_hit>());
+        hit.hit_pos = aim;
+        hit.gunview.SetActive(true);
+        hit.dead_body = Engine.Prefab(new GameObject("dead body"));
+
+        var bullet = Engine.Prefab(new GameObject("Enemy Bullet"));
+        bullet.AddComponent<ParagonAI.BulletScript>();
+        var play = Fill(new GameObject("Game Play").AddComponent<GamePlay>());
+        play.Player = player;
+        play.Mission = Enumerable.Range(1, 5).Select(i => Blank("Mission " + i)).ToArray();
+        play.Enemy = Enumerable.Range(0, 50).Select(i =>
+        {
+            var soldier = Blank("Enemy " + i);
+            soldier.tag = "Enemy";
+            soldier.transform.position = new Vector3(i % 10 * 4, 0, 150);
+            soldier.AddComponent<NavMeshAgent>();
+            soldier.AddComponent<Animator>();
+            soldier.AddComponent<AudioSource>();
+            new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(soldier.transform, false);
+            var muzzle = new GameObject("fire point");
+            muzzle.transform.SetParent(soldier.transform, false);
+            muzzle.transform.localPosition = new Vector3(0, 1, 0);
+            var enemy = soldier.AddComponent<Enemy>();
+            enemy.OwnFirePoint = muzzle.transform;
+            enemy.Bullet = bullet;
+            enemy.WalkingPoint = new[] { 10, -10 }.Select(dx =>
+            {
+                var point = new GameObject("walk point") { tag = "WalkPoint" };
+                point.transform.position = soldier.transform.position + new Vector3(dx, 0, 0);
+                return point.transform;
+            }).ToArray();
+            return soldier;
+        }).ToArray();
     }
 
     /// <summary>

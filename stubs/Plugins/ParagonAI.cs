@@ -1,5 +1,6 @@
-// Stand-in for the ParagonAI plug-in's enemy bullet: a bullet that hits the object tagged "Player"
-// sets the static kill flag and counts the hit.
+// Stand-in for the ParagonAI plug-in's enemy bullet: it flies along its forward axis and, when its
+// path reaches a collider of the object tagged "Player", sets the static kill flag, counts the hit
+// and is gone.
 using UnityEngine;
 
 namespace ParagonAI
@@ -8,15 +9,19 @@ namespace ParagonAI
     {
         public static bool kill;
         public static int count;
+        public float speed = 60f;
 
-        void OnTriggerEnter(Collider other) => Hit(other.gameObject);
-        void OnCollisionEnter(Collision collision) => Hit(collision.gameObject);
-        void Hit(GameObject target)
+        void Update()
         {
-            if (!target.CompareTag("Player")) return;
-            kill = true;
-            count++;
-            Destroy(gameObject);
+            float step = speed * Time.deltaTime;
+            RaycastHit hit;
+            if (Physics.Raycast(transform.position, transform.forward, out hit, step) && hit.collider.CompareTag("Player"))
+            {
+                kill = true;
+                count++;
+                Destroy(gameObject);
+            }
+            transform.Translate(Vector3.forward * step);
         }
     }
 }

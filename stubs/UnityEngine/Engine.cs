@@ -64,6 +64,16 @@ namespace UnityEngine
                 foreach (var g in Objects.Where(g => g.transform.parent == null).ToList()) Refresh(g);
         }
 
+        /// <summary>
+        /// Takes an object out of the scene, as a prefab asset is: it does not run and is not found, and
+        /// Instantiate makes live copies of it.
+        /// </summary>
+        public static GameObject Prefab(GameObject asset)
+        {
+            foreach (var t in asset.transform.SelfAndDescendants()) Objects.Remove(t.gameObject);
+            return asset;
+        }
+
         /// <summary>Runs one frame of dt seconds (unscaled).</summary>
         public static void Step(float dt = 1f / 60f)
         {

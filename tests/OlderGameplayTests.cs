@@ -1,0 +1,158 @@
+using System.Linq;
+using ParagonAI;
+using UnityEngine;
+using UnityEngine.AI;
+using Xunit;
+
+// J11: the older timed gameplay, whose enemy soldiers patrol, chase and fire back.
+public class OlderGameplayTests : Host
+{
+    static GamePlay Level(int level, int missionCheck = 0)
+    {
+        BulletScript.kill = false;
+        PlayerPrefs.SetInt("Level", level);
+        PlayerPrefs.SetInt("MissionCheck", missionCheck);
+        Engine.LoadScene(4);
+        Engine.Step();
+        Engine.Step();
+        return Object.FindObjectOfType<GamePlay>();
+    }
+
+    static Enemy[] Soldiers => Object.FindObjectsOfType<Enemy>();
+
+    [Fact]
+    public void AnAlertedSoldierShootsThePlayerDeadAndTheLevelFails()
+    {
+        var game = Level(2);
+        var player = GameObject.FindGameObjectWithTag("Player");
+        Assert.Equal(new Vector3(0, 0, -2), player.transform.position);
+        Assert.Equal(2, Soldiers.Length);
+        Assert.Equal("2 / 2", game.EnemySoldiersLeftText.text);
+
+        Soldiers[0].AlertEnemy();
+        Assert.Single(Object.FindObjectsOfType<BulletScript>());
+        var hit = player.GetComponent<player_hit>();
+        RunUntil(() => hit.deadview.activeSelf, 5f);
+        Assert.False(hit.gunview.activeSelf);
+        Assert.True(hit.deadview.activeSelf);
+        Assert.NotNull(GameObject.Find("dead body(Clone)"));
+        Assert.Equal(0, BulletScript.count);
+        Engine.Run(3.1f);
+        Assert.False(hit.deadview.activeSelf);
+        Assert.Equal("failed", PlayerPrefs.GetString("level_failed_complete"));
+    }
+
+    [Fact]
+    public void ASoldierPatrolsItsPointsPausesAtEachAndWrapsToTheFirst()
+    {
+        Level(1);
+        var soldier = Soldiers.Single();
+        var points = soldier.WalkingPoint;
+        Engine.Run(4f);
+        Assert.Equal(points[0].position, soldier.transform.position);
+        var mark = points[0].GetComponent<Transform>().gameObject.AddComponent<BoxCollider>();
+        Engine.Send(soldier.gameObject, "OnTriggerEnter", mark);
+        Assert.True(soldier.GetComponent<Animator>().GetBool("Idle"));
+        Engine.Run(2.9f);
+        Assert.Equal(points[0].position, soldier.transform.position);
+        Engine.Run(6f);
+        Assert.Equal(points[1].position, soldier.transform.position);
+        Engine.Send(soldier.gameObject, "OnTriggerEnter", mark);
+        Engine.Run(3.1f);
+        Assert.Equal(points[0].position, soldier.GetComponent<NavMeshAgent>().destination);
+    }
+
+    [Fact]
+    public void AnAlertedSoldierChasesFromAfarAndStandsToFireWhenClose()
+    {
+        Level(1);
+        var soldier = Soldiers.Single();
+        var agent = soldier.GetComponent<NavMeshAgent>();
+        soldier.AlertEnemy();
+        Engine.Step();
+        Assert.Equal(4f, agent.speed);
+        Assert.Equal(GameObject.FindGameObjectWithTag("Player").transform.position, agent.destination);
+        soldier.transform.position = new Vector3(0, 0, 50);
+        Engine.Step();
+        Assert.Equal(0f, agent.speed);
+        Assert.True(soldier.GetComponent<Animator>().GetBool("Fire"));
+    }
+
+    [Fact]
+    public void TheSecondKindOfSoldierChasesTheTerrorist()
+    {
+        Level(1);
+        var terrorist = new GameObject("Terrorist") { tag = "Terrorist" };
+        terrorist.transform.position = new Vector3(0, 0, 400);
+        var soldier = new GameObject("Soldier 2", typeof(NavMeshAgent), typeof(Animator), typeof(AudioSource));
+        new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(soldier.transform);
+        Engine.Build(() => soldier.AddComponent<Enemy_2>().WalkingPoint = Soldiers.Single().WalkingPoint);
+        var second = soldier.GetComponent<Enemy_2>();
+        Engine.Step();
+        second.AlertEnemy();
+        Engine.Step();
+        Assert.Equal(terrorist.transform.position, soldier.GetComponent<NavMeshAgent>().destination);
+        second.EnemyHit();
+        Assert.Equal("0 / 1", Object.FindObjectOfType<GamePlay>().EnemySoldiersLeftText.text);
+    }
+
+    [Fact]
+    public void KillingTheLastSoldierOfTheNewestMissionCompletesItAndUnlocksTheNext()
+    {
+        var game = Level(3, missionCheck: 3);
+        foreach (var soldier in Soldiers) soldier.EnemyHit();
+        Assert.Equal("0 / 3", game.EnemySoldiersLeftText.text);
+        Engine.Run(1.1f);
+        Assert.True(game.LevelCompletePanel.activeSelf);
+        Assert.Equal(4, PlayerPrefs.GetInt("MissionCheck"));
+        Assert.Equal(0f, Time.timeScale);
+    }
+
+    [Fact]
+    public void AnOlderMissionLeavesProgressAndTheClockEndsTheGame()
+    {
+        var game = Level(13, missionCheck: 20);
+        Assert.True(game.Mission[1].activeSelf);
+        Assert.Equal(3, Soldiers.Length);
+        foreach (var soldier in Soldiers) soldier.EnemyHit();
+        Engine.Run(1.1f);
+        Assert.Equal(20, PlayerPrefs.GetInt("MissionCheck"));
+
+        var timed = Level(1);
+        Engine.Run(21f);
+        Assert.True(timed.GameOverPanel.activeSelf);
+        Assert.Equal("1", timed.TimerText.text);
+    }
+
+    [Fact]
+    public void ThePlayersDeathStandsTheSoldiersDown()
+    {
+        var game = Level(2);
+        var soldier = Soldiers[0];
+        soldier.GetComponent<Animator>().Play("Fire");
+        game.Handledamege(0);
+        Assert.True(game.GameOverPanel.activeSelf);
+        Assert.True(soldier.GetComponent<Animator>().GetBool("Idle"));
+        Assert.False(soldier.GetComponent<Animator>().GetBool("Fire"));
+    }
+
+    [Fact]
+    public void TheTurretFiresOneBulletACycleAlongItsAim()
+    {
+        Level(1);
+        var turret = new GameObject("turret");
+        turret.transform.rotation = Quaternion.Euler(0, 90, 0);
+        var gun = turret.AddComponent<gunNewBehaviourScript>();
+        gun.anim = turret.AddComponent<Animator>();
+        gun.start_point = turret;
+        gun.bullet_force = 1000;
+        gun.bullet = Engine.Prefab(new GameObject("shell"));
+        gun.bullet.AddComponent<Rigidbody>();
+        Engine.Run(0.5f);
+        Assert.True(gun.anim.GetBool("Fire"));
+        Engine.Run(1.6f);
+        var shells = Object.FindObjectsOfType<Rigidbody>();
+        Assert.Equal(2, shells.Length);
+        Assert.All(shells, s => Assert.True(s.velocity.x > 19f && System.Math.Abs(s.velocity.z) < 0.01f));
+    }
+}
