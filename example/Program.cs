@@ -1,5 +1,6 @@
 // The start: plays the engine's part. It gives the stand-in the build list, loads scene 0 and steps
-// frames, printing each scene change, the loading bar and what the menu does with a new player.
+// frames, printing each scene change, the loading bar, what the menu does with a new player, and the
+// tutorial level's briefing, dismissed as the player would.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -25,5 +26,11 @@ while (Application.loadedLevel != 3 && Time.time < 30)
 }
 
 Console.WriteLine($"menu, new player: Tutorial_lvl1 = {PlayerPrefs.GetInt("Tutorial_lvl1")}, so MainMenu asked for scene {Application.loadedLevel}, the tutorial level");
+Engine.Run(2.5f);
+var briefing = mission_briefing_script.instance;
+Console.WriteLine($"briefing: {briefing.mission_number_text.GetComponent<Text>().text}, target: {briefing.TargetText.GetComponent<Text>().text}");
+briefing.briefing_panel_off();
+Engine.Run(2f);
+Console.WriteLine($"briefing dismissed: zoom slider shown = {briefing.ZoomSlider.activeSelf}, tutorial running = {briefing.GetComponent<TutorialLevel>().enabled}");
 foreach (var sent in Analytics.Events) Console.WriteLine("analytics event: " + sent.name);
 foreach (var error in Engine.Errors) Console.WriteLine("error: " + error);

@@ -240,7 +240,7 @@ public static class Scenes
         {
             gun.KillCamBullet = bullet;
             gun.KillCamTarget = target;
-            gun.Bullet = Blank("Sniper Bullet").AddComponent<AS_Bullet>();
+            gun.Bullet = Engine.Prefab(new GameObject("Sniper Bullet")).AddComponent<AS_Bullet>();
             gun.Bullet.Damage = 100;
         }
 
@@ -255,15 +255,17 @@ public static class Scenes
         tutorial.texts_of_aniamtions = Enumerable.Range(0, 3).Select(i => Blank("tutorial text " + i).AddComponent<Text>()).ToArray();
         Fill(new GameObject("Briefing Camera").AddComponent<briefing_cam_work>());
         briefing.Levels = new GameObject[37];
-        briefing.Levels[PlayerPrefs.GetInt("level_num1")] = Blank("Level", 3);
-        briefing.Levels[PlayerPrefs.GetInt("level_num1")].SetActive(true);
+        // The level's prefab: its third child places the player; its mission_initial_work freezes its one human.
+        var level = Blank("Level", 3);
+        level.SetActive(true);
         var humans = Blank("humans");
         humans.SetActive(true);
-        humans.transform.SetParent(briefing.Levels[PlayerPrefs.GetInt("level_num1")].transform);
-        var initial = Fill(briefing.Levels[PlayerPrefs.GetInt("level_num1")].AddComponent<mission_initial_work>());
-        initial.humans = new[] { humans };
+        humans.transform.SetParent(level.transform);
         humans.AddComponent<Animator>();
         Blank("target indicator").transform.SetParent(humans.transform);
+        var initial = Fill(level.AddComponent<mission_initial_work>());
+        initial.humans = new[] { humans };
+        briefing.Levels[PlayerPrefs.GetInt("level_num1")] = Engine.Prefab(level);
         foreach (var text in new[] { briefing.mission_number_text, briefing.mission_short_briefing, briefing.mission_detail_briefing, briefing.TargetText })
             text.AddComponent<Text>();
         briefing.Texts_target = Enumerable.Range(1, 37).Select(i => "Target " + i).ToArray();

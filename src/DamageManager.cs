@@ -30,7 +30,7 @@ public class DamageManager : MonoBehaviour
             if (--EnemyCounter.instance.TotalEnemies == 0) Gun.Var1 = 4;
         }
         if (CompareTag("floor")) return;
-        if (DeadBody != null) Instantiate(DeadBody, transform.position, transform.rotation).SetActive(true);
+        if (DeadBody != null) Instantiate(DeadBody, transform.position, transform.rotation);
         Destroy(gameObject);
     }
 }

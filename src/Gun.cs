@@ -101,7 +101,6 @@ public class Gun : MonoBehaviour
     void Shoot(Vector3 point)
     {
         Hit_Head.head_shot = false;
-        var bullet = Instantiate(Bullet, transform.position, Quaternion.LookRotation(point - transform.position));
-        bullet.gameObject.SetActive(true);
+        Instantiate(Bullet, transform.position, Quaternion.LookRotation(point - transform.position));
     }
 }
