@@ -41,12 +41,12 @@ public class Gun : MonoBehaviour
     void Update()
     {
         // The slider zooms; pause may turn Zooming off until the slider moves again.
-        if (ZoomSlider != null && ZoomSlider.value != zoom)
+        if (ZoomSlider.value != zoom)
         {
             zoom = ZoomSlider.value;
             Zooming = zoom > ZoomSlider.minValue;
         }
-        if (Zooming && Scope != null) Scope.transform.localScale = Vector3.one;
+        if (Zooming) Scope.transform.localScale = Vector3.one;
 
         // The kill-cam bullet has reached its target: the shot strikes now.
         if (pending && Vector3.Distance(KillCamBullet.transform.position, pendingPoint) < 0.5f)
@@ -89,7 +89,6 @@ public class Gun : MonoBehaviour
     {
         Active = false;
         Zooming = false;
-        if (KillCamBullet == null) { Shoot(point); return; }
         KillCamTarget.transform.position = point;
         KillCamTarget.SetActive(true);
         KillCamBullet.SetActive(true);
