@@ -125,6 +125,24 @@ public class LevelTests : Host
     }
 
     [Fact]
+    public void CollectingTheRewardPaysItAgainAndReturnsToTheMenu()
+    {
+        PlayerPrefs.SetInt("Tutorial_lvl1", 1);
+        PlayerPrefs.SetInt("Tutorial_lvl2", 1);
+        Level(2);
+        EnemyCounter.instance.TotalEnemies = 0;
+        Engine.Run(2.1f);
+        var reward = CompleteMissionAnimatedScore.instance.TotalReward;
+        Assert.Equal(reward, PlayerPrefs.GetInt("coins"));
+        GameStat.instance.AddCoinsToReward();
+        Assert.Equal(2 * reward, PlayerPrefs.GetInt("coins"));
+        Engine.Run(0.25f);
+        AssertNoErrors();
+        Assert.Equal(2, Application.loadedLevel);
+        Assert.True(MainMenu.instance.LevelSelection.activeSelf);
+    }
+
+    [Fact]
     public void ReplayingAnOlderLevelDoesNotRaiseProgress()
     {
         Level(1);

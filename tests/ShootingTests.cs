@@ -67,7 +67,9 @@ public class ShootingTests : Host
         Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
 
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 4f);
+        Engine.Step();
         Assert.Equal(2, PlayerPrefs.GetInt("level_complete"));
+        Assert.Equal(200 + 100 + 200, PlayerPrefs.GetInt("coins"));
         AssertNoErrors();
     }
 
@@ -81,6 +83,9 @@ public class ShootingTests : Host
         RunUntil(() => !criminal, 5f);
         Assert.Equal(4, Gun.Var1);
         Assert.Equal(0, Gun.HeadshotCounter);
+        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 4f);
+        Engine.Step();
+        Assert.Equal(200 + 100, CompleteMissionAnimatedScore.instance.TotalReward);
     }
 
     [Fact]
