@@ -88,6 +88,10 @@ public class GunTests : Host
         Assert.Equal(0.5f, selection.Range.transform.GetChild(0).GetChild(1).GetComponent<Image>().fillAmount);
         var camera = GameObject.Find("Main Camera").GetComponent<MyCameraFollow>();
         Assert.Same(selection.Guns[0].transform.GetChild(0), camera.target);
+        var model = selection.Guns[0].transform.GetChild(0);
+        var turned = model.rotation;
+        Engine.Run(0.5f);
+        Assert.NotEqual(turned, model.rotation);
         selection.Left();
         Assert.Equal(0, selection.i);
         for (int i = 0; i < 5; i++) selection.Right();
