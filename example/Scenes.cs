@@ -236,12 +236,13 @@ public static class Scenes
         var target = Blank("Kill Cam Target");
         target.tag = "love";
         flight.muzzle = target;
+        var sniperBullet = Engine.Prefab(new GameObject("Sniper Bullet")).AddComponent<AS_Bullet>();
+        sniperBullet.Damage = 100;
         foreach (var gun in guns.Select(g => g.GetComponent<Gun>()))
         {
             gun.KillCamBullet = bullet;
             gun.KillCamTarget = target;
-            gun.Bullet = Engine.Prefab(new GameObject("Sniper Bullet")).AddComponent<AS_Bullet>();
-            gun.Bullet.Damage = 100;
+            gun.Bullet = sniperBullet;
         }
 
         var briefing = Fill(new GameObject("Mission Briefing").AddComponent<mission_briefing_script>());

@@ -12,10 +12,7 @@ public class AdsTests : Host
 {
     static _ads_manager Menu()
     {
-        foreach (var key in new[] { "Tutorial_lvl1", "Tutorial_lvl2", "Tutorial_lvl3", "Upgrade_Tutorial", "user", "user_first_time" })
-            PlayerPrefs.SetInt(key, 1);
-        Engine.LoadScene(2);
-        Engine.Run(0.2f);
+        OpenMenu();
         return _ads_manager.Instance;
     }
 
@@ -106,12 +103,7 @@ public class AdsTests : Host
     [Fact]
     public void RewardedVideosDoubleTheMissionRewardAndSkipALevel()
     {
-        PlayerPrefs.SetInt("user", 1);
-        PlayerPrefs.SetInt("level_num", 4);
-        PlayerPrefs.SetInt("level_num1", 4);
-        PlayerPrefs.SetInt("level_complete", 4);
-        Engine.LoadScene(3);
-        Engine.Step();
+        PlayLevel(4);
         var stat = GameStat.instance;
         stat.CompletePanel.SetActive(true);
         Engine.Step();
@@ -160,11 +152,7 @@ public class AdsTests : Host
     [Fact]
     public void LosingFocusPausesTheAudioAndTheLevel()
     {
-        PlayerPrefs.SetInt("user", 1);
-        PlayerPrefs.SetInt("level_num", 4);
-        PlayerPrefs.SetInt("level_num1", 4);
-        Engine.LoadScene(3);
-        Engine.Step();
+        PlayLevel(4);
         mission_briefing_script.instance.briefing_panel_off();
         var ads = _ads_manager.Instance;
         ads._show_admob_Banner_new(AdPosition.Top, AdSize.Banner);

@@ -8,12 +8,9 @@ public class GunTests : Host
 {
     static MainMenu Menu(int coins = 0, int levelComplete = 0)
     {
-        foreach (var key in new[] { "Tutorial_lvl1", "Tutorial_lvl2", "Tutorial_lvl3", "Upgrade_Tutorial", "user", "user_first_time" })
-            PlayerPrefs.SetInt(key, 1);
         PlayerPrefs.SetInt("coins", coins);
         PlayerPrefs.SetInt("level_complete", levelComplete);
-        Engine.LoadScene(2);
-        Engine.Run(0.2f);
+        OpenMenu();
         return MainMenu.instance;
     }
 

@@ -21,6 +21,26 @@ public abstract class Host
         Engine.SceneBuilder = Scenes.Build;
     }
 
+    /// <summary>Loads the shooting scene on a level (zero-based), as the newest level of that user, and runs its first frame.</summary>
+    protected static void PlayLevel(int level, int user = 1)
+    {
+        PlayerPrefs.SetInt("user", user);
+        PlayerPrefs.SetInt("level_num", level);
+        PlayerPrefs.SetInt("level_num1", level);
+        PlayerPrefs.SetInt("level_complete", level);
+        Engine.LoadScene(3);
+        Engine.Step();
+    }
+
+    /// <summary>Opens the menu as a player who is past every tutorial, and lets its first frames run.</summary>
+    protected static void OpenMenu()
+    {
+        foreach (var key in new[] { "Tutorial_lvl1", "Tutorial_lvl2", "Tutorial_lvl3", "Upgrade_Tutorial", "user", "user_first_time" })
+            PlayerPrefs.SetInt(key, 1);
+        Engine.LoadScene(2);
+        Engine.Run(0.2f);
+    }
+
     /// <summary>Steps frames until the condition holds, at most the given seconds of game time.</summary>
     protected static void RunUntil(System.Func<bool> condition, float seconds = 10f)
     {

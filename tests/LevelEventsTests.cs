@@ -10,11 +10,7 @@ public class LevelEventsTests : Host
 {
     static Gun Level(int level)
     {
-        PlayerPrefs.SetInt("user", 1);
-        PlayerPrefs.SetInt("level_num", level);
-        PlayerPrefs.SetInt("level_num1", level);
-        Engine.LoadScene(3);
-        Engine.Step();
+        PlayLevel(level);
         return Object.FindObjectOfType<Gun>();
     }
 

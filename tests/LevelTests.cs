@@ -9,12 +9,7 @@ public class LevelTests : Host
 {
     static mission_briefing_script Level(int level, int user = 1)
     {
-        PlayerPrefs.SetInt("user", user);
-        PlayerPrefs.SetInt("level_num", level);
-        PlayerPrefs.SetInt("level_num1", level);
-        PlayerPrefs.SetInt("level_complete", level);
-        Engine.LoadScene(3);
-        Engine.Step();
+        PlayLevel(level, user);
         return mission_briefing_script.instance;
     }
 

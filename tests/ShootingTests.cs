@@ -6,14 +6,9 @@ using Xunit;
 // J8, J9: aim, zoom and fire through Gun; the hit classes, DamageManager and the kill-cam bullet.
 public class ShootingTests : Host
 {
-    static Gun Level(int level, int enemies = 1)
+    static Gun Level(int level)
     {
-        PlayerPrefs.SetInt("user", 1);
-        PlayerPrefs.SetInt("level_num", level);
-        PlayerPrefs.SetInt("level_num1", level);
-        PlayerPrefs.SetInt("level_complete", level);
-        Engine.LoadScene(3);
-        Engine.Step();
+        PlayLevel(level);
         return Object.FindObjectOfType<Gun>();
     }
 
