@@ -360,6 +360,8 @@ public static class Scenes
             soldier.tag = "Enemy";
             soldier.transform.position = new Vector3(i % 10 * 4, 0, 150);
             soldier.AddComponent<NavMeshAgent>();
+            soldier.AddComponent<CapsuleCollider>();
+            soldier.AddComponent<Rigidbody>().isKinematic = true;
             soldier.AddComponent<Animator>();
             soldier.AddComponent<AudioSource>();
             new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(soldier.transform, false);
@@ -369,10 +371,12 @@ public static class Scenes
             var enemy = soldier.AddComponent<Enemy>();
             enemy.OwnFirePoint = muzzle.transform;
             enemy.Bullet = bullet;
-            enemy.WalkingPoint = new[] { 10, -10 }.Select(dx =>
+            // Each soldier patrols its own lane, between two trigger marks.
+            enemy.WalkingPoint = new[] { 10, -10 }.Select(dz =>
             {
                 var point = new GameObject("walk point") { tag = "WalkPoint" };
-                point.transform.position = soldier.transform.position + new Vector3(dx, 0, 0);
+                point.AddComponent<BoxCollider>().isTrigger = true;
+                point.transform.position = soldier.transform.position + new Vector3(0, 0, dz);
                 return point.transform;
             }).ToArray();
             return soldier;
@@ -440,13 +444,19 @@ public static class Scenes
     }
 
     /// <summary>
-    /// A character of the level: its DamageManager on the root (tagged "Criminal" for a target), a head
-    /// (Hit_Head, sphere) above a body (Hit_Body, box), standing at the given point.
+    /// A character of the level: its DamageManager, kinematic Rigidbody and trigger capsule on the root
+    /// (tagged "Criminal" for a target), a head (Hit_Head, sphere) above a body (Hit_Body, box), standing
+    /// at the given point.
     /// </summary>
     public static GameObject Character(string name, string tag, Vector3 at)
     {
         var root = new GameObject(name) { tag = tag };
         root.transform.position = at;
+        root.AddComponent<Rigidbody>().isKinematic = true;
+        var capsule = root.AddComponent<CapsuleCollider>();
+        capsule.isTrigger = true;
+        capsule.center = new Vector3(0, 0.25f, 0);
+        capsule.radius = 0.4f;
         root.AddComponent<Animator>();
         root.AddComponent<DamageManager>();
         var body = new GameObject(name + " body");

@@ -61,7 +61,7 @@ public class Gun : MonoBehaviour
     void Fire()
     {
         RaycastHit hit;
-        var hitter = Physics.Raycast(transform.position, transform.forward, out hit) ? hit.collider.GetComponent<AS_BulletHiter>() : null;
+        var hitter = Physics.Raycast(transform.position, transform.forward, out hit, float.MaxValue, ~0, QueryTriggerInteraction.Ignore) ? hit.collider.GetComponent<AS_BulletHiter>() : null;
         var victim = hitter != null ? hitter.RootObject.GetComponent<DamageManager>() : null;
         if (victim == null || victim.CompareTag("floor"))
         {

@@ -42,6 +42,15 @@ public class AdsTests : Host
         Assert.Equal(AdPosition.Top, banner.Position);
         ads.DestroyBanner();
         Assert.True(banner.Destroyed);
+
+        // Back in the menu, the new scene's ads manager gives way to the kept one.
+        var interstitial = Private<InterstitialAd>(ads, "interstitial");
+        interstitial.Fill();
+        Engine.LoadScene(2);
+        Engine.Run(0.2f);
+        Assert.Same(ads, _ads_manager.Instance);
+        Assert.Single(Assets.SimpleAndroidNotifications.NotificationManager.Sent);
+        Assert.Same(interstitial, Private<InterstitialAd>(ads, "interstitial"));
         AssertNoErrors();
     }
 

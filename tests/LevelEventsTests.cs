@@ -175,6 +175,7 @@ public class LevelEventsTests : Host
             return man;
         }).ToArray();
         var trigger = new GameObject("Bullet Trigger").AddComponent<bullet_trigger>();
+        trigger.gameObject.AddComponent<BoxCollider>().isTrigger = true;
         trigger.anim1 = people[0].GetComponent<Animator>();
         trigger.anim2 = people[1].GetComponent<Animator>();
         trigger.anim3 = people[2].GetComponent<Animator>();
@@ -185,8 +186,9 @@ public class LevelEventsTests : Host
         Assert.All(people, p => Assert.Equal(20f, p.transform.position.z));
         Assert.True(people[0].GetComponent<Animator>().GetBool("talk"));
 
-        var bullet = new GameObject("bullet") { tag = "Bullet" }.AddComponent<BoxCollider>();
-        Engine.Send(trigger.gameObject, "OnTriggerEnter", bullet);
+        var bullet = new GameObject("bullet") { tag = "Bullet" };
+        bullet.AddComponent<BoxCollider>();
+        bullet.AddComponent<Rigidbody>();
         Engine.Run(0.5f);
         Assert.All(people, p => Assert.True(p.transform.position.z > 20.5f));
         Assert.True(people[2].GetComponent<Animator>().GetBool("turn_run_0"));
@@ -205,8 +207,7 @@ public class LevelEventsTests : Host
         Level(12);
         var target = Scenes.Character("Real Target", "Criminal", new Vector3(0, 0, 20)).AddComponent<LevelFailOnCubeTouch>();
         Gun.Var1 = var1;
-        var cube = new GameObject("Fail Cube").AddComponent<BoxCollider>();
-        Engine.Send(target.gameObject, "OnTriggerEnter", cube);
+        new GameObject("Fail Cube").AddComponent<BoxCollider>().transform.position = target.transform.position;
         Engine.Run(3.1f);
         Assert.Equal(fails, GameStat.instance.FailPanel.activeSelf);
     }

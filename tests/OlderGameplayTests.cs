@@ -49,15 +49,13 @@ public class OlderGameplayTests : Host
         var soldier = Soldiers.Single();
         var points = soldier.WalkingPoint;
         Engine.Run(4f);
-        Assert.Equal(points[0].position, soldier.transform.position);
-        var mark = points[0].GetComponent<Transform>().gameObject.AddComponent<BoxCollider>();
-        Engine.Send(soldier.gameObject, "OnTriggerEnter", mark);
+        var stop = soldier.transform.position;
+        Assert.True(Vector3.Distance(points[0].position, stop) <= 1f, "stops on reaching the first mark");
         Assert.True(soldier.GetComponent<Animator>().GetBool("Idle"));
-        Engine.Run(2.9f);
-        Assert.Equal(points[0].position, soldier.transform.position);
-        Engine.Run(6f);
-        Assert.Equal(points[1].position, soldier.transform.position);
-        Engine.Send(soldier.gameObject, "OnTriggerEnter", mark);
+        Engine.Run(1f);
+        Assert.Equal(stop, soldier.transform.position);
+        Engine.Run(6.5f);
+        Assert.True(Vector3.Distance(points[1].position, soldier.transform.position) <= 1f, "stops on reaching the second mark");
         Engine.Run(3.1f);
         Assert.Equal(points[0].position, soldier.GetComponent<NavMeshAgent>().destination);
     }
@@ -151,7 +149,7 @@ public class OlderGameplayTests : Host
         Engine.Run(0.5f);
         Assert.True(gun.anim.GetBool("Fire"));
         Engine.Run(1.6f);
-        var shells = Object.FindObjectsOfType<Rigidbody>();
+        var shells = Object.FindObjectsOfType<Rigidbody>().Where(r => r.name == "shell(Clone)").ToArray();
         Assert.Equal(2, shells.Length);
         Assert.All(shells, s => Assert.True(s.velocity.x > 19f && System.Math.Abs(s.velocity.z) < 0.01f));
     }

@@ -145,11 +145,9 @@ public class ShootingTests : Host
         Level(8);
         var criminal = Scenes.Character("Criminal", "Criminal", new Vector3(0, 0, 12));
         Engine.Step();
-        var bullet = Scenes.Blank("Bullet");
-        bullet.tag = "Bullet";
-        var hit = bullet.AddComponent<BoxCollider>();
-        foreach (var part in criminal.GetComponentsInChildren<AS_BulletHiter>()) Engine.Send(part.gameObject, "OnTriggerEnter", hit);
-        criminal.GetComponent<DamageManager>().hp -= 201;
+        var bullet = new GameObject("Bullet") { tag = "Bullet" };
+        bullet.AddComponent<BoxCollider>().size = new Vector3(1, 3, 1);
+        bullet.transform.position = criminal.transform.position;
         Engine.Run(0.2f);
         Assert.False(criminal);
         Assert.Equal(1, EnemyCounter.instance.TotalEnemies);

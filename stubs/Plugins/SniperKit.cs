@@ -14,7 +14,7 @@ public class AS_Bullet : MonoBehaviour
     {
         pointShoot = transform.position;
         RaycastHit hit;
-        if (Physics.Raycast(transform.position, transform.forward, out hit))
+        if (Physics.Raycast(transform.position, transform.forward, out hit, float.MaxValue, ~0, QueryTriggerInteraction.Ignore))
             hit.collider.GetComponent<AS_BulletHiter>()?.OnHit(hit, this);
         Destroy(gameObject);
     }

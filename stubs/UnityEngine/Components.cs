@@ -113,9 +113,18 @@ namespace UnityEngine
 
     public class Collider : Component
     {
-        public bool enabled = true;
+        public bool enabled = true, isTrigger;
+        // The collider's bounds in the world: their center and half size.
+        internal virtual (Vector3 center, Vector3 half) Bounds() => (transform.position, Vector3.zero);
         // The ray's distance to this collider's bounds, or -1 where it misses.
-        internal virtual float Hit(Vector3 origin, Vector3 dir) => -1;
+        internal virtual float Hit(Vector3 origin, Vector3 dir) { var b = Bounds(); return HitBox(origin, dir, b.center, b.half); }
+        internal bool Overlaps(Collider other)
+        {
+            var (a, b) = (Bounds(), other.Bounds());
+            return Math.Abs(a.center.x - b.center.x) <= Math.Abs(a.half.x) + Math.Abs(b.half.x)
+                && Math.Abs(a.center.y - b.center.y) <= Math.Abs(a.half.y) + Math.Abs(b.half.y)
+                && Math.Abs(a.center.z - b.center.z) <= Math.Abs(a.half.z) + Math.Abs(b.half.z);
+        }
 
         internal float HitBox(Vector3 origin, Vector3 dir, Vector3 center, Vector3 half)
         {
@@ -137,18 +146,22 @@ namespace UnityEngine
     public class BoxCollider : Collider
     {
         public Vector3 center, size = Vector3.one;
-        internal override float Hit(Vector3 origin, Vector3 dir) =>
-            HitBox(origin, dir, transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale) / 2);
+        internal override (Vector3 center, Vector3 half) Bounds() => (transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale) / 2);
     }
 
     public class SphereCollider : Collider
     {
         public Vector3 center;
         public float radius = 0.5f;
-        internal override float Hit(Vector3 origin, Vector3 dir)
+        float WorldRadius()
         {
             var s = transform.lossyScale;
-            float r = radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
+            return radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
+        }
+        internal override (Vector3 center, Vector3 half) Bounds() => (transform.TransformPoint(center), Vector3.one * WorldRadius());
+        internal override float Hit(Vector3 origin, Vector3 dir)
+        {
+            float r = WorldRadius();
             var oc = origin - transform.TransformPoint(center);
             float b = Vector3.Dot(oc, dir), c = oc.sqrMagnitude - r * r, disc = b * b - c;
             if (disc < 0) return -1;
@@ -162,8 +175,8 @@ namespace UnityEngine
     {
         public Vector3 center;
         public float radius = 0.5f, height = 2f;
-        internal override float Hit(Vector3 origin, Vector3 dir) =>
-            HitBox(origin, dir, transform.TransformPoint(center), Vector3.Scale(new Vector3(radius, height / 2, radius), transform.lossyScale));
+        internal override (Vector3 center, Vector3 half) Bounds() =>
+            (transform.TransformPoint(center), Vector3.Scale(new Vector3(radius, height / 2, radius), transform.lossyScale));
     }
 
     public struct RaycastHit
@@ -181,15 +194,20 @@ namespace UnityEngine
         public Transform transform => collider?.transform;
     }
 
+    public enum QueryTriggerInteraction { UseGlobal, Ignore, Collide }
+
     public static class Physics
     {
         // A ray against the enabled colliders of active objects, nearest first.
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = float.MaxValue)
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance = float.MaxValue) =>
+            Raycast(origin, direction, out hit, maxDistance, ~0, QueryTriggerInteraction.UseGlobal);
+        // No layers here: every collider is on the mask. Ignore passes over triggers.
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask, QueryTriggerInteraction triggers)
         {
             var dir = direction.normalized;
             hit = default;
             var nearest = Engine.Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>())
-                .Where(c => c.enabled).Select(c => (c, d: c.Hit(origin, dir)))
+                .Where(c => c.enabled && !(c.isTrigger && triggers == QueryTriggerInteraction.Ignore)).Select(c => (c, d: c.Hit(origin, dir)))
                 .Where(x => x.d >= 0 && x.d <= maxDistance).OrderBy(x => x.d).FirstOrDefault();
             if (nearest.c == null) return false;
             hit = new RaycastHit { collider = nearest.c, distance = nearest.d, point = origin + dir * nearest.d };

@@ -49,6 +49,10 @@ namespace UnityEngine
             UnityEngine.Analytics.Analytics.Events.Clear();
             AudioListener.volume = 1;
             AudioSource.PlayedAtPoint.Clear();
+            AndroidJavaClass.Statics.Clear();
+            Cursor.visible = true;
+            Cursor.lockState = CursorLockMode.None;
+            touching.Clear();
         }
 
         /// <summary>Loads a scene at once, as the player does with the first scene of the build list.</summary>
@@ -83,9 +87,10 @@ namespace UnityEngine
             {
                 fixedTime -= Time.fixedDeltaTime;
                 foreach (var b in Live()) Call(b, "FixedUpdate");
+                SendContacts();
             }
             foreach (var b in Live())
-                if (!b.started && b.live) { b.started = true; Call(b, "Start"); }
+                if (!b.started && b.live && !Doomed(b)) { b.started = true; Call(b, "Start"); }
             foreach (var b in Live()) if (b.started && b.live) Call(b, "Update");
             RunInvokes();
             RunCoroutines();
@@ -99,7 +104,48 @@ namespace UnityEngine
             for (float t = 0; t < seconds - 1e-4f; t += dt) Step(dt);
         }
 
-        /// <summary>Sends an engine message (OnTriggerEnter, OnCollisionEnter...) to every script of an object.</summary>
+        // An object whose destruction is due, as one destroyed in its Awake, runs no Start and so no Update.
+        static bool Doomed(Behaviour b) => destroys.Any(d => d.time <= Time.time &&
+            !d.target.destroyed &&
+            (d.target == (object)b || d.target is GameObject g && g.transform.SelfAndDescendants().Contains(b.owner.transform)));
+
+        // ----- Physics messages -----
+        static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
+        // After each physics step, as Unity does: two enabled colliders on active objects, at least one of
+        // them under a Rigidbody (and not both under the same one), that begin to overlap get
+        // OnTriggerEnter (either one a trigger) or OnCollisionEnter; triggers get OnTriggerStay while they go on.
+        static void SendContacts()
+        {
+            var colliders = Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).ToList();
+            var now = new HashSet<(Collider, Collider)>();
+            for (int i = 0; i < colliders.Count; i++)
+                for (int j = i + 1; j < colliders.Count; j++)
+                {
+                    Collider a = colliders[i], b = colliders[j];
+                    var ra = a.GetComponentInParent<Rigidbody>();
+                    var rb = b.GetComponentInParent<Rigidbody>();
+                    if (ra == null && rb == null || ra == rb || !a.Overlaps(b)) continue;
+                    now.Add((a, b));
+                    bool trigger = a.isTrigger || b.isTrigger, began = !touching.Contains((a, b));
+                    if (!began && !trigger) continue;
+                    string message = trigger ? (began ? "OnTriggerEnter" : "OnTriggerStay") : "OnCollisionEnter";
+                    Contact(a, ra, message, trigger ? (object)b : new Collision { collider = b });
+                    Contact(b, rb, message, trigger ? (object)a : new Collision { collider = a });
+                }
+            touching.Clear();
+            touching.UnionWith(now);
+        }
+
+        // To the collider's scripts, and to its Rigidbody's where that is another object.
+        static void Contact(Collider c, Rigidbody body, string message, object other)
+        {
+            if (!c.owner.activeInHierarchy) return;
+            Send(c.owner, message, other);
+            if (body != null && body.owner != c.owner && body.owner.activeInHierarchy) Send(body.owner, message, other);
+        }
+
+        /// <summary>Sends an engine message (OnApplicationFocus, OnApplicationQuit...) to every script of an object.</summary>
         public static void Send(GameObject target, string message, params object[] args)
         {
             foreach (var b in target.components.OfType<MonoBehaviour>().ToList())
@@ -255,13 +301,14 @@ namespace UnityEngine
             if (target.destroyed) return;
             if (target is GameObject g)
             {
-                foreach (var t in g.transform.SelfAndDescendants().Reverse().ToList())
+                var root = g.transform;
+                foreach (var t in root.SelfAndDescendants().Reverse().ToList())
                 {
-                    foreach (var c in t.gameObject.components.ToList()) DestroyComponent(c);
-                    t.gameObject.destroyed = true;
-                    Objects.Remove(t.gameObject);
+                    foreach (var c in t.owner.components.ToList()) DestroyComponent(c);
+                    t.owner.destroyed = true;
+                    Objects.Remove(t.owner);
                 }
-                g.transform.Detach();
+                root.Detach();
             }
             else if (target is Component c && !(c is Transform)) { DestroyComponent(c); c.owner.components.Remove(c); }
             else target.destroyed = true;

@@ -13,24 +13,26 @@ namespace UnityEngine
         bool activeSelfValue = true;
 
         public string tag { get; set; } = "Untagged";
-        public Transform transform { get; private set; }
+        readonly Transform transformValue;
+        public Transform transform { get { Alive(); return transformValue; } }
         public GameObject gameObject => this;
 
         public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] components)
         {
             this.name = name;
-            transform = new Transform { owner = this };
-            this.components.Add(transform);
+            transformValue = new Transform { owner = this };
+            this.components.Add(transformValue);
             Engine.Register(this);
             foreach (var type in components) AddComponent(type);
         }
         internal GameObject(string name, bool active) : this(name) { activeSelfValue = active; }
 
-        public bool activeSelf => activeSelfValue;
+        public bool activeSelf { get { Alive(); return activeSelfValue; } }
         public bool activeInHierarchy => !destroyed && activeSelfValue && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
         public void SetActive(bool value)
         {
+            Alive();
             if (activeSelfValue == value) return;
             activeSelfValue = value;
             Engine.Refresh(this);
@@ -40,6 +42,7 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type type)
         {
+            Alive();
             foreach (RequireComponent need in type.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var t in need.types)
                     if (GetComponent(t) == null) AddComponent(t);
@@ -52,8 +55,8 @@ namespace UnityEngine
         internal void AddCopy(Component c) => components.Add(c);
 
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
-        public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
-        public T[] GetComponents<T>() => components.Where(c => !c.destroyed).OfType<T>().ToArray();
+        public Component GetComponent(Type type) => Alive(this).components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
+        public T[] GetComponents<T>() => Alive(this).components.Where(c => !c.destroyed).OfType<T>().ToArray();
         public T GetComponentInChildren<T>() => GetComponentsInChildren<T>(false).FirstOrDefault();
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
             transform.SelfAndDescendants().Where(t => includeInactive || t.gameObject.activeInHierarchy)

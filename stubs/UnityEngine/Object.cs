@@ -18,6 +18,13 @@ namespace UnityEngine
         public virtual string name { get => objectName; set => objectName = value; }
         public override string ToString() => name;
 
+        // As in Unity, a destroyed object's members throw, while == null and the bool test see it gone.
+        internal void Alive()
+        {
+            if (destroyed) throw new MissingReferenceException($"The object of type '{GetType().Name}' has been destroyed but you are still trying to access it.");
+        }
+        internal static T Alive<T>(T o) where T : Object { o.Alive(); return o; }
+
         static bool IsNull(Object o) => (object)o == null || o.destroyed;
         public static implicit operator bool(Object o) => !IsNull(o);
         public static bool operator ==(Object a, Object b)
@@ -67,8 +74,8 @@ namespace UnityEngine
     public class Component : Object
     {
         internal GameObject owner;
-        public GameObject gameObject => owner;
-        public Transform transform => owner.transform;
+        public GameObject gameObject => Alive(this).owner;
+        public Transform transform => Alive(this).owner.transform;
         public override string name { get => owner.name; set => owner.name = value; }
         public string tag { get => owner.tag; set => owner.tag = value; }
         public bool CompareTag(string t) => owner.CompareTag(t);
@@ -130,6 +137,11 @@ namespace UnityEngine
         public void StopCoroutine(Coroutine routine) => Engine.StopCoroutines(this, c => c == routine);
 
         public static void print(object message) => Debug.Log(message);
+    }
+
+    public class MissingReferenceException : Exception
+    {
+        public MissingReferenceException(string message) : base(message) { }
     }
 
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
