@@ -36,6 +36,7 @@ public static class Scenes
         var ads = Fill(new GameObject("Ads Manager").AddComponent<_ads_manager>());
         ads.gameObject.AddComponent<InappPurchasing>().InappKeys = new[] { "remove_ads", "coins_5000", "coins_10000", "coins_15000", "coins_15000_no_ads", "gun_no_ads", "gun_3", "special_gun_2", "special_gun_3" };
         ads.rewarded_panel = Blank("rewarded_panel", 2);
+        ads.rewarded_panel.transform.SetParent(ads.transform);
         ads._admob_Banner = "banner-unit";
         ads._admob_Interstitial = ads._admob_interstital_complete = "interstitial-complete-unit";
         ads._admob_interstital_fail = "interstitial-fail-unit";
@@ -67,6 +68,8 @@ public static class Scenes
         menu.sound_on_off_btns = new[] { Blank("sound_off"), Blank("sound_on") };
         menu.panelforquit = new[] { menu.QuitPanel, menu.SettingPanel, menu.ShopPanel, menu.gun_offeer_panel };
         new GameObject("Main Camera").AddComponent<MyCameraFollow>();
+        // The guns on show stand in the scene; MainMenu hides them while its main panel is up.
+        menu.Guns.SetActive(true);
 
         // The four guns on show, each: gun > model (tagged "GUN", spinning) > parts > Scope, Muzzle,
         // Magazine, Ammo with four options each.
@@ -93,7 +96,9 @@ public static class Scenes
                 for (int i = 1; i < 4; i++) parts[g, k][i].SetActive(false);
             }
         }
-        var selection = Fill(menu.GunSelection.AddComponent<GunSelection>());
+        var selection = menu.GunSelection.AddComponent<GunSelection>();
+        selection.SorryPanel = menu.SorryPanel;
+        Fill(selection);
         selection.GunSelectionPanel = menu.GunSelection;
         selection.LevelPanel = menu.LevelSelection;
         selection.MainPanel = menu.MainPanel;
@@ -107,7 +112,9 @@ public static class Scenes
         Blank("BuyButton price").AddComponent<Text>().transform.SetParent(selection.BuyButton.transform.GetChild(0));
         selection.Gun1Scopes = parts[0, 0]; selection.Gun1Muzzles = parts[0, 1]; selection.Gun1Magazines = parts[0, 2]; selection.Gun1Ammos = parts[0, 3];
 
-        var upgrade = Fill(robin.AddComponent<UpgradationOfGuns>());
+        var upgrade = robin.AddComponent<UpgradationOfGuns>();
+        upgrade.SorryPanel = menu.SorryPanel;
+        Fill(upgrade);
         upgrade.Guns = guns;
         upgrade.Gun_Selection = menu.GunSelection;
         upgrade.UpgradePanel = menu.GunUpgradation;
@@ -396,11 +403,13 @@ public static class Scenes
         start.main_sound_slider.AddComponent<Slider>().value = 1;
         start.click_sound_slider.AddComponent<Slider>().value = 1;
 
-        var missions = Fill(new GameObject("Old Mission Menu").AddComponent<levelSelection>());
+        // The mission list is what the start screen's level selection panel shows.
+        var missions = Fill(start.level_selection.AddComponent<levelSelection>());
         missions.b = Enumerable.Range(0, 10).Select(i => Blank("level button " + i).AddComponent<Button>()).ToArray();
         missions.mis = Enumerable.Range(0, 5).Select(i => Blank("mission button " + i).AddComponent<Button>()).ToArray();
         foreach (var button in missions.b.Skip(1).Concat(missions.mis.Skip(1))) button.interactable = false;
         missions.level = Enumerable.Range(0, 5).Select(i => Blank("mission " + i)).ToArray();
+        foreach (var page in new[] { missions.main, missions.mission, missions.levelsel, missions.loding }) page.transform.SetParent(start.level_selection.transform);
 
         // Each gun: tagged "gun_in", its model tagged "GUN", and scope, muzzle, magazine and ammo with three options.
         var guns = Enumerable.Range(0, 4).Select(g =>
@@ -411,13 +420,17 @@ public static class Scenes
             foreach (var kind in new[] { "scope", "muzzle", "magazine", "ammo" })
             {
                 var part = Blank(kind, 3);
-                part.tag = kind;
                 part.SetActive(true);
                 part.transform.SetParent(gun.transform);
+                foreach (Transform option in part.transform)
+                {
+                    option.gameObject.tag = kind;
+                    option.gameObject.SetActive(true);
+                }
             }
             return gun;
         }).ToArray();
-        var shop = Fill(new GameObject("Old Gun Shop").AddComponent<gun_upgrade>());
+        var shop = Fill(start.Gun_upgrade.AddComponent<gun_upgrade>());
         shop.guns = guns;
         shop.Damage = start.Damage; shop.Range = start.Range; shop.Zoom = start.Zoom; shop.Stability = start.Stability;
         shop.buy_btn = Blank("buy_btn", 1);

@@ -112,6 +112,7 @@ public class AdsTests : Host
     [Fact]
     public void RewardedVideosDoubleTheMissionRewardAndSkipALevel()
     {
+        OpenMenu();
         PlayLevel(4);
         var stat = GameStat.instance;
         stat.CompletePanel.SetActive(true);

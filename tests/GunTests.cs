@@ -167,5 +167,11 @@ public class GunTests : Host
         upgrade.CancelBuyPart();
         Assert.False(upgrade.SorryPanel.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("GunScope1"));
+
+        // "Get it now" on the sorry panel closes it and opens the shop.
+        upgrade.BuyPart();
+        menu.GetItNow();
+        Assert.False(upgrade.SorryPanel.activeSelf);
+        Assert.True(menu.ShopPanel.activeSelf);
     }
 }

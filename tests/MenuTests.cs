@@ -197,6 +197,11 @@ public class MenuTests : Host
         Assert.False(menu.level_selection_tutorial_img.transform.GetChild(1 - hint).gameObject.activeSelf);
         Assert.Equal(tutorials, PlayerPrefs.GetInt("level_num"));
         Assert.Equal("MISSION  " + (tutorials + 1), GameObject.FindGameObjectWithTag("mission_text").GetComponent<Text>().text);
+
+        // A player who left half-way through the tutorials goes back to the guns from here.
+        menu.Back();
+        Assert.True(menu.GunSelection.activeSelf);
+        AssertNoErrors();
     }
 
     [Fact]

@@ -33,6 +33,7 @@ public class OlderMenuTests : Host
         Input.PressKey(KeyCode.Escape);
         Engine.Step();
         Assert.True(menu.Gun_upgrade.activeSelf);
+        Assert.Equal(2, PlayerPrefs.GetInt("gun"));
         menu.Back();
         Assert.True(menu.main_screen.activeSelf);
         menu.Back();
@@ -52,6 +53,8 @@ public class OlderMenuTests : Host
     {
         PlayerPrefs.SetInt("MissionCheck", 12);
         Open();
+        Object.FindObjectOfType<start_game_new>().level_Select_panel();
+        Engine.Step();
         var missions = Object.FindObjectOfType<levelSelection>();
         Assert.True(missions.main.activeSelf);
         Assert.All(missions.b.Skip(1), b => Assert.True(b.interactable));
@@ -71,14 +74,15 @@ public class OlderMenuTests : Host
     }
 
     [Fact]
-    public void TheMissionListOpensAtTheMissionsAfterALevel()
+    public void TheStartScreenOpensTheMissionListAfterALevel()
     {
         pause_game.level_panel = true;
         PlayerPrefs.SetInt("MissionCheck", 3);
         Open();
+        Engine.Step();
         var missions = Object.FindObjectOfType<levelSelection>();
-        Assert.True(missions.mission.activeSelf);
-        Assert.False(missions.main.activeSelf);
+        Assert.True(Object.FindObjectOfType<start_game_new>().level_selection.activeSelf);
+        Assert.True(missions.main.activeSelf);
         Assert.False(pause_game.level_panel);
         Assert.True(missions.b[2].interactable);
         Assert.False(missions.b[3].interactable);
@@ -89,6 +93,8 @@ public class OlderMenuTests : Host
     {
         Open();
         PlayerPrefs.SetInt("coins", 2500);
+        Object.FindObjectOfType<start_game_new>().Gun_Upgrade_panel();
+        Engine.Step();
         var shop = Object.FindObjectOfType<gun_upgrade>();
         var upgrade = GameObject.FindGameObjectWithTag("upgrade").GetComponent<Button>();
         Assert.Equal("60%", shop.Damage.transform.GetChild(4).GetComponent<Text>().text);
@@ -129,7 +135,11 @@ public class OlderMenuTests : Host
         Open();
         var purchase = Object.FindObjectOfType<sniper_purchase>();
         Assert.True(purchase.Gun[3].activeSelf);
+        PlayerPrefs.SetInt("gun_scope_3", 1);
+        purchase.Scope_m(3);
+        Assert.True(purchase.Gun[3].transform.Find("scope").GetChild(1).gameObject.activeSelf);
         purchase.Muzzle_m(3);
         Assert.True(purchase.Gun[3].transform.Find("muzzle").gameObject.activeSelf);
+        AssertNoErrors();
     }
 }
