@@ -176,7 +176,8 @@ public static class Scenes
         var manager = new GameObject("Weltarex Script");
         manager.AddComponent<AudioSource>();
         var stat = Fill(manager.AddComponent<GameStat>());
-        manager.AddComponent<EnemyCounter>();
+        // The Inspector's count, which EnemyCounter keeps for levels 19, 20, 22 and 23.
+        manager.AddComponent<EnemyCounter>().TotalEnemies = 1;
         stat.CFCanvas.AddComponent<Canvas>();
         stat.CanvasOfPanel.AddComponent<Canvas>();
         stat.money_button.AddComponent<Button>();
@@ -205,11 +206,17 @@ public static class Scenes
         var zoom = Blank("ZoomSlider").AddComponent<Slider>();
         zoom.gameObject.SetActive(true);
         zoom.maxValue = 3;
+        // The scope overlay stands shown; Gun and CameraZoominEffect scale it in and out.
         var scope = Blank("Scope Overlay");
+        scope.SetActive(true);
+        // The camera rig that the briefing moves to the level's spawn point: the guns, their holder,
+        // the scope point and the view turn with it.
+        var rig = new GameObject("Player Rig");
         var guns = new GameObject[4];
         for (int i = 0; i < guns.Length; i++)
         {
             guns[i] = Blank("Gun " + i);
+            guns[i].transform.SetParent(rig.transform);
             guns[i].tag = "gun_used";
             guns[i].AddComponent<Animation>();
             var gun = Fill(guns[i].AddComponent<Gun>());
@@ -217,10 +224,12 @@ public static class Scenes
             gun.Scope = scope;
         }
         guns[PlayerPrefs.GetInt("gun")].SetActive(true);
-        new GameObject("Gun Holder") { tag = "gun_used2" }.AddComponent<Animation>();
-        new GameObject("WeltarexScope") { tag = "WeltarexScope" }.transform.position = new Vector3(0, 0, 0.5f);
+        new GameObject("Gun Holder") { tag = "gun_used2" }.AddComponent<Animation>().transform.SetParent(rig.transform);
+        new GameObject("WeltarexScope") { tag = "WeltarexScope" }.transform.SetParent(rig.transform);
+        GameObject.FindGameObjectWithTag("WeltarexScope").transform.localPosition = new Vector3(0, 0, 0.5f);
 
         var view = new GameObject("GunView") { tag = "MainCamera" };
+        view.transform.SetParent(rig.transform);
         view.AddComponent<Camera>();
         var zoomEffect = Fill(view.AddComponent<CameraZoominEffect>());
         zoomEffect.MyGuns = guns;
@@ -230,6 +239,10 @@ public static class Scenes
         bullet.tag = "Bullet";
         bullet.transform.position = new Vector3(0, 0, 1);
         bullet.AddComponent<AudioSource>();
+        var tip = bullet.AddComponent<SphereCollider>();
+        tip.isTrigger = true;
+        tip.radius = 0.05f;
+        bullet.AddComponent<Rigidbody>().isKinematic = true;
         var flight = Fill(bullet.AddComponent<bullet_follow_action>());
         var shell = bullet.transform.GetChild(0).gameObject;
         shell.AddComponent<MeshRenderer>();
@@ -239,7 +252,10 @@ public static class Scenes
         flight.GunToBeShownOnFire = Blank("GunToBeShownOnFire", 4);
         flight.GunToBeShownOnFire.SetActive(true);
         flight.MuzzleTobeShownOnFire = new[] { Blank("muzzle 0"), Blank("muzzle 1"), Blank("muzzle 2"), Blank("muzzle 3") };
+        flight.BulletCamera.SetActive(true);
+        flight.BulletCamera.AddComponent<Camera>();
         flight.BulletCamera.AddComponent<bullet_follow_camera>().bullet = bullet;
+        flight.BulletCamera.AddComponent<AfterDeadSetCameraOnEnemy>();
         var target = Blank("Kill Cam Target");
         target.tag = "love";
         flight.muzzle = target;
@@ -252,7 +268,9 @@ public static class Scenes
             gun.Bullet = sniperBullet;
         }
 
-        var briefing = Fill(new GameObject("Mission Briefing").AddComponent<mission_briefing_script>());
+        var briefing = new GameObject("Mission Briefing").AddComponent<mission_briefing_script>();
+        briefing.player = rig;
+        Fill(briefing);
         briefing.ZoomSlider = zoom.gameObject;
         briefing.look_touch_pad.AddComponent<ControlFreak2.TouchTrackPad>();
         briefing.briefing_panel.SetActive(true);
@@ -260,20 +278,13 @@ public static class Scenes
         tutorial.enabled = false;
         tutorial.look_touch_pad = briefing.look_touch_pad;
         tutorial.Slider = zoom.gameObject;
-        tutorial.texts_of_aniamtions = Enumerable.Range(0, 3).Select(i => Blank("tutorial text " + i).AddComponent<Text>()).ToArray();
+        tutorial.texts_of_aniamtions = new[] { "Zoom in with the slider.", "Aim at the ground.", "Fire!" }
+            .Select((line, i) => { var text = Blank("tutorial text " + i).AddComponent<Text>(); text.text = line; return text; }).ToArray();
+        // The zoom hint is part of what SetTutorial shows.
+        tutorial.ZoomImage.transform.SetParent(tutorial.ObjectOfTutorial.transform);
+        tutorial.ZoomImage.SetActive(true);
         Fill(new GameObject("Briefing Camera").AddComponent<briefing_cam_work>());
-        briefing.Levels = new GameObject[37];
-        // The level's prefab: its third child places the player; its mission_initial_work freezes its one human.
-        var level = Blank("Level", 3);
-        level.SetActive(true);
-        var humans = Blank("humans");
-        humans.SetActive(true);
-        humans.transform.SetParent(level.transform);
-        humans.AddComponent<Animator>();
-        Blank("target indicator").transform.SetParent(humans.transform);
-        var initial = Fill(level.AddComponent<mission_initial_work>());
-        initial.humans = new[] { humans };
-        briefing.Levels[PlayerPrefs.GetInt("level_num1")] = Engine.Prefab(level);
+        briefing.Levels = Enumerable.Range(0, 37).Select(Level).ToArray();
         foreach (var text in new[] { briefing.mission_number_text, briefing.mission_short_briefing, briefing.mission_detail_briefing, briefing.TargetText })
             text.AddComponent<Text>();
         briefing.Texts_target = Enumerable.Range(1, 37).Select(i => "Target " + i).ToArray();
@@ -301,8 +312,11 @@ public static class Scenes
         Timer<Level35Work>(briefing.initial_failure_time_script_lvl35);
         Timer<Level36Work>(briefing.initial_failure_time_script_lvl36);
         Timer<Level37Work>(briefing.initial_failure_time_script_lvl37);
-        initial.tyrelvl17_1 = briefing.tyre1;
-        initial.tyrelvl17_2 = briefing.tyre2;
+        foreach (var initial in briefing.Levels.Select(l => l.GetComponent<mission_initial_work>()))
+        {
+            initial.tyrelvl17_1 = briefing.tyre1;
+            initial.tyrelvl17_2 = briefing.tyre2;
+        }
 
         var pause = Fill(new GameObject("Pause").AddComponent<pause_game>());
         pause.gun = guns[PlayerPrefs.GetInt("gun")].GetComponent<Gun>();
@@ -334,6 +348,36 @@ public static class Scenes
         parts.Gun1Scopes = Enumerable.Range(0, 4).Select(i => Blank("Gun1Scope" + i)).ToArray();
         parts.Gun1Muzzles = Enumerable.Range(0, 3).Select(i => Blank("Gun1Muzzle" + i)).ToArray();
         parts.Gun1Magazines = Enumerable.Range(0, 3).Select(i => Blank("Gun1Magazine" + i)).ToArray();
+    }
+
+    // The criminals of each level (zero-based), as EnemyCounter counts them; levels 18, 19, 21 and 22 take
+    // the Inspector's count.
+    static readonly int[] Criminals = { 1, 1, 1, 1, 3, 1, 1, 1, 2, 1, 1, 1, 3, 1, 1, 1, 2, 1, 1, 1, 3, 1, 1, 4, 2, 2, 3, 2, 5, 10, 1, 1, 1, 4, 4, 5, 6 };
+
+    /// <summary>
+    /// A level's prefab: "Characters" (two bystanders, then the criminals, 30 m ahead), "Paths Run" (the
+    /// bystanders' two escape paths), the player's spawn point as its third child, and the floor. Its
+    /// mission_initial_work freezes its people until the briefing is dismissed.
+    /// </summary>
+    static GameObject Level(int index)
+    {
+        var level = new GameObject("Level " + (index + 1));
+        var people = new GameObject("Characters");
+        people.transform.SetParent(level.transform);
+        var humans = Enumerable.Range(0, Criminals[index]).Select(i => Character("Criminal " + (i + 1), "Criminal", new Vector3(3 * i, 0, 30)))
+            .Concat(new[] { Character("Civilian 1", "Untagged", new Vector3(-4, 0, 30)), Character("Civilian 2", "Untagged", new Vector3(-6, 0, 30)) }).ToArray();
+        foreach (var human in humans.Skip(Criminals[index]).Concat(humans.Take(Criminals[index]))) human.transform.SetParent(people.transform);
+        var paths = Blank("Paths Run", 2);
+        paths.SetActive(true);
+        paths.transform.SetParent(level.transform);
+        new GameObject("Player Spawn").transform.SetParent(level.transform);
+        var floor = new GameObject("Floor") { tag = "floor" };
+        floor.transform.SetParent(level.transform);
+        floor.transform.position = new Vector3(0, -1.5f, 0);
+        floor.AddComponent<BoxCollider>().size = new Vector3(400, 1, 400);
+        floor.AddComponent<DamageManager>();
+        Fill(level.AddComponent<mission_initial_work>()).humans = humans;
+        return Engine.Prefab(level);
     }
 
     // The older timed gameplay ("main", "main_scene"): the player at its start points, and five missions of ten
@@ -457,9 +501,9 @@ public static class Scenes
     }
 
     /// <summary>
-    /// A character of the level: its DamageManager, kinematic Rigidbody and trigger capsule on the root
-    /// (tagged "Criminal" for a target), a head (Hit_Head, sphere) above a body (Hit_Body, box), standing
-    /// at the given point.
+    /// A character of the level: its DamageManager, kinematic Rigidbody and trigger capsule round the body
+    /// on the root (tagged "Criminal" for a target), its hidden indicator as first child, a head (Hit_Head,
+    /// sphere) above a body (Hit_Body, box), standing at the given point.
     /// </summary>
     public static GameObject Character(string name, string tag, Vector3 at)
     {
@@ -468,10 +512,11 @@ public static class Scenes
         root.AddComponent<Rigidbody>().isKinematic = true;
         var capsule = root.AddComponent<CapsuleCollider>();
         capsule.isTrigger = true;
-        capsule.center = new Vector3(0, 0.25f, 0);
-        capsule.radius = 0.4f;
+        capsule.radius = 0.3f;
+        capsule.height = 1.4f;
         root.AddComponent<Animator>();
         root.AddComponent<DamageManager>();
+        Blank(name + " indicator").transform.SetParent(root.transform);
         var body = new GameObject(name + " body");
         body.transform.SetParent(root.transform, false);
         body.AddComponent<Hit_Body>().GetComponent<BoxCollider>().size = new Vector3(0.6f, 1.4f, 0.4f);

@@ -23,8 +23,6 @@ public class Gun : MonoBehaviour
     public AS_Bullet Bullet;
 
     float zoom;
-    Vector3 pendingPoint;
-    bool pending;
 
     void Awake()
     {
@@ -47,13 +45,6 @@ public class Gun : MonoBehaviour
             Zooming = zoom > ZoomSlider.minValue;
         }
         if (Zooming) Scope.transform.localScale = Vector3.one;
-
-        // The kill-cam bullet has reached its target: the shot strikes now.
-        if (pending && Vector3.Distance(KillCamBullet.transform.position, pendingPoint) < 0.5f)
-        {
-            pending = false;
-            Shoot(pendingPoint);
-        }
 
         if (Active && CF2Input.GetButtonDown("Fire1")) Fire();
     }
@@ -84,16 +75,19 @@ public class Gun : MonoBehaviour
         else Shoot(hit.point);
     }
 
-    /// <summary>The decisive shot: aiming ends and the bullet camera follows the bullet to the target.</summary>
+    /// <summary>
+    /// The decisive shot: aiming ends and the bullet camera follows the bullet from the gun to the
+    /// target, where the bullet's own trigger and the hit zones' deal the hit.
+    /// </summary>
     void KillCam(Vector3 point)
     {
         Active = false;
         Zooming = false;
+        Hit_Head.head_shot = false;
         KillCamTarget.transform.position = point;
         KillCamTarget.SetActive(true);
+        KillCamBullet.transform.position = transform.position;
         KillCamBullet.SetActive(true);
-        pendingPoint = point;
-        pending = true;
     }
 
     /// <summary>Fires the kit's bullet at the point; it hits what its ray meets there.</summary>

@@ -48,7 +48,7 @@ public class GunTests : Host
         Engine.Step();
         Assert.Equal("mission 13", mission_briefing_script.instance.mission_number_text.GetComponent<Text>().text);
         Assert.Equal(3, EnemyCounter.instance.TotalEnemies);
-        Assert.True(Object.FindObjectOfType<Gun>().transform.parent == null);
+        Assert.Same(mission_briefing_script.instance.player.transform, Object.FindObjectOfType<Gun>().transform.parent);
         Assert.Equal("Gun 2", Object.FindObjectOfType<Gun>().name);
         AssertNoErrors();
     }

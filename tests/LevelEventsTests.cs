@@ -14,6 +14,13 @@ public class LevelEventsTests : Host
         return Object.FindObjectOfType<Gun>();
     }
 
+    // These levels' own people and paths are made here in place of the builder's plain ones.
+    static GameObject Own(string name)
+    {
+        GameObject.Find(name).SetActive(false);
+        return new GameObject(name);
+    }
+
     static Text Warning => mission_briefing_script.FindObjectOfType<LevelAIScript>().WarningImage.transform.GetChild(0).GetChild(1).GetComponent<Text>();
 
     static void Miss(Gun gun)
@@ -75,7 +82,7 @@ public class LevelEventsTests : Host
     public void TheHostageTakerKillsTheLadyUnlessShot(int var1, bool killed)
     {
         var gun = Level(5);
-        var characters = new GameObject("Characters");
+        var characters = Own("Characters");
         for (int i = 0; i < 2; i++)
         {
             var c = Scenes.Character(i == 0 ? "Gangster" : "Lady", "Untagged", new Vector3(i, 0, 20));
@@ -96,8 +103,8 @@ public class LevelEventsTests : Host
     public void TheRunnersTurnBackAlongTheirPathsAndStop()
     {
         var gun = Level(12);
-        var paths = new GameObject("Paths Run");
-        var characters = new GameObject("Characters");
+        var paths = Own("Paths Run");
+        var characters = Own("Characters");
         for (int i = 0; i < 4; i++) Scenes.Character("Runner " + i, "Criminal", new Vector3(i, 0, 20)).transform.SetParent(characters.transform);
         var cursors = Enumerable.Range(0, 3).Select(i =>
         {

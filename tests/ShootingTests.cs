@@ -6,19 +6,25 @@ using Xunit;
 // J8, J9: aim, zoom and fire through Gun; the hit classes, DamageManager and the kill-cam bullet.
 public class ShootingTests : Host
 {
+    // Plays a level (zero-based) with its briefing dismissed, as the player does.
     static Gun Level(int level)
     {
         PlayLevel(level);
+        mission_briefing_script.instance.briefing_panel_off();
+        Engine.Run(0.5f);
         return Object.FindObjectOfType<Gun>();
     }
 
+    // The player turns the camera rig, as the touch pad does, and presses Fire.
     static void AimAndFire(Gun gun, Vector3 at)
     {
-        gun.transform.LookAt(at);
+        mission_briefing_script.instance.player.transform.LookAt(at);
         Input.PressButton("Fire1");
         Engine.Step();
         Input.ReleaseButton("Fire1");
     }
+
+    static GameObject Person(string name) => GameObject.Find(name);
 
     [Fact]
     public void ZoomingWithTheSliderMovesTheViewToTheScope()
@@ -44,9 +50,7 @@ public class ShootingTests : Host
     {
         var gun = Level(1);
         PlayerPrefs.SetInt("coins", 0);
-        var criminal = Scenes.Character("Criminal", "Criminal", new Vector3(0, 0, 12));
-        Scenes.Character("Old man", "Untagged", new Vector3(3, 0, 12));
-        Engine.Step();
+        var criminal = Person("Criminal 1");
 
         AimAndFire(gun, criminal.transform.position + Vector3.up);
         Assert.Equal(1, Gun.Var1);
@@ -72,8 +76,7 @@ public class ShootingTests : Host
     public void ABodyShotKillsWithoutCountingAHeadshot()
     {
         var gun = Level(1);
-        var criminal = Scenes.Character("Criminal", "Criminal", new Vector3(0, 0, 12));
-        Engine.Step();
+        var criminal = Person("Criminal 1");
         AimAndFire(gun, criminal.transform.position);
         RunUntil(() => !criminal, 5f);
         Assert.Equal(4, Gun.Var1);
@@ -87,18 +90,16 @@ public class ShootingTests : Host
     public void ShootingABystanderFailsTheLevelWithItsName()
     {
         var gun = Level(1);
-        Scenes.Character("Criminal", "Criminal", new Vector3(0, 0, 12));
-        var bystander = Scenes.Character("Old man", "Untagged", new Vector3(3, 0, 12));
-        Engine.Step();
+        var bystander = Person("Civilian 1");
         AimAndFire(gun, bystander.transform.position);
         Assert.Equal(2, Gun.Var1);
         Assert.Equal(1, Gun.dummyVar);
-        Assert.Equal("Old man", Gun.InnocentName);
+        Assert.Equal("Civilian 1", Gun.InnocentName);
         Assert.False(Gun.Active);
 
+        RunUntil(() => !bystander, 5f);
         RunUntil(() => GameStat.instance.FailPanel.activeSelf, 5f);
         Assert.Equal("You Killed an innocent.", GameStat.instance.FailReason.text);
-        Assert.False(bystander);
         Assert.Equal(1, EnemyCounter.instance.TotalEnemies);
         Assert.False(GameStat.instance.CompletePanel.activeSelf);
     }
@@ -107,9 +108,7 @@ public class ShootingTests : Host
     public void AMissLeavesVar1AndAlertsTheLevel()
     {
         var gun = Level(1);
-        Scenes.Character("Criminal", "Criminal", new Vector3(0, 0, 12));
-        Engine.Step();
-        AimAndFire(gun, new Vector3(-5, 0, 12));
+        AimAndFire(gun, new Vector3(-15, 0, 30));
         Assert.Equal(0, Gun.Var1);
         Assert.True(Gun.Active);
         Assert.True(GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled);
@@ -120,9 +119,8 @@ public class ShootingTests : Host
     public void AnEarlierCriminalIsCountedWithoutTheBulletCamera()
     {
         var gun = Level(8);
-        var first = Scenes.Character("Criminal 1", "Criminal", new Vector3(0, 0, 12));
-        var second = Scenes.Character("Criminal 2", "Criminal", new Vector3(3, 0, 12));
-        Engine.Step();
+        var first = Person("Criminal 1");
+        var second = Person("Criminal 2");
         Assert.Equal(2, EnemyCounter.instance.TotalEnemies);
         AimAndFire(gun, first.transform.position + Vector3.up);
         Engine.Run(0.2f);
@@ -142,15 +140,18 @@ public class ShootingTests : Host
     [Fact]
     public void ACriminalDiesOnceHoweverManyPartsTheBulletTouches()
     {
-        Level(8);
-        var criminal = Scenes.Character("Criminal", "Criminal", new Vector3(0, 0, 12));
-        Engine.Step();
-        var bullet = new GameObject("Bullet") { tag = "Bullet" };
-        bullet.AddComponent<BoxCollider>().size = new Vector3(1, 3, 1);
-        bullet.transform.position = criminal.transform.position;
-        Engine.Run(0.2f);
-        Assert.False(criminal);
-        Assert.Equal(1, EnemyCounter.instance.TotalEnemies);
+        var gun = Level(1);
+        var criminal = Person("Criminal 1");
+        AimAndFire(gun, criminal.transform.position + new Vector3(0, 0.6f, 0));
+        var bullet = GameObject.FindGameObjectWithTag("Bullet").GetComponent<bullet_follow_action>();
+        RunUntil(() => !criminal, 5f);
+        Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
+        Assert.Equal(4, Gun.Var1);
+        // The bullet's own trigger took the criminal's hp and stopped it there.
+        Assert.Equal(1, bullet.a);
+        Assert.False(bullet.DeadFlag);
+        Engine.Run(0.5f);
+        Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
     }
 
     [Fact]
@@ -158,11 +159,9 @@ public class ShootingTests : Host
     {
         PlayerPrefs.SetInt("GunMagazine1", 1);
         var gun = Level(8);
-        Scenes.Character("Criminal", "Criminal", new Vector3(0, 0, 12));
         var loading = Object.FindObjectOfType<level_loading>();
-        Engine.Step();
         Assert.Equal(3, PlayerPrefs.GetInt("NumOfBullets"));
-        for (int shot = 0; shot < 3; shot++) AimAndFire(gun, new Vector3(-5, 0, 12));
+        for (int shot = 0; shot < 3; shot++) AimAndFire(gun, new Vector3(-15, 0, 30));
         Assert.All(loading.ammo_white.Take(3), icon => Assert.False(icon.activeSelf));
         Assert.False(loading.FireButton.activeSelf);
         Assert.False(loading.ZoomSlider.interactable);
@@ -171,5 +170,72 @@ public class ShootingTests : Host
         Assert.All(loading.ammo_white.Take(3), icon => Assert.True(icon.activeSelf));
         Assert.True(loading.FireButton.activeSelf);
         Assert.Equal(0, loading.bullet_count);
+    }
+
+    // J6 to J12 as a player plays them: the level the map offers, its briefing, every criminal shot.
+    [Theory]
+    [InlineData(1)]
+    [InlineData(23)]
+    public void ALevelChosenOnTheMapIsWonByShootingItsCriminals(int levelComplete)
+    {
+        PlayerPrefs.SetInt("level_complete", levelComplete);
+        OpenMenu();
+        MainMenu.instance.Play();
+        Engine.Step();
+        MainMenu.instance.GunSelection.GetComponent<GunSelection>().Equip();
+        Engine.Step();
+        _loading_screen.instance._start_loading();
+        RunUntil(() => Application.loadedLevel == 3, 3f);
+        Engine.Run(0.5f);
+        mission_briefing_script.instance.briefing_panel_off();
+        Engine.Run(2.5f);
+        var gun = Object.FindObjectOfType<Gun>();
+        var criminals = GameObject.FindGameObjectsWithTag("Criminal");
+        Assert.Equal(EnemyCounter.instance.StartingEnemies, criminals.Length);
+        var loading = Object.FindObjectOfType<level_loading>();
+        foreach (var criminal in criminals)
+        {
+            // An empty magazine is reloaded before the next shot.
+            RunUntil(() => loading.bullet_count < PlayerPrefs.GetInt("NumOfBullets"), 5f);
+            AimAndFire(gun, criminal.transform.position + Vector3.up);
+            Engine.Run(0.5f);
+        }
+        // The last shot's bullet flies with the kill-cam behind it.
+        Assert.False(GameObject.Find("GunView").GetComponent<Camera>().enabled);
+        var bullet = GameObject.FindGameObjectWithTag("Bullet").transform;
+        Assert.True(Vector3.Distance(Object.FindObjectOfType<bullet_follow_camera>().transform.position, bullet.position) < 3f);
+        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 10f);
+        Assert.Equal(levelComplete + 1, PlayerPrefs.GetInt("level_complete"));
+        Assert.Equal(criminals.Length, Gun.HeadshotCounter);
+        AssertNoErrors();
+    }
+
+    // J3: a new player starts the game, plays the tutorial level step by step and reaches the menu's reward.
+    [Fact]
+    public void ANewPlayerPlaysTheTutorialLevelAndGetsTheFirstVisitReward()
+    {
+        Engine.LoadScene(0);
+        RunUntil(() => Application.loadedLevel == 3, 10f);
+        Engine.Run(2.5f);
+        mission_briefing_script.instance.briefing_panel_off();
+        var tutorial = Object.FindObjectOfType<TutorialLevel>();
+        RunUntil(() => tutorial.Slider.activeSelf, 5f);
+        var slider = tutorial.Slider.GetComponent<Slider>();
+        slider.value = slider.maxValue;
+        RunUntil(() => tutorial.RotationObject.activeSelf, 2f);
+
+        var rig = mission_briefing_script.instance.player.transform;
+        rig.LookAt(new Vector3(0, -1, 20));
+        RunUntil(() => tutorial.FireButton.activeSelf, 2f);
+        var criminal = GameObject.FindGameObjectWithTag("Criminal");
+        AimAndFire(Object.FindObjectOfType<Gun>(), criminal.transform.position + Vector3.up);
+        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 10f);
+        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_lvl1"));
+
+        GameStat.instance.NextButton();
+        RunUntil(() => Application.loadedLevel == 2, 5f);
+        Engine.Run(0.5f);
+        Assert.True(MainMenu.instance.RewardPanel.activeSelf);
+        AssertNoErrors();
     }
 }
