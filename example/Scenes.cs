@@ -224,7 +224,13 @@ public static class Scenes
             gun.Scope = scope;
         }
         guns[PlayerPrefs.GetInt("gun")].SetActive(true);
-        new GameObject("Gun Holder") { tag = "gun_used2" }.AddComponent<Animation>().transform.SetParent(rig.transform);
+        var holder = new GameObject("Gun Holder") { tag = "gun_used2" };
+        holder.AddComponent<Animation>();
+        holder.transform.SetParent(rig.transform);
+        // A swipe plays the holder's gun animations.
+        var swipe = rig.AddComponent<SwipeDetector>();
+        swipe.Gun = holder;
+        swipe.FPSMain = rig.transform;
         new GameObject("WeltarexScope") { tag = "WeltarexScope" }.transform.SetParent(rig.transform);
         GameObject.FindGameObjectWithTag("WeltarexScope").transform.localPosition = new Vector3(0, 0, 0.5f);
 
@@ -256,6 +262,9 @@ public static class Scenes
         flight.BulletCamera.AddComponent<Camera>();
         flight.BulletCamera.AddComponent<bullet_follow_camera>().bullet = bullet;
         flight.BulletCamera.AddComponent<AfterDeadSetCameraOnEnemy>();
+        var reach = flight.BulletCamera.AddComponent<SettingFOVforBulletCam>();
+        reach.Bullet = bullet;
+        reach.FOVForLevels = Enumerable.Repeat(1000f, 37).ToArray();
         var target = Blank("Kill Cam Target");
         target.tag = "love";
         flight.muzzle = target;
