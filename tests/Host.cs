@@ -17,6 +17,8 @@ public abstract class Host
         UnityEngine.Advertisements.Advertisement.Reset();
         Assets.SimpleAndroidNotifications.NotificationManager.Sent.Clear();
         UnityEngine.Purchasing.StoreController.Reset();
+        // A fresh start of the game: the level result's "back to the level map" flag is not yet set.
+        GameStat.DummyStats = 0;
         Engine.Scenes = Scenes.Names;
         Engine.SceneBuilder = Scenes.Build;
     }
