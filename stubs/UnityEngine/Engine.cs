@@ -117,14 +117,14 @@ namespace UnityEngine
         // OnTriggerEnter (either one a trigger) or OnCollisionEnter; triggers get OnTriggerStay while they go on.
         static void SendContacts()
         {
-            var colliders = Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled).ToList();
+            var colliders = Objects.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<Collider>()).Where(c => c.enabled)
+                .Select(c => (c, body: c.GetComponentInParent<Rigidbody>())).ToList();
             var now = new HashSet<(Collider, Collider)>();
             for (int i = 0; i < colliders.Count; i++)
                 for (int j = i + 1; j < colliders.Count; j++)
                 {
-                    Collider a = colliders[i], b = colliders[j];
-                    var ra = a.GetComponentInParent<Rigidbody>();
-                    var rb = b.GetComponentInParent<Rigidbody>();
+                    var (a, ra) = colliders[i];
+                    var (b, rb) = colliders[j];
                     if (ra == null && rb == null || ra == rb || !a.Overlaps(b)) continue;
                     now.Add((a, b));
                     bool trigger = a.isTrigger || b.isTrigger, began = !touching.Contains((a, b));
