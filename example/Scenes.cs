@@ -231,8 +231,9 @@ public static class Scenes
         var swipe = rig.AddComponent<SwipeDetector>();
         swipe.Gun = holder;
         swipe.FPSMain = rig.transform;
-        new GameObject("WeltarexScope") { tag = "WeltarexScope" }.transform.SetParent(rig.transform);
-        GameObject.FindGameObjectWithTag("WeltarexScope").transform.localPosition = new Vector3(0, 0, 0.5f);
+        var scopePoint = new GameObject("WeltarexScope") { tag = "WeltarexScope" };
+        scopePoint.transform.SetParent(rig.transform);
+        scopePoint.transform.localPosition = new Vector3(0, 0, 0.5f);
 
         var view = new GameObject("GunView") { tag = "MainCamera" };
         view.transform.SetParent(rig.transform);
@@ -373,9 +374,9 @@ public static class Scenes
         var level = new GameObject("Level " + (index + 1));
         var people = new GameObject("Characters");
         people.transform.SetParent(level.transform);
-        var humans = Enumerable.Range(0, Criminals[index]).Select(i => Character("Criminal " + (i + 1), "Criminal", new Vector3(3 * i, 0, 30)))
-            .Concat(new[] { Character("Civilian 1", "Untagged", new Vector3(-4, 0, 30)), Character("Civilian 2", "Untagged", new Vector3(-6, 0, 30)) }).ToArray();
-        foreach (var human in humans.Skip(Criminals[index]).Concat(humans.Take(Criminals[index]))) human.transform.SetParent(people.transform);
+        var criminals = Enumerable.Range(0, Criminals[index]).Select(i => Character("Criminal " + (i + 1), "Criminal", new Vector3(3 * i, 0, 30))).ToArray();
+        var bystanders = new[] { Character("Civilian 1", "Untagged", new Vector3(-4, 0, 30)), Character("Civilian 2", "Untagged", new Vector3(-6, 0, 30)) };
+        foreach (var human in bystanders.Concat(criminals)) human.transform.SetParent(people.transform);
         var paths = Blank("Paths Run", 2);
         paths.SetActive(true);
         paths.transform.SetParent(level.transform);
@@ -385,7 +386,8 @@ public static class Scenes
         floor.transform.position = new Vector3(0, -1.5f, 0);
         floor.AddComponent<BoxCollider>().size = new Vector3(400, 1, 400);
         floor.AddComponent<DamageManager>();
-        Fill(level.AddComponent<mission_initial_work>()).humans = humans;
+        // The first human's indicator is the one the briefing shows: a criminal's.
+        Fill(level.AddComponent<mission_initial_work>()).humans = criminals.Concat(bystanders).ToArray();
         return Engine.Prefab(level);
     }
 
