@@ -3,6 +3,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using BansheeGz.BGSpline.Components;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.UI;
@@ -201,7 +202,7 @@ public static class Scenes
         events.enabled = false;
         Blank("warning", 3).transform.SetParent(events.WarningImage.transform);
         events.WarningImage.transform.GetChild(0).GetChild(1).gameObject.AddComponent<Text>();
-        new GameObject("Player") { tag = "PlayerCube" };
+        var playerCube = new GameObject("Player") { tag = "PlayerCube" };
 
         var zoom = Blank("ZoomSlider").AddComponent<Slider>();
         zoom.gameObject.SetActive(true);
@@ -322,6 +323,7 @@ public static class Scenes
         Timer<Level35Work>(briefing.initial_failure_time_script_lvl35);
         Timer<Level36Work>(briefing.initial_failure_time_script_lvl36);
         Timer<Level37Work>(briefing.initial_failure_time_script_lvl37);
+        LevelPeople(PlayerPrefs.GetInt("level_num1"), briefing, playerCube);
         foreach (var initial in briefing.Levels.Select(l => l.GetComponent<mission_initial_work>()))
         {
             initial.tyrelvl17_1 = briefing.tyre1;
@@ -364,31 +366,234 @@ public static class Scenes
     // the Inspector's count.
     static readonly int[] Criminals = { 1, 1, 1, 1, 3, 1, 1, 1, 2, 1, 1, 1, 3, 1, 1, 1, 2, 1, 1, 1, 3, 1, 1, 4, 2, 2, 3, 2, 5, 10, 1, 1, 1, 4, 4, 5, 6 };
 
+    // Each level's people in the order of its "Characters", as its scripts name and index them; '*' marks a
+    // criminal. A blank entry is the level's criminals, then two bystanders.
+    static readonly string[] People =
+    {
+        "", "", "", "", "", "", "", "", "", "",
+        "Grey,Old,Female,Sweeper,*Target",
+        "Beared,Blue Shirt Shorts,Civilian Man 1,Civilian boy,Old man,White Shirt Shorts,*Steve",
+        "*Criminal 1,*Criminal 2,*Criminal 3,Beared,Blue Shirt2,Civilian_Mother,Female With Coat",
+        "*Hacker,1Ch,2Ch,3Ch,4Ch,5Ch",
+        "*Real,1Ch,2Ch,3Ch,4Ch,5Ch",
+        "*Real,1Ch,2Ch,Cop1,Cop2",
+        "*Target1_2,*Target2_2,1Ch,2Ch,3Ch,4Ch",
+        "*Real Target,1Ch,2Ch,3Ch,4Ch,5Ch",
+        "*Real Target,1Ch,2Ch,3Ch,4Ch,5Ch",
+        "1Ch,2Ch,3Ch,4Ch,*Real Target",
+        "*Fat,*Black,*Blue,Ch1,Ch2",
+        "*Real Target,1Ch,2Ch,3Ch,4Ch",
+        "*Real Target,1Ch,2Ch,3Ch,4Ch",
+        "*Cap,*Green,*Grey,*Red",
+        "*Real Target,1Ch,2Ch,3Ch,*Body Guard",
+        // Real Target2 is counted, and tagged a criminal once he stops to talk (Level26Work).
+        "*Real Target1,Real Target2,1Ch,2Ch,3Ch",
+        "*Blue Shirt,*Grey Shirt,*Black",
+        "*White,*Black,Policeman",
+        "*Boss,*Blue,*Black,*White,*Black Bald",
+        "*White Assasin1,*White Assasin2,*Black Assasin1,*Black Assasin2,*White Assasin3,*Black Assasin3,*Black Assasin4,*White Assasin4,*White Assasin5,*Black Assasin5",
+        "", "",
+        // Level 33's "Real Target" may not be shot yet (GameStat's fail text).
+        "*Criminal 1,Real Target,Civilian 2",
+        "", "", "", "",
+    };
+
     /// <summary>
-    /// A level's prefab: "Characters" (two bystanders, then the criminals, 30 m ahead), "Paths Run" (the
-    /// bystanders' two escape paths), the player's spawn point as its third child, and the floor. Its
-    /// mission_initial_work freezes its people until the briefing is dismissed.
+    /// A level's prefab: its floor, its scenery and the player's spawn point as its third child. Its
+    /// mission_initial_work freezes the level's people until the briefing is dismissed.
     /// </summary>
     static GameObject Level(int index)
     {
         var level = new GameObject("Level " + (index + 1));
-        var people = new GameObject("Characters");
-        people.transform.SetParent(level.transform);
-        var criminals = Enumerable.Range(0, Criminals[index]).Select(i => Character("Criminal " + (i + 1), "Criminal", new Vector3(3 * i, 0, 30))).ToArray();
-        var bystanders = new[] { Character("Civilian 1", "Untagged", new Vector3(-4, 0, 30)), Character("Civilian 2", "Untagged", new Vector3(-6, 0, 30)) };
-        foreach (var human in bystanders.Concat(criminals)) human.transform.SetParent(people.transform);
-        var paths = Blank("Paths Run", 2);
-        paths.SetActive(true);
-        paths.transform.SetParent(level.transform);
-        new GameObject("Player Spawn").transform.SetParent(level.transform);
         var floor = new GameObject("Floor") { tag = "floor" };
         floor.transform.SetParent(level.transform);
         floor.transform.position = new Vector3(0, -1.5f, 0);
         floor.AddComponent<BoxCollider>().size = new Vector3(400, 1, 400);
         floor.AddComponent<DamageManager>();
-        // The first human's indicator is the one the briefing shows: a criminal's.
-        Fill(level.AddComponent<mission_initial_work>()).humans = criminals.Concat(bystanders).ToArray();
+        Blank("Scenery").transform.SetParent(level.transform);
+        new GameObject("Player Spawn").transform.SetParent(level.transform);
+        Fill(level.AddComponent<mission_initial_work>());
         return Engine.Prefab(level);
+    }
+
+    /// <summary>
+    /// The played level's people and events, which the scene holds where that level is played, so that the
+    /// briefing's failure timers can point at them: "Characters" (30 m ahead of the spawn point), "Paths Run"
+    /// (an escape path each), the objects the level's scripts find by name, its timer's target and time, and
+    /// its own scripts.
+    /// </summary>
+    static void LevelPeople(int index, mission_briefing_script briefing, GameObject playerCube)
+    {
+        var names = People[index] != "" ? People[index].Split(',')
+            : Enumerable.Range(1, Criminals[index]).Select(i => "*Criminal " + i).Concat(new[] { "Civilian 1", "Civilian 2" }).ToArray();
+        var holder = new GameObject("Characters");
+        var paths = new GameObject("Paths Run");
+        var people = names.Select((name, i) =>
+        {
+            var person = Character(name.TrimStart('*'), name[0] == '*' ? "Criminal" : "Untagged", new Vector3(2 * i - 4, 0, 30));
+            person.transform.SetParent(holder.transform);
+            var path = Blank("path " + i);
+            path.transform.SetParent(paths.transform);
+            path.AddComponent<BGCcCursor>();
+            path.AddComponent<BGCcCursorChangeLinear>().Speed = 0.1f;
+            path.AddComponent<BGCcCursorObjectRotate>();
+            return person;
+        }).ToArray();
+        var criminals = people.Where(p => p.CompareTag("Criminal")).ToArray();
+        // The first human's indicator is the one the briefing shows: a criminal's.
+        briefing.Levels[index].GetComponent<mission_initial_work>().humans = criminals.Concat(people.Except(criminals)).ToArray();
+        typeof(mission_briefing_script).GetField("humanslvl" + (index + 1))?.SetValue(briefing, people);
+        typeof(mission_briefing_script).GetField("pathruns" + (index + 1))?.SetValue(briefing, paths);
+        GameObject Person(string name) => people.First(p => p.name == name);
+        GameObject Path(int i) => paths.transform.GetChild(i).gameObject;
+        T Timer<T>(GameObject timer) where T : Component => timer.GetComponent<T>();
+        T Work<T>() where T : Component => Fill(new GameObject("Level " + (index + 1) + " Work").AddComponent<T>());
+        GameObject Trigger(string name, Vector3 at)
+        {
+            var cube = new GameObject(name);
+            cube.AddComponent<BoxCollider>().isTrigger = true;
+            cube.transform.position = at;
+            return cube;
+        }
+        GameObject Tween<T>(GameObject target) where T : Component
+        {
+            target.AddComponent<T>().GetComponent<Behaviour>().enabled = false;
+            return target;
+        }
+        switch (index + 1)
+        {
+            case 5: case 9:
+                // The gunmen's rifles and where each one holds his.
+                for (int i = index == 4 ? 1 : 2; i <= 3; i++)
+                {
+                    Blank("muzzle flash").transform.SetParent(new GameObject("Enemy Gun" + i).transform);
+                    new GameObject("Gun Pos" + i).transform.position = criminals[(i - 1) % criminals.Length].transform.position + Vector3.up;
+                }
+                break;
+            case 6:
+                new GameObject("Sound Of Bullet").AddComponent<AudioSource>().enabled = false;
+                break;
+            case 10: case 19: case 33: case 35: case 36: case 37:
+                var timer = new[] { briefing.initial_failure_time_script, briefing.initial_failure_time_script_lvl19, briefing.initial_failure_time_script_lvl33,
+                    briefing.initial_failure_time_script_lvl35, briefing.initial_failure_time_script_lvl36, briefing.initial_failure_time_script_lvl37 }
+                    [Array.IndexOf(new[] { 10, 19, 33, 35, 36, 37 }, index + 1)].GetComponent<Level2FailDueToLostTarget>();
+                timer.Target = criminals[0];
+                timer.FailTime = 30;
+                if (index + 1 == 19)
+                {
+                    var stop = Trigger("Level 19 Stop", new Vector3(0, 0, 60)).AddComponent<Level19Script>();
+                    stop.Enemy = Person("1Ch");
+                    stop.EnemyPath = Path(1);
+                }
+                break;
+            case 11:
+                Blank("car door", 1).transform.SetParent(new GameObject("Limo Car").transform);
+                break;
+            case 12:
+                var car = Timer<Level12FailDueToLostTarget>(briefing.initial_failure_time_script12);
+                Tween<TweenRotation>(car.Door);
+                car.Target = Person("Steve");
+                car.Level12Time = 20;
+                break;
+            case 13:
+                var cubes = new GameObject("Fail Cubes");
+                for (int i = 0; i < 2; i++)
+                {
+                    var cube = Trigger("Fail Cube", new Vector3(-4 + 2 * i, 0, 80));
+                    cube.SetActive(false);
+                    cube.transform.SetParent(cubes.transform);
+                }
+                foreach (var criminal in criminals) criminal.AddComponent<LevelFailOnCubeTouch>();
+                break;
+            case 14:
+                new GameObject("Laptop");
+                Blank("hand", 1).transform.SetParent(new GameObject("Hacker Hand").transform);
+                break;
+            case 17:
+                var arrival = Work<Level17>();
+                for (int i = 0; i < 4; i++) new GameObject(i == 0 ? "RTyre1" : "Tyre " + i).AddComponent<RotateTyre>().transform.SetParent(arrival.Tyre.transform);
+                arrival.Target1_2 = Person("Target1_2");
+                arrival.Target2_2 = Person("Target2_2");
+                arrival.Target1_2.SetActive(false);
+                arrival.Target2_2.SetActive(false);
+                Tween<TweenRotation>(arrival.Door);
+                Trigger("Level 17 Fail", new Vector3(0, 0, 80)).AddComponent<Level17Fail>();
+                break;
+            case 18:
+                var meeting = Timer<Level18Script>(briefing.initial_failure_time_script_lvl18);
+                meeting.RealTarget = Person("Real Target");
+                meeting.BriefCaseMan = Person("1Ch");
+                meeting.Time = 30;
+                break;
+            case 20:
+                Tween<TweenRotation>(new GameObject("SportBike"));
+                break;
+            case 21:
+                var call = Timer<Level21Work>(briefing.initial_failure_time_script_lvl21);
+                (call.Fat, call.Black, call.Blue, call.Ch1, call.Ch2) = (Person("Fat"), Person("Black"), Person("Blue"), Person("Ch1"), Person("Ch2"));
+                (call.PathForFat, call.PathForBlack, call.PathForBlue, call.PathFor1Ch) = (Path(0), Path(1), Path(2), Path(3));
+                call.TimeToFailLevel = 30;
+                break;
+            case 22:
+                var pickup = Timer<Level22Work>(briefing.initial_failure_time_script_lvl22);
+                pickup.RealTarget = Person("Real Target");
+                pickup.RealTarget.SetActive(false);
+                pickup.PathForRealTarget = Path(0);
+                pickup.TimeToEnableCar = pickup.TimeToEnableTarget = 3;
+                break;
+            case 23:
+                var ragdoll = Engine.Prefab(new GameObject("Real Target ragdoll")).AddComponent<Level23BodyHitBlastOnRagdoll>();
+                ragdoll.Blast = Blank("blast");
+                ragdoll.Blast.transform.SetParent(ragdoll.transform);
+                Person("Real Target").GetComponent<DamageManager>().DeadBody = ragdoll.gameObject;
+                break;
+            case 24:
+                var squad = Work<Level24Work>();
+                (squad.Cap, squad.Green, squad.Grey, squad.Red) = (Person("Cap"), Person("Green"), Person("Grey"), Person("Red"));
+                (squad.PathForCap, squad.PathForGreen, squad.PathForGrey, squad.PathForRed) = (Path(0), Path(1), Path(2), Path(3));
+                break;
+            case 25:
+                var guarded = Work<Level25Work>();
+                guarded.BodyGuard = Person("Body Guard");
+                guarded.ManWithJacket = Person("Real Target");
+                break;
+            case 26:
+                var talk = Timer<Level26Work>(briefing.initial_failure_time_script_lvl26);
+                (talk.RealTarget1, talk.RealTarget2, talk.PathForRealTarget1, talk.PathForRealTarget2) = (Person("Real Target1"), Person("Real Target2"), Path(0), Path(1));
+                talk.StartTimeToWalk = 3;
+                talk.RealTarget1.GetComponent<CapsuleCollider>().enabled = false;
+                var box = talk.RealTarget1.AddComponent<BoxCollider>();
+                (box.isTrigger, box.enabled) = (true, false);
+                talk.RealTarget2.AddComponent<StopManForLevel26>().PathForRealTarget2 = Path(1);
+                // The paths do not move anyone here: he stands where his path stops him.
+                Trigger("Stop Cube", talk.RealTarget2.transform.position);
+                break;
+            case 27:
+                var fight = Work<Level27Work>();
+                (fight.BlueShirt, fight.GreyShirt, fight.Black, fight.PathForGreyShirt) = (Person("Blue Shirt"), Person("Grey Shirt"), Person("Black"), Path(1));
+                break;
+            case 28:
+                var raid = Timer<Level28Work>(briefing.initial_failure_time_script_lvl28);
+                raid.name = "Level_28";
+                (raid.White, raid.Black, raid.Policeman, raid.PlayerCube) = (Person("White"), Person("Black"), Person("Policeman"), playerCube.transform);
+                raid.PoliceManDeadTime = 30;
+                break;
+            case 29:
+                var gang = Work<Level29Work>();
+                (gang.Boss, gang.Blue, gang.Black, gang.White, gang.BlackBald) = (Person("Boss"), Person("Blue"), Person("Black"), Person("White"), Person("Black Bald"));
+                (gang.PathForBoss, gang.PathForBlue, gang.PlayerCube) = (Path(0), Path(1), playerCube.transform);
+                foreach (var muzzle in new[] { gang.BlackMuzzle, gang.BlueMuzzle, gang.BlackBaldMuzzle, gang.WhiteMuzzle }) Tween<TweenScale>(muzzle);
+                break;
+            case 30:
+                var assassins = Work<Level30Work>();
+                foreach (var field in typeof(Level30Work).GetFields().Where(f => f.Name.Contains("Assasin")))
+                    field.SetValue(assassins, Person(field.Name.Replace("Assasin", " Assasin")));
+                break;
+            case 31:
+                var escape = Timer<Level31Work>(briefing.initial_failure_time_script_lvl31);
+                (escape.Path1, escape.Path2) = (Path(0), Path(1));
+                break;
+        }
     }
 
     // The older timed gameplay ("main", "main_scene"): the player at its start points, and five missions of ten
@@ -514,7 +719,7 @@ public static class Scenes
     /// <summary>
     /// A character of the level: its DamageManager, kinematic Rigidbody and trigger capsule round the body
     /// on the root (tagged "Criminal" for a target), its hidden indicator as first child, a head (Hit_Head,
-    /// sphere) above a body (Hit_Body, box), standing at the given point.
+    /// sphere) above a body (Hit_Body, box), and the blood a level's death shows as fourth child, standing at the given point.
     /// </summary>
     public static GameObject Character(string name, string tag, Vector3 at)
     {
@@ -535,6 +740,7 @@ public static class Scenes
         head.transform.SetParent(root.transform, false);
         head.transform.localPosition = new Vector3(0, 1, 0);
         head.AddComponent<Hit_Head>().GetComponent<SphereCollider>().radius = 0.15f;
+        Blank(name + " blood").transform.SetParent(root.transform);
         return root;
     }
 
