@@ -596,8 +596,9 @@ public static class Scenes
         }
     }
 
-    // The older timed gameplay ("main", "main_scene"): the player at its start points, and five missions of ten
-    // enemy soldiers each, who patrol two walk points and fire the ParagonAI bullet at the player's "Hit" point.
+    // The older timed gameplay ("main", "main_scene"): the player at its start points, five missions of ten
+    // enemy soldiers each, who patrol two walk points and fire the ParagonAI bullet at the player's "Hit" point,
+    // and a civilian walking between two marks.
     static void OlderGameplay()
     {
         var player = new GameObject("Player") { tag = "Player" };
@@ -639,15 +640,28 @@ public static class Scenes
             enemy.OwnFirePoint = muzzle.transform;
             enemy.Bullet = bullet;
             // Each soldier patrols its own lane, between two trigger marks.
-            enemy.WalkingPoint = new[] { 10, -10 }.Select(dz =>
-            {
-                var point = new GameObject("walk point") { tag = "WalkPoint" };
-                point.AddComponent<BoxCollider>().isTrigger = true;
-                point.transform.position = soldier.transform.position + new Vector3(0, 0, dz);
-                return point.transform;
-            }).ToArray();
+            enemy.WalkingPoint = new[] { 10, -10 }.Select(dz => WalkPoint(soldier.transform.position + new Vector3(0, 0, dz))).ToArray();
             return soldier;
         }).ToArray();
+
+        // A civilian who walks between two marks among them, resting at each.
+        var civilian = Blank("Civilian");
+        civilian.transform.position = new Vector3(-8, 0, 140);
+        civilian.AddComponent<NavMeshAgent>();
+        civilian.AddComponent<CapsuleCollider>();
+        civilian.AddComponent<Rigidbody>().isKinematic = true;
+        civilian.AddComponent<Animator>();
+        civilian.AddComponent<AudioSource>();
+        Fill(civilian.AddComponent<Civilian>()).WalkingPoint = new[] { WalkPoint(new Vector3(-8, 0, 150)), WalkPoint(new Vector3(-8, 0, 130)) };
+        civilian.SetActive(true);
+    }
+
+    static Transform WalkPoint(Vector3 at)
+    {
+        var point = new GameObject("walk point") { tag = "WalkPoint" };
+        point.AddComponent<BoxCollider>().isTrigger = true;
+        point.transform.position = at;
+        return point.transform;
     }
 
     /// <summary>

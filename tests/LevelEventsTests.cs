@@ -170,6 +170,27 @@ public class LevelEventsTests : Host
     }
 
     [Fact]
+    public void ShootingABystanderOfLevel18SendsTheOthersRunningAndUnsettlesTheTarget()
+    {
+        Level(17);
+        Fire(Person("2Ch").transform.position);
+        RunUntil(() => Person("Real Target").GetComponent<Animator>().GetBool("Nervous"), 6f);
+        Assert.All(new[] { "1Ch", "3Ch", "4Ch", "5Ch" }, name => Assert.True(Person(name).GetComponent<Animator>().GetBool("Run")));
+        RunUntil(() => GameStat.instance.FailPanel.activeSelf, 5f);
+        AssertFailed("You Killed an innocent.");
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void Level33sRealTargetShotTooEarlyFailsTheLevel()
+    {
+        Level(32);
+        Fire(Person("Real Target").transform.position);
+        RunUntil(() => GameStat.instance.FailPanel.activeSelf, 6f);
+        AssertFailed("You killed the target too early.");
+    }
+
+    [Fact]
     public void EveryLevelCanBeWonByShootingItsCriminals()
     {
         for (int level = 0; level < 37; level++)

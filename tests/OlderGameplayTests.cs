@@ -61,6 +61,20 @@ public class OlderGameplayTests : Host
     }
 
     [Fact]
+    public void TheCivilianRestsAtEachMarkAndWalksOnToTheNext()
+    {
+        Level(1);
+        var civilian = Object.FindObjectOfType<Civilian>();
+        Engine.Run(3.5f);
+        Assert.True(civilian.GetComponent<Animator>().GetBool("Idle"));
+        Assert.False(civilian.GetComponent<NavMeshAgent>().enabled);
+        Engine.Run(3f);
+        Assert.False(civilian.GetComponent<Animator>().GetBool("Idle"));
+        Assert.Equal(civilian.WalkingPoint[1].position, civilian.GetComponent<NavMeshAgent>().destination);
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void AnAlertedSoldierChasesFromAfarAndStandsToFireWhenClose()
     {
         Level(1);
