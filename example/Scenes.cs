@@ -309,7 +309,8 @@ public static class Scenes
             tyre.AddComponent<RotateTyre>().speed = 360;
             tyre.GetComponent<RotateTyre>().enabled = false;
         }
-        // Each level's failure timer, switched on when its briefing is dismissed.
+        // Each level's failure timer, switched on when its briefing is dismissed; the played level sets its
+        // target and time.
         Timer<Level2FailDueToLostTarget>(briefing.initial_failure_time_script);
         Timer<Level12FailDueToLostTarget>(briefing.initial_failure_time_script12);
         Timer<Level18Script>(briefing.initial_failure_time_script_lvl18);
@@ -323,6 +324,7 @@ public static class Scenes
         Timer<Level35Work>(briefing.initial_failure_time_script_lvl35);
         Timer<Level36Work>(briefing.initial_failure_time_script_lvl36);
         Timer<Level37Work>(briefing.initial_failure_time_script_lvl37);
+        // The level the map chose, as the briefing instantiates it.
         LevelPeople(PlayerPrefs.GetInt("level_num1"), briefing, playerCube);
         foreach (var initial in briefing.Levels.Select(l => l.GetComponent<mission_initial_work>()))
         {
@@ -446,7 +448,7 @@ public static class Scenes
         typeof(mission_briefing_script).GetField("pathruns" + (index + 1))?.SetValue(briefing, paths);
         GameObject Person(string name) => people.First(p => p.name == name);
         GameObject Path(int i) => paths.transform.GetChild(i).gameObject;
-        T Timer<T>(GameObject timer) where T : Component => timer.GetComponent<T>();
+        T TimerOf<T>(GameObject timer) where T : Component => timer.GetComponent<T>();
         T Work<T>() where T : Component => Fill(new GameObject("Level " + (index + 1) + " Work").AddComponent<T>());
         GameObject Trigger(string name, Vector3 at)
         {
@@ -455,11 +457,8 @@ public static class Scenes
             cube.transform.position = at;
             return cube;
         }
-        GameObject Tween<T>(GameObject target) where T : Component
-        {
-            target.AddComponent<T>().GetComponent<Behaviour>().enabled = false;
-            return target;
-        }
+        // A tween stands still until a script enables it.
+        void Tween<T>(GameObject target) where T : Behaviour => target.AddComponent<T>().enabled = false;
         switch (index + 1)
         {
             case 5: case 9:
@@ -490,7 +489,7 @@ public static class Scenes
                 Blank("car door", 1).transform.SetParent(new GameObject("Limo Car").transform);
                 break;
             case 12:
-                var car = Timer<Level12FailDueToLostTarget>(briefing.initial_failure_time_script12);
+                var car = TimerOf<Level12FailDueToLostTarget>(briefing.initial_failure_time_script12);
                 Tween<TweenRotation>(car.Door);
                 car.Target = Person("Steve");
                 car.Level12Time = 20;
@@ -520,7 +519,7 @@ public static class Scenes
                 Trigger("Level 17 Fail", new Vector3(0, 0, 80)).AddComponent<Level17Fail>();
                 break;
             case 18:
-                var meeting = Timer<Level18Script>(briefing.initial_failure_time_script_lvl18);
+                var meeting = TimerOf<Level18Script>(briefing.initial_failure_time_script_lvl18);
                 meeting.RealTarget = Person("Real Target");
                 meeting.BriefCaseMan = Person("1Ch");
                 meeting.Time = 30;
@@ -529,13 +528,13 @@ public static class Scenes
                 Tween<TweenRotation>(new GameObject("SportBike"));
                 break;
             case 21:
-                var call = Timer<Level21Work>(briefing.initial_failure_time_script_lvl21);
+                var call = TimerOf<Level21Work>(briefing.initial_failure_time_script_lvl21);
                 (call.Fat, call.Black, call.Blue, call.Ch1, call.Ch2) = (Person("Fat"), Person("Black"), Person("Blue"), Person("Ch1"), Person("Ch2"));
                 (call.PathForFat, call.PathForBlack, call.PathForBlue, call.PathFor1Ch) = (Path(0), Path(1), Path(2), Path(3));
                 call.TimeToFailLevel = 30;
                 break;
             case 22:
-                var pickup = Timer<Level22Work>(briefing.initial_failure_time_script_lvl22);
+                var pickup = TimerOf<Level22Work>(briefing.initial_failure_time_script_lvl22);
                 pickup.RealTarget = Person("Real Target");
                 pickup.RealTarget.SetActive(false);
                 pickup.PathForRealTarget = Path(0);
@@ -558,7 +557,7 @@ public static class Scenes
                 guarded.ManWithJacket = Person("Real Target");
                 break;
             case 26:
-                var talk = Timer<Level26Work>(briefing.initial_failure_time_script_lvl26);
+                var talk = TimerOf<Level26Work>(briefing.initial_failure_time_script_lvl26);
                 (talk.RealTarget1, talk.RealTarget2, talk.PathForRealTarget1, talk.PathForRealTarget2) = (Person("Real Target1"), Person("Real Target2"), Path(0), Path(1));
                 talk.StartTimeToWalk = 3;
                 talk.RealTarget1.GetComponent<CapsuleCollider>().enabled = false;
@@ -573,7 +572,7 @@ public static class Scenes
                 (fight.BlueShirt, fight.GreyShirt, fight.Black, fight.PathForGreyShirt) = (Person("Blue Shirt"), Person("Grey Shirt"), Person("Black"), Path(1));
                 break;
             case 28:
-                var raid = Timer<Level28Work>(briefing.initial_failure_time_script_lvl28);
+                var raid = TimerOf<Level28Work>(briefing.initial_failure_time_script_lvl28);
                 raid.name = "Level_28";
                 (raid.White, raid.Black, raid.Policeman, raid.PlayerCube) = (Person("White"), Person("Black"), Person("Policeman"), playerCube.transform);
                 raid.PoliceManDeadTime = 30;
@@ -590,7 +589,7 @@ public static class Scenes
                     field.SetValue(assassins, Person(field.Name.Replace("Assasin", " Assasin")));
                 break;
             case 31:
-                var escape = Timer<Level31Work>(briefing.initial_failure_time_script_lvl31);
+                var escape = TimerOf<Level31Work>(briefing.initial_failure_time_script_lvl31);
                 (escape.Path1, escape.Path2) = (Path(0), Path(1));
                 break;
         }
