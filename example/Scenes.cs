@@ -560,9 +560,11 @@ public static class Scenes
                 var talk = TimerOf<Level26Work>(briefing.initial_failure_time_script_lvl26);
                 (talk.RealTarget1, talk.RealTarget2, talk.PathForRealTarget1, talk.PathForRealTarget2) = (Person("Real Target1"), Person("Real Target2"), Path(0), Path(1));
                 talk.StartTimeToWalk = 3;
+                // He cannot be hit until he stops to talk (DoNextWork): his body's hit zone stands on him, off.
                 talk.RealTarget1.GetComponent<CapsuleCollider>().enabled = false;
-                var box = talk.RealTarget1.AddComponent<BoxCollider>();
-                (box.isTrigger, box.enabled) = (true, false);
+                foreach (var zone in talk.RealTarget1.GetComponentsInChildren<AS_BulletHiter>()) zone.GetComponent<Collider>().enabled = false;
+                var body = talk.RealTarget1.AddComponent<Hit_Body>().GetComponent<BoxCollider>();
+                (body.size, body.enabled) = (new Vector3(0.6f, 1.4f, 0.4f), false);
                 talk.RealTarget2.AddComponent<StopManForLevel26>().PathForRealTarget2 = Path(1);
                 // The paths do not move anyone here: he stands where his path stops him.
                 Trigger("Stop Cube", talk.RealTarget2.transform.position);

@@ -43,6 +43,19 @@ public abstract class Host
         Engine.Run(0.2f);
     }
 
+    /// <summary>Opens the level map on the newest level after the given one (zero-based), as Play and Equip do, and loads it from there.</summary>
+    protected static void PlayFromTheMap(int levelComplete)
+    {
+        PlayerPrefs.SetInt("level_complete", levelComplete);
+        OpenMenu();
+        MainMenu.instance.Play();
+        Engine.Step();
+        MainMenu.instance.GunSelection.GetComponent<GunSelection>().Equip();
+        Engine.Step();
+        _loading_screen.instance._start_loading();
+        RunUntil(() => Application.loadedLevel == 3, 3f);
+    }
+
     /// <summary>Steps frames until the condition holds, at most the given seconds of game time.</summary>
     protected static void RunUntil(System.Func<bool> condition, float seconds = 10f)
     {

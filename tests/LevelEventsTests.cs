@@ -191,12 +191,16 @@ public class LevelEventsTests : Host
     }
 
     [Fact]
-    public void EveryLevelCanBeWonByShootingItsCriminals()
+    public void EveryLevelChosenOnTheMapCanBeWonByShootingItsCriminals()
     {
         for (int level = 0; level < 37; level++)
         {
             if (level > 0) { Engine.Reset(); Engine.Scenes = Scenes.Names; Engine.SceneBuilder = Scenes.Build; }
-            Level(level);
+            PlayFromTheMap(level);
+            Engine.Run(0.5f);
+            Assert.Equal(level, PlayerPrefs.GetInt("level_num1"));
+            mission_briefing_script.instance.briefing_panel_off();
+            Engine.Run(0.5f);
             var loading = Find<level_loading>();
             for (int shot = 0; shot < 12 && EnemyCounter.instance.TotalEnemies > 0; shot++)
             {
@@ -208,8 +212,10 @@ public class LevelEventsTests : Host
             RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 5f);
             Assert.False(GameStat.instance.FailPanel.activeSelf, "level " + (level + 1));
             // The only errors are the code's own: bullet_follow_action has no DoThis method for some levels, and
-            // Level29Work.HideBoss sends the boss on his way at 7 s without asking whether he is still alive.
-            Assert.All(Engine.Errors, e => Assert.True(e.StartsWith("Trying to Invoke method: bullet_follow_action.DoThis") || e.Contains("Level29Work.HideBoss"), e));
+            // Level29Work.HideBoss and Level30Work's later runs send men on their way without asking whether they
+            // are still alive.
+            Assert.All(Engine.Errors, e => Assert.True(e.StartsWith("Trying to Invoke method: bullet_follow_action.DoThis")
+                || e.Contains("Level29Work.HideBoss") || e.Contains("Level30Work.Next3tartRun"), e));
         }
     }
 }

@@ -178,14 +178,7 @@ public class ShootingTests : Host
     [InlineData(23)]
     public void ALevelChosenOnTheMapIsWonByShootingItsCriminals(int levelComplete)
     {
-        PlayerPrefs.SetInt("level_complete", levelComplete);
-        OpenMenu();
-        MainMenu.instance.Play();
-        Engine.Step();
-        MainMenu.instance.GunSelection.GetComponent<GunSelection>().Equip();
-        Engine.Step();
-        _loading_screen.instance._start_loading();
-        RunUntil(() => Application.loadedLevel == 3, 3f);
+        PlayFromTheMap(levelComplete);
         Engine.Run(0.5f);
         mission_briefing_script.instance.briefing_panel_off();
         Engine.Run(2.5f);

@@ -82,15 +82,16 @@ namespace UnityEngine
         public static void Step(float dt = 1f / 60f)
         {
             Time.Advance(dt);
+            // As in Unity, a script's Start comes before its first physics step and its first Update.
+            foreach (var b in Live())
+                if (!b.started && b.live && !Doomed(b)) { b.started = true; Call(b, "Start"); }
             fixedTime += Time.deltaTime;
             while (fixedTime >= Time.fixedDeltaTime)
             {
                 fixedTime -= Time.fixedDeltaTime;
-                foreach (var b in Live()) Call(b, "FixedUpdate");
+                foreach (var b in Live()) if (b.started && b.live) Call(b, "FixedUpdate");
                 SendContacts();
             }
-            foreach (var b in Live())
-                if (!b.started && b.live && !Doomed(b)) { b.started = true; Call(b, "Start"); }
             foreach (var b in Live()) if (b.started && b.live) Call(b, "Update");
             RunInvokes();
             RunCoroutines();
