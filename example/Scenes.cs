@@ -599,7 +599,7 @@ public static class Scenes
 
     // The older timed gameplay ("main", "main_scene"): the player at its start points, five missions of ten
     // enemy soldiers each, who patrol two walk points and fire the ParagonAI bullet at the player's "Hit" point,
-    // and a civilian walking between two marks.
+    // a civilian walking between two marks, a soldier of the second kind and a turret.
     static void OlderGameplay()
     {
         var player = new GameObject("Player") { tag = "Player" };
@@ -655,6 +655,28 @@ public static class Scenes
         civilian.AddComponent<AudioSource>();
         Fill(civilian.AddComponent<Civilian>()).WalkingPoint = new[] { WalkPoint(new Vector3(-8, 0, 150)), WalkPoint(new Vector3(-8, 0, 130)) };
         civilian.SetActive(true);
+
+        // The second kind of soldier, who chases the terrorist when alerted, and a turret that fires a shell a
+        // second along its aim (+x).
+        new GameObject("Terrorist") { tag = "Terrorist" }.transform.position = new Vector3(0, 0, 400);
+        var chaser = Blank("Soldier 2");
+        chaser.transform.position = new Vector3(-16, 0, 150);
+        chaser.AddComponent<NavMeshAgent>();
+        chaser.AddComponent<CapsuleCollider>();
+        chaser.AddComponent<Rigidbody>().isKinematic = true;
+        chaser.AddComponent<Animator>();
+        chaser.AddComponent<AudioSource>();
+        new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(chaser.transform, false);
+        chaser.AddComponent<Enemy_2>().WalkingPoint = new[] { WalkPoint(new Vector3(-16, 0, 160)), WalkPoint(new Vector3(-16, 0, 140)) };
+        chaser.SetActive(true);
+        var turret = new GameObject("Turret");
+        turret.transform.rotation = Quaternion.Euler(0, 90, 0);
+        var cannon = turret.AddComponent<gunNewBehaviourScript>();
+        cannon.anim = turret.AddComponent<Animator>();
+        cannon.start_point = turret;
+        cannon.bullet_force = 1000;
+        cannon.bullet = Engine.Prefab(new GameObject("shell"));
+        cannon.bullet.AddComponent<Rigidbody>();
     }
 
     static Transform WalkPoint(Vector3 at)

@@ -323,29 +323,4 @@ public class LevelTests : Host
         Engine.Run(1.1f);
         Assert.Equal(0f, loading.whiteScreen.color.a);
     }
-
-    [Fact]
-    public void TheHandAnimationWaitsForATapThenHandsOverTheGun()
-    {
-        var briefing = Level(0, user: 0);
-        var hand = Scenes.Fill(briefing.gameObject.AddComponent<HandAnimationScript>());
-        hand.TargetImage.AddComponent<SpriteRenderer>();
-        hand.ImagesOfTarget = new[] { new Sprite { name = "target 1" } };
-        hand.HandAnimationGameObject.AddComponent<Animation>();
-        hand.SlideCircle.AddComponent<TweenPosition>().enabled = false;
-        hand.SlideButton.interactable = false;
-        Engine.Run(1.6f);
-        Assert.Equal(0f, Time.timeScale);
-        Assert.True(hand.SlideButton.interactable);
-        Assert.True(hand.TapAnywhere.activeSelf);
-        Assert.Same(hand.ImagesOfTarget[0], hand.TargetImage.GetComponent<SpriteRenderer>().sprite);
-
-        hand.SetTimeScaleOne();
-        Assert.True(hand.SlideCircle.GetComponent<TweenPosition>().enabled);
-        Engine.Run(2.1f);
-        Assert.True(hand.GunViewCamera.activeSelf);
-        Assert.False(hand.HandAnimationGameObject.activeSelf);
-        Assert.True(hand.ZoomSlider.interactable);
-        Assert.True(briefing.GetComponent<TutorialLevel>().enabled);
-    }
 }

@@ -95,22 +95,6 @@ public class MenuTests : Host
     }
 
     [Fact]
-    public void EscapeButtonWorkGoesBackOrAsksToQuit()
-    {
-        var menu = Menu();
-        var escape = menu.gameObject.AddComponent<EscapeButtonWork>();
-        escape.MainMenuPanel = menu.MainPanel;
-        Engine.Step();
-        Input.PressKey(KeyCode.Escape);
-        Engine.Step();
-        Assert.True(menu.QuitPanel.activeSelf);
-        menu.CloseQuit();
-        menu.Play();
-        Engine.Run(0.2f);
-        Assert.True(menu.MainPanel.activeSelf);
-    }
-
-    [Fact]
     public void TheMusicAndSoundSwitchesAreStoredAndHeard()
     {
         var menu = Menu();

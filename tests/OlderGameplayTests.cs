@@ -94,16 +94,11 @@ public class OlderGameplayTests : Host
     public void TheSecondKindOfSoldierChasesTheTerrorist()
     {
         Level(1);
-        var terrorist = new GameObject("Terrorist") { tag = "Terrorist" };
-        terrorist.transform.position = new Vector3(0, 0, 400);
-        var soldier = new GameObject("Soldier 2", typeof(NavMeshAgent), typeof(Animator), typeof(AudioSource));
-        new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(soldier.transform);
-        Engine.Build(() => soldier.AddComponent<Enemy_2>().WalkingPoint = Soldiers.Single().WalkingPoint);
-        var second = soldier.GetComponent<Enemy_2>();
-        Engine.Step();
+        var terrorist = GameObject.FindGameObjectWithTag("Terrorist");
+        var second = Object.FindObjectOfType<Enemy_2>();
         second.AlertEnemy();
         Engine.Step();
-        Assert.Equal(terrorist.transform.position, soldier.GetComponent<NavMeshAgent>().destination);
+        Assert.Equal(terrorist.transform.position, second.GetComponent<NavMeshAgent>().destination);
         second.EnemyHit();
         Assert.Equal("0 / 1", Object.FindObjectOfType<GamePlay>().EnemySoldiersLeftText.text);
     }
@@ -152,14 +147,7 @@ public class OlderGameplayTests : Host
     public void TheTurretFiresOneBulletACycleAlongItsAim()
     {
         Level(1);
-        var turret = new GameObject("turret");
-        turret.transform.rotation = Quaternion.Euler(0, 90, 0);
-        var gun = turret.AddComponent<gunNewBehaviourScript>();
-        gun.anim = turret.AddComponent<Animator>();
-        gun.start_point = turret;
-        gun.bullet_force = 1000;
-        gun.bullet = Engine.Prefab(new GameObject("shell"));
-        gun.bullet.AddComponent<Rigidbody>();
+        var gun = Object.FindObjectOfType<gunNewBehaviourScript>();
         Engine.Run(0.5f);
         Assert.True(gun.anim.GetBool("Fire"));
         Engine.Run(1.6f);
