@@ -625,14 +625,8 @@ public static class Scenes
         play.Mission = Enumerable.Range(1, 5).Select(i => Blank("Mission " + i)).ToArray();
         play.Enemy = Enumerable.Range(0, 50).Select(i =>
         {
-            var soldier = Blank("Enemy " + i);
+            var soldier = Walker("Enemy " + i, new Vector3(i % 10 * 4, 0, 150));
             soldier.tag = "Enemy";
-            soldier.transform.position = new Vector3(i % 10 * 4, 0, 150);
-            soldier.AddComponent<NavMeshAgent>();
-            soldier.AddComponent<CapsuleCollider>();
-            soldier.AddComponent<Rigidbody>().isKinematic = true;
-            soldier.AddComponent<Animator>();
-            soldier.AddComponent<AudioSource>();
             new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(soldier.transform, false);
             var muzzle = new GameObject("fire point");
             muzzle.transform.SetParent(soldier.transform, false);
@@ -646,26 +640,14 @@ public static class Scenes
         }).ToArray();
 
         // A civilian who walks between two marks among them, resting at each.
-        var civilian = Blank("Civilian");
-        civilian.transform.position = new Vector3(-8, 0, 140);
-        civilian.AddComponent<NavMeshAgent>();
-        civilian.AddComponent<CapsuleCollider>();
-        civilian.AddComponent<Rigidbody>().isKinematic = true;
-        civilian.AddComponent<Animator>();
-        civilian.AddComponent<AudioSource>();
+        var civilian = Walker("Civilian", new Vector3(-8, 0, 140));
         Fill(civilian.AddComponent<Civilian>()).WalkingPoint = new[] { WalkPoint(new Vector3(-8, 0, 150)), WalkPoint(new Vector3(-8, 0, 130)) };
         civilian.SetActive(true);
 
         // The second kind of soldier, who chases the terrorist when alerted, and a turret that fires a shell a
         // second along its aim (+x).
         new GameObject("Terrorist") { tag = "Terrorist" }.transform.position = new Vector3(0, 0, 400);
-        var chaser = Blank("Soldier 2");
-        chaser.transform.position = new Vector3(-16, 0, 150);
-        chaser.AddComponent<NavMeshAgent>();
-        chaser.AddComponent<CapsuleCollider>();
-        chaser.AddComponent<Rigidbody>().isKinematic = true;
-        chaser.AddComponent<Animator>();
-        chaser.AddComponent<AudioSource>();
+        var chaser = Walker("Soldier 2", new Vector3(-16, 0, 150));
         new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(chaser.transform, false);
         chaser.AddComponent<Enemy_2>().WalkingPoint = new[] { WalkPoint(new Vector3(-16, 0, 160)), WalkPoint(new Vector3(-16, 0, 140)) };
         chaser.SetActive(true);
@@ -677,6 +659,20 @@ public static class Scenes
         cannon.bullet_force = 1000;
         cannon.bullet = Engine.Prefab(new GameObject("shell"));
         cannon.bullet.AddComponent<Rigidbody>();
+    }
+
+    // Someone of the older gameplay who walks on the nav mesh: hidden until his script is wired, as its Awake
+    // reads his walk points.
+    static GameObject Walker(string name, Vector3 at)
+    {
+        var walker = Blank(name);
+        walker.transform.position = at;
+        walker.AddComponent<NavMeshAgent>();
+        walker.AddComponent<CapsuleCollider>();
+        walker.AddComponent<Rigidbody>().isKinematic = true;
+        walker.AddComponent<Animator>();
+        walker.AddComponent<AudioSource>();
+        return walker;
     }
 
     static Transform WalkPoint(Vector3 at)
