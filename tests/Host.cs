@@ -56,6 +56,15 @@ public abstract class Host
         RunUntil(() => Application.loadedLevel == 3, 3f);
     }
 
+    /// <summary>The player turns the camera rig toward the point, as the touch pad does, and presses Fire.</summary>
+    protected static void AimAndFire(Vector3 at)
+    {
+        mission_briefing_script.instance.player.transform.LookAt(at);
+        Input.PressButton("Fire1");
+        Engine.Step();
+        Input.ReleaseButton("Fire1");
+    }
+
     /// <summary>Steps frames until the condition holds, at most the given seconds of game time.</summary>
     protected static void RunUntil(System.Func<bool> condition, float seconds = 10f)
     {

@@ -17,15 +17,7 @@ public class LevelEventsTests : Host
 
     static Text Warning => Find<LevelAIScript>().WarningImage.transform.GetChild(0).GetChild(1).GetComponent<Text>();
 
-    static void Fire(Vector3 at)
-    {
-        mission_briefing_script.instance.player.transform.LookAt(at);
-        Input.PressButton("Fire1");
-        Engine.Step();
-        Input.ReleaseButton("Fire1");
-    }
-
-    static void Miss() => Fire(new Vector3(0, 50, 10));
+    static void Miss() => AimAndFire(new Vector3(0, 50, 10));
 
     static GameObject Person(string name) => GameObject.Find(name);
 
@@ -110,7 +102,7 @@ public class LevelEventsTests : Host
     public void TheHostageTimerFailsUnlessEveryTerroristIsDead()
     {
         Level(34);
-        Fire(Person("Criminal 1").transform.position);
+        AimAndFire(Person("Criminal 1").transform.position);
         Engine.Run(31f);
         AssertFailed("Hostages are killed by the terrorists.");
     }
@@ -119,7 +111,7 @@ public class LevelEventsTests : Host
     public void ShootingTheTargetInTimeStopsTheTimer()
     {
         Level(9);
-        Fire(Person("Criminal 1").transform.position);
+        AimAndFire(Person("Criminal 1").transform.position);
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 10f);
         Engine.Run(30f);
         Assert.False(GameStat.instance.FailPanel.activeSelf);
@@ -162,7 +154,7 @@ public class LevelEventsTests : Host
         var second = Person("Real Target2");
         Assert.True(second.GetComponent<Animator>().GetBool("Talking"));
         Assert.Equal("Criminal", second.tag);
-        Fire(second.transform.position);
+        AimAndFire(second.transform.position);
         Assert.Equal(1, Gun.Var1);
         RunUntil(() => EnemyCounter.instance.TotalEnemies == 1, 5f);
         Assert.False(GameStat.instance.FailPanel.activeSelf);
@@ -173,7 +165,7 @@ public class LevelEventsTests : Host
     public void ShootingABystanderOfLevel18SendsTheOthersRunningAndUnsettlesTheTarget()
     {
         Level(17);
-        Fire(Person("2Ch").transform.position);
+        AimAndFire(Person("2Ch").transform.position);
         RunUntil(() => Person("Real Target").GetComponent<Animator>().GetBool("Nervous"), 6f);
         Assert.All(new[] { "1Ch", "3Ch", "4Ch", "5Ch" }, name => Assert.True(Person(name).GetComponent<Animator>().GetBool("Run")));
         RunUntil(() => GameStat.instance.FailPanel.activeSelf, 5f);
@@ -185,7 +177,7 @@ public class LevelEventsTests : Host
     public void Level33sRealTargetShotTooEarlyFailsTheLevel()
     {
         Level(32);
-        Fire(Person("Real Target").transform.position);
+        AimAndFire(Person("Real Target").transform.position);
         RunUntil(() => GameStat.instance.FailPanel.activeSelf, 6f);
         AssertFailed("You killed the target too early.");
     }
@@ -206,7 +198,7 @@ public class LevelEventsTests : Host
             {
                 GameObject criminal = null;
                 RunUntil(() => (criminal = GameObject.FindGameObjectsWithTag("Criminal").FirstOrDefault()) != null && Gun.Active && loading.bullet_count < PlayerPrefs.GetInt("NumOfBullets"), 12f);
-                Fire(criminal.transform.position);
+                AimAndFire(criminal.transform.position);
                 RunUntil(() => !criminal, 6f);
             }
             RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 5f);

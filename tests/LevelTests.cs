@@ -13,6 +13,17 @@ public class LevelTests : Host
         return mission_briefing_script.instance;
     }
 
+    // The player dismisses the briefing and shoots the level's criminal, in the head or the body; the bullet
+    // camera follows until he falls.
+    static void ShootTheCriminal(bool head = false)
+    {
+        mission_briefing_script.instance.briefing_panel_off();
+        Engine.Run(0.5f);
+        var criminal = GameObject.Find("Criminal 1");
+        AimAndFire(criminal.transform.position + (head ? Vector3.up : Vector3.zero));
+        RunUntil(() => !criminal, 6f);
+    }
+
     static GameObject Indicator => Object.FindObjectOfType<IndicatorViewer>().transform.GetChild(0).gameObject;
 
     [Fact]
@@ -72,12 +83,6 @@ public class LevelTests : Host
         Assert.False(pause_game.instance.PauseFlag);
 
         mission_briefing_script.instance.briefing_panel_off();
-        Gun.Active = false;
-        Input.PressKey(KeyCode.Escape);
-        Engine.Step();
-        Assert.False(pause_game.instance.PauseFlag);
-
-        Gun.Active = true;
         Input.PressButton("Pause");
         Engine.Step();
         Assert.True(pause_game.instance.PauseFlag);
@@ -88,15 +93,25 @@ public class LevelTests : Host
         Assert.Equal(101, GameStat.instance.CanvasOfPanel.GetComponent<Canvas>().sortingOrder);
         GameStat.instance.ResumeFun();
         Assert.False(GameStat.instance.PausePanel.activeSelf);
+
+        // Pause again resumes; the decisive shot puts the gun down: no pause while the bullet flies.
+        Input.ReleaseButton("Pause");
+        Engine.Step();
+        Input.PressButton("Pause");
+        Engine.Step();
+        Assert.False(pause_game.instance.PauseFlag);
+        AimAndFire(GameObject.Find("Criminal 1").transform.position);
+        Input.PressKey(KeyCode.Escape);
+        Engine.Step();
+        Assert.False(pause_game.instance.PauseFlag);
     }
 
     [Fact]
     public void CompletingTheNewestLevelPaysTheRewardAndOpensTheNextLevel()
     {
-        Level(1).briefing_panel_off();
+        Level(1);
         PlayerPrefs.SetInt("coins", 1000);
-        Gun.HeadshotCounter = 1;
-        EnemyCounter.instance.TotalEnemies = 0;
+        ShootTheCriminal(head: true);
         Engine.Step();
         Assert.Equal("GOOD JOB!", GameStat.instance.CompleteText.text);
         Assert.Equal(2, PlayerPrefs.GetInt("level_complete"));
@@ -125,7 +140,7 @@ public class LevelTests : Host
         PlayerPrefs.SetInt("Tutorial_lvl1", 1);
         PlayerPrefs.SetInt("Tutorial_lvl2", 1);
         Level(2);
-        EnemyCounter.instance.TotalEnemies = 0;
+        ShootTheCriminal();
         Engine.Run(2.1f);
         var reward = CompleteMissionAnimatedScore.instance.TotalReward;
         Assert.Equal(reward, PlayerPrefs.GetInt("coins"));
@@ -151,7 +166,7 @@ public class LevelTests : Host
     {
         Level(1);
         NewSplashScript.b = 2;
-        EnemyCounter.instance.TotalEnemies = 0;
+        ShootTheCriminal();
         Engine.Run(3.2f);
         Assert.True(GameStat.instance.RateUsPanel.activeSelf);
         Assert.Equal(1, PlayerPrefs.GetInt("FirstRate"));

@@ -15,15 +15,6 @@ public class ShootingTests : Host
         return Object.FindObjectOfType<Gun>();
     }
 
-    // The player turns the camera rig, as the touch pad does, and presses Fire.
-    static void AimAndFire(Gun gun, Vector3 at)
-    {
-        mission_briefing_script.instance.player.transform.LookAt(at);
-        Input.PressButton("Fire1");
-        Engine.Step();
-        Input.ReleaseButton("Fire1");
-    }
-
     static GameObject Person(string name) => GameObject.Find(name);
 
     [Fact]
@@ -48,11 +39,11 @@ public class ShootingTests : Host
     [Fact]
     public void AHeadShotOnTheLastCriminalCompletesTheLevelThroughTheBulletCamera()
     {
-        var gun = Level(1);
+        Level(1);
         PlayerPrefs.SetInt("coins", 0);
         var criminal = Person("Criminal 1");
 
-        AimAndFire(gun, criminal.transform.position + Vector3.up);
+        AimAndFire(criminal.transform.position + Vector3.up);
         Assert.Equal(1, Gun.Var1);
         Assert.False(Gun.Active);
         var bullet = GameObject.FindGameObjectWithTag("Bullet");
@@ -75,9 +66,9 @@ public class ShootingTests : Host
     [Fact]
     public void ABodyShotKillsWithoutCountingAHeadshot()
     {
-        var gun = Level(1);
+        Level(1);
         var criminal = Person("Criminal 1");
-        AimAndFire(gun, criminal.transform.position);
+        AimAndFire(criminal.transform.position);
         RunUntil(() => !criminal, 5f);
         Assert.Equal(4, Gun.Var1);
         Assert.Equal(0, Gun.HeadshotCounter);
@@ -89,9 +80,9 @@ public class ShootingTests : Host
     [Fact]
     public void ShootingABystanderFailsTheLevelWithItsName()
     {
-        var gun = Level(1);
+        Level(1);
         var bystander = Person("Civilian 1");
-        AimAndFire(gun, bystander.transform.position);
+        AimAndFire(bystander.transform.position);
         Assert.Equal(2, Gun.Var1);
         Assert.Equal(1, Gun.dummyVar);
         Assert.Equal("Civilian 1", Gun.InnocentName);
@@ -107,8 +98,8 @@ public class ShootingTests : Host
     [Fact]
     public void AMissLeavesVar1AndAlertsTheLevel()
     {
-        var gun = Level(1);
-        AimAndFire(gun, new Vector3(-15, 0, 30));
+        Level(1);
+        AimAndFire(new Vector3(-15, 0, 30));
         Assert.Equal(0, Gun.Var1);
         Assert.True(Gun.Active);
         Assert.True(GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled);
@@ -118,11 +109,11 @@ public class ShootingTests : Host
     [Fact]
     public void AnEarlierCriminalIsCountedWithoutTheBulletCamera()
     {
-        var gun = Level(8);
+        Level(8);
         var first = Person("Criminal 1");
         var second = Person("Criminal 2");
         Assert.Equal(2, EnemyCounter.instance.TotalEnemies);
-        AimAndFire(gun, first.transform.position + Vector3.up);
+        AimAndFire(first.transform.position + Vector3.up);
         Engine.Run(0.2f);
         Assert.False(first);
         Assert.Equal(1, Gun.Var1);
@@ -131,7 +122,7 @@ public class ShootingTests : Host
         Assert.Equal(1, Gun.HeadshotCounter);
         Assert.False(GameObject.FindGameObjectWithTag("Bullet"));
 
-        AimAndFire(gun, second.transform.position);
+        AimAndFire(second.transform.position);
         Assert.False(Gun.Active);
         RunUntil(() => Gun.Var1 == 4, 5f);
         Assert.Equal(1, Gun.HeadshotCounter);
@@ -140,9 +131,9 @@ public class ShootingTests : Host
     [Fact]
     public void ACriminalDiesOnceHoweverManyPartsTheBulletTouches()
     {
-        var gun = Level(1);
+        Level(1);
         var criminal = Person("Criminal 1");
-        AimAndFire(gun, criminal.transform.position + new Vector3(0, 0.6f, 0));
+        AimAndFire(criminal.transform.position + new Vector3(0, 0.6f, 0));
         var bullet = GameObject.FindGameObjectWithTag("Bullet").GetComponent<bullet_follow_action>();
         RunUntil(() => !criminal, 5f);
         Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
@@ -158,10 +149,10 @@ public class ShootingTests : Host
     public void TheMagazineEmptiesReloadsAndRefills()
     {
         PlayerPrefs.SetInt("GunMagazine1", 1);
-        var gun = Level(8);
+        Level(8);
         var loading = Object.FindObjectOfType<level_loading>();
         Assert.Equal(3, PlayerPrefs.GetInt("NumOfBullets"));
-        for (int shot = 0; shot < 3; shot++) AimAndFire(gun, new Vector3(-15, 0, 30));
+        for (int shot = 0; shot < 3; shot++) AimAndFire(new Vector3(-15, 0, 30));
         Assert.All(loading.ammo_white.Take(3), icon => Assert.False(icon.activeSelf));
         Assert.False(loading.FireButton.activeSelf);
         Assert.False(loading.ZoomSlider.interactable);
@@ -182,7 +173,6 @@ public class ShootingTests : Host
         Engine.Run(0.5f);
         mission_briefing_script.instance.briefing_panel_off();
         Engine.Run(2.5f);
-        var gun = Object.FindObjectOfType<Gun>();
         var criminals = GameObject.FindGameObjectsWithTag("Criminal");
         Assert.Equal(EnemyCounter.instance.StartingEnemies, criminals.Length);
         var loading = Object.FindObjectOfType<level_loading>();
@@ -190,7 +180,7 @@ public class ShootingTests : Host
         {
             // An empty magazine is reloaded before the next shot.
             RunUntil(() => loading.bullet_count < PlayerPrefs.GetInt("NumOfBullets"), 5f);
-            AimAndFire(gun, criminal.transform.position + Vector3.up);
+            AimAndFire(criminal.transform.position + Vector3.up);
             Engine.Run(0.5f);
         }
         // The last shot's bullet flies with the kill-cam behind it.
@@ -221,7 +211,7 @@ public class ShootingTests : Host
         rig.LookAt(new Vector3(0, -1, 20));
         RunUntil(() => tutorial.FireButton.activeSelf, 2f);
         var criminal = GameObject.FindGameObjectWithTag("Criminal");
-        AimAndFire(Object.FindObjectOfType<Gun>(), criminal.transform.position + Vector3.up);
+        AimAndFire(criminal.transform.position + Vector3.up);
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 10f);
         Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_lvl1"));
 
