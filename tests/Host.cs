@@ -17,8 +17,10 @@ public abstract class Host
         UnityEngine.Advertisements.Advertisement.Reset();
         Assets.SimpleAndroidNotifications.NotificationManager.Sent.Clear();
         UnityEngine.Purchasing.StoreController.Reset();
-        // A fresh start of the game: the level result's "back to the level map" flag is not yet set.
+        // A fresh start of the game: the level result's "back to the level map" flag is not yet set, and no
+        // level has failed yet.
         GameStat.DummyStats = 0;
+        GameStat.skip_level_val = 0;
         Engine.Scenes = Scenes.Names;
         Engine.SceneBuilder = Scenes.Build;
     }

@@ -157,7 +157,9 @@ public class LevelTests : Host
     {
         Level(1);
         PlayerPrefs.SetInt("level_complete", 5);
-        GameStat.instance.CompleteFun();
+        ShootTheCriminal();
+        Engine.Step();
+        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 3f);
         Assert.Equal(5, PlayerPrefs.GetInt("level_complete"));
     }
 
@@ -197,14 +199,22 @@ public class LevelTests : Host
     [Fact]
     public void TheSecondFailOnTheNewestLevelOffersASkip()
     {
-        GameStat.skip_level_val = 0;
         Level(4).briefing_panel_off();
-        GameStat.instance.FailFun3();
-        Engine.Run(1.1f);
-        Assert.False(GameStat.instance.skip_level_panel.activeSelf);
-        GameStat.instance.FailFun3();
-        Engine.Run(1.1f);
-        Assert.True(GameStat.instance.skip_level_panel.activeSelf);
+        // A miss alerts the gunmen, who shoot the player dead; he restarts and is shot again.
+        for (int attempt = 1; attempt <= 2; attempt++)
+        {
+            if (attempt == 2)
+            {
+                GameStat.instance.RestartFun();
+                Engine.Run(0.5f);
+                mission_briefing_script.instance.briefing_panel_off();
+            }
+            Engine.Run(0.5f);
+            AimAndFire(new Vector3(0, 50, 10));
+            RunUntil(() => GameStat.instance.FailPanel.activeSelf, 4f);
+            Engine.Run(1.1f);
+            Assert.Equal(attempt == 2, GameStat.instance.skip_level_panel.activeSelf);
+        }
 
         GameStat.instance.skip_level_reward_return();
         Engine.Step();
