@@ -125,7 +125,10 @@ public static class Scenes
         upgrade.Gun2Scopes = parts[1, 0]; upgrade.Gun2Muzzles = parts[1, 1]; upgrade.Gun2Magazines = parts[1, 2]; upgrade.Gun2Ammos = parts[1, 3];
         upgrade.Gun3Scopes = parts[2, 0]; upgrade.Gun3Muzzles = parts[2, 1]; upgrade.Gun3Magazines = parts[2, 2]; upgrade.Gun3Ammos = parts[2, 3];
         upgrade.Gun4Scopes = parts[3, 0]; upgrade.Gun4Muzzles = parts[3, 1]; upgrade.Gun4Magazines = parts[3, 2]; upgrade.Gun4Ammos = parts[3, 3];
-        Fill(robin.AddComponent<MyLevelSelection>()).ScrollBarOfLevels.gameObject.SetActive(true);
+        var levelMap = Fill(robin.AddComponent<MyLevelSelection>());
+        levelMap.ScrollBarOfLevels.gameObject.SetActive(true);
+        // The upgrade hints stand shown until the first part of their kind is bought.
+        foreach (var hint in new[] { levelMap.HighlightedScope, levelMap.HighlightedMuzzle, levelMap.HighlightedMagazine, levelMap.HighlightedAmmo }) hint.SetActive(true);
 
         // The mission statements typed out on the level map, and the share and mail buttons.
         var statements = Enumerable.Range(1, 37).Select(i => "Mission <color=#FF0000>" + i + "</color> statement.").ToArray();

@@ -113,19 +113,27 @@ public class AdsTests : Host
     public void RewardedVideosDoubleTheMissionRewardAndSkipALevel()
     {
         OpenMenu();
-        PlayLevel(4);
+        PlayLevel(3);
+        ShootTheCriminal();
         var stat = GameStat.instance;
-        stat.CompletePanel.SetActive(true);
+        RunUntil(() => stat.CompletePanel.activeSelf, 3f);
         Engine.Step();
         Advertisement.Fill("rewardedVideo");
         stat.double_rewrd_ad_function();
         Assert.True(_ads_manager.Instance.rewarded_comp_ad_check);
         Assert.True(stat.reward_panel.activeSelf);
         Assert.Equal((CompleteMissionAnimatedScore.instance.TotalReward * 2).ToString(), stat.double_reward_text.text);
-        Assert.Contains(Analytics.Events, e => e.name == "level_5_double_cash_ad");
+        Assert.Contains(Analytics.Events, e => e.name == "level_4_double_cash_ad");
 
+        // Level 5 lost to its gunmen after a miss, and skipped.
+        OpenMenu();
+        PlayLevel(4);
+        mission_briefing_script.instance.briefing_panel_off();
+        Engine.Run(0.5f);
+        AimAndFire(new Vector3(0, 50, 10));
+        RunUntil(() => GameStat.instance.FailPanel.activeSelf, 4f);
         Advertisement.Fill("rewardedVideo");
-        stat.skip_level_by_reward_fun();
+        GameStat.instance.skip_level_by_reward_fun();
         Engine.Step();
         Assert.Equal(5, PlayerPrefs.GetInt("level_complete"));
         Assert.Equal(2, Application.loadedLevel);

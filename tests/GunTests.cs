@@ -128,7 +128,6 @@ public class GunTests : Host
     {
         var menu = Menu(coins: 30000);
         var upgrade = menu.GetComponent<UpgradationOfGuns>();
-        MyLevelSelection.instance.HighlightedScope.SetActive(true);
         menu.Play();
         Engine.Step();
         upgrade.UpgradeButtonWork();

@@ -67,6 +67,19 @@ public abstract class Host
         Input.ReleaseButton("Fire1");
     }
 
+    /// <summary>
+    /// The player dismisses the briefing and shoots the level's criminal, in the head or the body; the bullet
+    /// camera follows until he falls.
+    /// </summary>
+    protected static void ShootTheCriminal(bool head = false)
+    {
+        mission_briefing_script.instance.briefing_panel_off();
+        Engine.Run(0.5f);
+        var criminal = GameObject.Find("Criminal 1");
+        AimAndFire(criminal.transform.position + (head ? Vector3.up : Vector3.zero));
+        RunUntil(() => !criminal, 6f);
+    }
+
     /// <summary>Steps frames until the condition holds, at most the given seconds of game time.</summary>
     protected static void RunUntil(System.Func<bool> condition, float seconds = 10f)
     {

@@ -13,17 +13,6 @@ public class LevelTests : Host
         return mission_briefing_script.instance;
     }
 
-    // The player dismisses the briefing and shoots the level's criminal, in the head or the body; the bullet
-    // camera follows until he falls.
-    static void ShootTheCriminal(bool head = false)
-    {
-        mission_briefing_script.instance.briefing_panel_off();
-        Engine.Run(0.5f);
-        var criminal = GameObject.Find("Criminal 1");
-        AimAndFire(criminal.transform.position + (head ? Vector3.up : Vector3.zero));
-        RunUntil(() => !criminal, 6f);
-    }
-
     static GameObject Indicator => Object.FindObjectOfType<IndicatorViewer>().transform.GetChild(0).gameObject;
 
     [Fact]
@@ -259,14 +248,12 @@ public class LevelTests : Host
         briefing.briefing_panel_off();
         var tutorial = briefing.GetComponent<TutorialLevel>();
         Assert.True(tutorial.enabled);
-        tutorial.texts_of_aniamtions[0].text = "Zoom in";
         Engine.Run(3f);
         Assert.True(tutorial.ObjectOfTutorial.activeSelf);
         Assert.True(tutorial.Hand.activeSelf);
-        Assert.Equal("Zoom in", tutorial.text_to_animate.text);
+        Assert.StartsWith("Zoom in", tutorial.text_to_animate.text);
         Assert.Contains(Analytics.Events, e => e.name == "Level_1_zoom_v28");
 
-        tutorial.ZoomImage.SetActive(true);
         var slider = tutorial.Slider.GetComponent<Slider>();
         slider.value = slider.maxValue;
         Engine.Run(0.2f);

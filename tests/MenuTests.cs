@@ -139,7 +139,13 @@ public class MenuTests : Host
             menu.ban_promo_links[menu.cross_promo_banner_val],
             "https://quit.example/1",
         }, Application.OpenedURLs);
-        menu.SorryPanel.SetActive(true);
+        // A gun too dear for the player's coins: the sorry panel's "get it now" opens the shop.
+        menu.Play();
+        Engine.Step();
+        var selection = menu.GunSelection.GetComponent<GunSelection>();
+        selection.Right();
+        selection.BuyGun();
+        Assert.True(menu.SorryPanel.activeSelf);
         menu.GetItNow();
         Assert.False(menu.SorryPanel.activeSelf);
         Assert.True(menu.ShopPanel.activeSelf);
@@ -191,6 +197,7 @@ public class MenuTests : Host
     [Fact]
     public void AfterTheThirdTutorialLevelTheUpgradeTutorialRunsThenThePlayerIsFree()
     {
+        PlayerPrefs.SetInt("coins", 5000);
         var menu = Menu(user: 0, upgradeTutorial: 0);
         var tutorial = menu.GetComponent<UpgradeTutorial>();
         Assert.True(tutorial.enabled);
@@ -198,8 +205,15 @@ public class MenuTests : Host
         Engine.Step();
         Assert.True(tutorial.BuyArrow.activeSelf);
         Assert.False(tutorial.ConfirmCancelButton.GetComponent<Button>().interactable);
-        tutorial.ConfirmPanel.SetActive(true);
+        // The player follows the arrows: Play, Upgrade, the scope, Buy.
+        var upgrade = menu.GetComponent<UpgradationOfGuns>();
+        menu.Play();
         Engine.Step();
+        upgrade.UpgradeButtonWork();
+        upgrade.ScopeOpen();
+        upgrade.BuyPart();
+        Engine.Step();
+        Assert.True(tutorial.ConfirmPanel.activeSelf);
         Assert.False(tutorial.BuyArrow.activeSelf);
 
         var again = Menu(user: 0, upgradeTutorial: 1);
@@ -214,7 +228,9 @@ public class MenuTests : Host
         PlayerPrefs.SetInt("level_complete", 4);
         PlayerPrefs.SetInt("level_num", 6);
         var menu = Menu();
-        menu.LevelSelection.SetActive(true);
+        menu.Play();
+        Engine.Step();
+        menu.GunSelection.GetComponent<GunSelection>().Equip();
         var typed = Object.FindObjectOfType<AnimatedText>();
         Assert.Equal("MISSION 5", typed.mission_number.GetComponent<Text>().text);
         Engine.Run(0.2f);
