@@ -453,13 +453,6 @@ public static class Scenes
         GameObject Path(int i) => paths.transform.GetChild(i).gameObject;
         T TimerOf<T>(GameObject timer) where T : Component => timer.GetComponent<T>();
         T Work<T>() where T : Component => Fill(new GameObject("Level " + (index + 1) + " Work").AddComponent<T>());
-        GameObject Trigger(string name, Vector3 at)
-        {
-            var cube = new GameObject(name);
-            cube.AddComponent<BoxCollider>().isTrigger = true;
-            cube.transform.position = at;
-            return cube;
-        }
         // A tween stands still until a script enables it.
         void Tween<T>(GameObject target) where T : Behaviour => target.AddComponent<T>().enabled = false;
         switch (index + 1)
@@ -476,9 +469,15 @@ public static class Scenes
                 new GameObject("Sound Of Bullet").AddComponent<AudioSource>().enabled = false;
                 break;
             case 10: case 19: case 33: case 35: case 36: case 37:
-                var timer = new[] { briefing.initial_failure_time_script, briefing.initial_failure_time_script_lvl19, briefing.initial_failure_time_script_lvl33,
-                    briefing.initial_failure_time_script_lvl35, briefing.initial_failure_time_script_lvl36, briefing.initial_failure_time_script_lvl37 }
-                    [Array.IndexOf(new[] { 10, 19, 33, 35, 36, 37 }, index + 1)].GetComponent<Level2FailDueToLostTarget>();
+                var timer = TimerOf<Level2FailDueToLostTarget>((index + 1) switch
+                {
+                    10 => briefing.initial_failure_time_script,
+                    19 => briefing.initial_failure_time_script_lvl19,
+                    33 => briefing.initial_failure_time_script_lvl33,
+                    35 => briefing.initial_failure_time_script_lvl35,
+                    36 => briefing.initial_failure_time_script_lvl36,
+                    _ => briefing.initial_failure_time_script_lvl37,
+                });
                 timer.Target = criminals[0];
                 timer.FailTime = 30;
                 if (index + 1 == 19)
@@ -680,10 +679,18 @@ public static class Scenes
 
     static Transform WalkPoint(Vector3 at)
     {
-        var point = new GameObject("walk point") { tag = "WalkPoint" };
-        point.AddComponent<BoxCollider>().isTrigger = true;
-        point.transform.position = at;
+        var point = Trigger("walk point", at);
+        point.tag = "WalkPoint";
         return point.transform;
+    }
+
+    // A trigger box standing at a point: a mark that someone walking or driving reaches.
+    static GameObject Trigger(string name, Vector3 at)
+    {
+        var cube = new GameObject(name);
+        cube.AddComponent<BoxCollider>().isTrigger = true;
+        cube.transform.position = at;
+        return cube;
     }
 
     /// <summary>

@@ -127,9 +127,7 @@ public class AdsTests : Host
 
         // Level 5 lost to its gunmen after a miss, and skipped.
         OpenMenu();
-        PlayLevel(4);
-        mission_briefing_script.instance.briefing_panel_off();
-        Engine.Run(0.5f);
+        StartLevel(4);
         AimAndFire(new Vector3(0, 50, 10));
         RunUntil(() => GameStat.instance.FailPanel.activeSelf, 4f);
         Advertisement.Fill("rewardedVideo");

@@ -9,7 +9,10 @@ using Xunit;
 
 public abstract class Host
 {
-    protected Host()
+    protected Host() => StartTheGameAfresh();
+
+    /// <summary>A fresh engine, device and services, with the build list and the scene builders.</summary>
+    protected static void StartTheGameAfresh()
     {
         Engine.Reset();
         PlayerPrefs.DeleteAll();
@@ -34,6 +37,20 @@ public abstract class Host
         PlayerPrefs.SetInt("level_complete", level);
         Engine.LoadScene(3);
         Engine.Step();
+    }
+
+    /// <summary>Loads a level (zero-based) as <see cref="PlayLevel"/> and dismisses its briefing, as the player does.</summary>
+    protected static void StartLevel(int level)
+    {
+        PlayLevel(level);
+        DismissTheBriefing();
+    }
+
+    /// <summary>The player closes the briefing and takes a moment before aiming.</summary>
+    protected static void DismissTheBriefing()
+    {
+        mission_briefing_script.instance.briefing_panel_off();
+        Engine.Run(0.5f);
     }
 
     /// <summary>Opens the menu as a player who is past every tutorial, and lets its first frames run.</summary>
@@ -73,8 +90,7 @@ public abstract class Host
     /// </summary>
     protected static void ShootTheCriminal(bool head = false)
     {
-        mission_briefing_script.instance.briefing_panel_off();
-        Engine.Run(0.5f);
+        DismissTheBriefing();
         var criminal = GameObject.Find("Criminal 1");
         AimAndFire(criminal.transform.position + (head ? Vector3.up : Vector3.zero));
         RunUntil(() => !criminal, 6f);

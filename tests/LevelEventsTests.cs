@@ -8,13 +8,6 @@ using Xunit;
 // map loads it and the player dismisses its briefing.
 public class LevelEventsTests : Host
 {
-    static void Level(int level)
-    {
-        PlayLevel(level);
-        mission_briefing_script.instance.briefing_panel_off();
-        Engine.Run(0.5f);
-    }
-
     static Text Warning => Find<LevelAIScript>().WarningImage.transform.GetChild(0).GetChild(1).GetComponent<Text>();
 
     static void Miss() => AimAndFire(new Vector3(0, 50, 10));
@@ -30,7 +23,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void AMissAlertsTheGunmenWhoShootThePlayer()
     {
-        Level(4);
+        StartLevel(4);
         var gunmen = GameObject.FindGameObjectsWithTag("Criminal");
         Miss();
         Engine.Run(0.05f);
@@ -52,7 +45,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void AMissLetsTheHostageTakerKillTheLady()
     {
-        Level(5);
+        StartLevel(5);
         var characters = GameObject.Find("Characters").transform;
         Miss();
         Engine.Run(1.2f);
@@ -68,7 +61,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void AMissMakesTheRunnersStopAndTurnBack()
     {
-        Level(12);
+        StartLevel(12);
         var characters = GameObject.Find("Characters").transform;
         var cursors = GameObject.Find("Paths Run").GetComponentsInChildren<BGCcCursor>(true);
         Miss();
@@ -90,7 +83,7 @@ public class LevelEventsTests : Host
     [InlineData(35, "Bomb is Planted on the building.")]
     public void ALevelsTimerFailsItWhenTheTargetIsLeft(int level, string reason)
     {
-        Level(level);
+        StartLevel(level);
         Engine.Run(25f);
         Assert.False(GameStat.instance.FailPanel.activeSelf);
         RunUntil(() => GameStat.instance.FailPanel.activeSelf, 10f);
@@ -101,7 +94,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void TheHostageTimerFailsUnlessEveryTerroristIsDead()
     {
-        Level(34);
+        StartLevel(34);
         AimAndFire(Person("Criminal 1").transform.position);
         Engine.Run(31f);
         AssertFailed("Hostages are killed by the terrorists.");
@@ -110,7 +103,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void ShootingTheTargetInTimeStopsTheTimer()
     {
-        Level(9);
+        StartLevel(9);
         AimAndFire(Person("Criminal 1").transform.position);
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 10f);
         Engine.Run(30f);
@@ -121,7 +114,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void TheTargetOfLevel12DrivesOffUnlessShot()
     {
-        Level(11);
+        StartLevel(11);
         var timer = mission_briefing_script.instance.initial_failure_time_script12.GetComponent<Level12FailDueToLostTarget>();
         var door = timer.Door.GetComponent<TweenRotation>();
         Engine.Run(20f);
@@ -138,7 +131,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void AMissOnLevel28BringsTheRiflemenWhoKillThePlayer()
     {
-        Level(27);
+        StartLevel(27);
         Miss();
         Engine.Run(3f);
         Assert.True(Person("White").GetComponent<Animator>().GetBool("Firing Rifle"));
@@ -150,7 +143,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void Level26sSecondTargetCountsOnceHeStopsToTalk()
     {
-        Level(25);
+        StartLevel(25);
         var second = Person("Real Target2");
         Assert.True(second.GetComponent<Animator>().GetBool("Talking"));
         Assert.Equal("Criminal", second.tag);
@@ -164,7 +157,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void ShootingABystanderOfLevel18SendsTheOthersRunningAndUnsettlesTheTarget()
     {
-        Level(17);
+        StartLevel(17);
         AimAndFire(Person("2Ch").transform.position);
         RunUntil(() => Person("Real Target").GetComponent<Animator>().GetBool("Nervous"), 6f);
         Assert.All(new[] { "1Ch", "3Ch", "4Ch", "5Ch" }, name => Assert.True(Person(name).GetComponent<Animator>().GetBool("Run")));
@@ -176,7 +169,7 @@ public class LevelEventsTests : Host
     [Fact]
     public void Level33sRealTargetShotTooEarlyFailsTheLevel()
     {
-        Level(32);
+        StartLevel(32);
         AimAndFire(Person("Real Target").transform.position);
         RunUntil(() => GameStat.instance.FailPanel.activeSelf, 6f);
         AssertFailed("You killed the target too early.");
@@ -187,12 +180,11 @@ public class LevelEventsTests : Host
     {
         for (int level = 0; level < 37; level++)
         {
-            if (level > 0) { Engine.Reset(); Engine.Scenes = Scenes.Names; Engine.SceneBuilder = Scenes.Build; }
+            if (level > 0) StartTheGameAfresh();
             PlayFromTheMap(level);
             Engine.Run(0.5f);
             Assert.Equal(level, PlayerPrefs.GetInt("level_num1"));
-            mission_briefing_script.instance.briefing_panel_off();
-            Engine.Run(0.5f);
+            DismissTheBriefing();
             var loading = Find<level_loading>();
             for (int shot = 0; shot < 12 && EnemyCounter.instance.TotalEnemies > 0; shot++)
             {

@@ -6,21 +6,13 @@ using Xunit;
 // J8, J9: aim, zoom and fire through Gun; the hit classes, DamageManager and the kill-cam bullet.
 public class ShootingTests : Host
 {
-    // Plays a level (zero-based) with its briefing dismissed, as the player does.
-    static Gun Level(int level)
-    {
-        PlayLevel(level);
-        mission_briefing_script.instance.briefing_panel_off();
-        Engine.Run(0.5f);
-        return Object.FindObjectOfType<Gun>();
-    }
-
     static GameObject Person(string name) => GameObject.Find(name);
 
     [Fact]
     public void ZoomingWithTheSliderMovesTheViewToTheScope()
     {
-        var gun = Level(1);
+        StartLevel(1);
+        var gun = Object.FindObjectOfType<Gun>();
         var view = GameObject.Find("GunView").transform;
         var slider = gun.ZoomSlider;
         slider.value = 2;
@@ -39,7 +31,7 @@ public class ShootingTests : Host
     [Fact]
     public void AHeadShotOnTheLastCriminalCompletesTheLevelThroughTheBulletCamera()
     {
-        Level(1);
+        StartLevel(1);
         PlayerPrefs.SetInt("coins", 0);
         var criminal = Person("Criminal 1");
 
@@ -66,7 +58,7 @@ public class ShootingTests : Host
     [Fact]
     public void ABodyShotKillsWithoutCountingAHeadshot()
     {
-        Level(1);
+        StartLevel(1);
         var criminal = Person("Criminal 1");
         AimAndFire(criminal.transform.position);
         RunUntil(() => !criminal, 5f);
@@ -80,7 +72,7 @@ public class ShootingTests : Host
     [Fact]
     public void ShootingABystanderFailsTheLevelWithItsName()
     {
-        Level(1);
+        StartLevel(1);
         var bystander = Person("Civilian 1");
         AimAndFire(bystander.transform.position);
         Assert.Equal(2, Gun.Var1);
@@ -98,7 +90,7 @@ public class ShootingTests : Host
     [Fact]
     public void AMissLeavesVar1AndAlertsTheLevel()
     {
-        Level(1);
+        StartLevel(1);
         AimAndFire(new Vector3(-15, 0, 30));
         Assert.Equal(0, Gun.Var1);
         Assert.True(Gun.Active);
@@ -109,7 +101,7 @@ public class ShootingTests : Host
     [Fact]
     public void AnEarlierCriminalIsCountedWithoutTheBulletCamera()
     {
-        Level(8);
+        StartLevel(8);
         var first = Person("Criminal 1");
         var second = Person("Criminal 2");
         Assert.Equal(2, EnemyCounter.instance.TotalEnemies);
@@ -131,7 +123,7 @@ public class ShootingTests : Host
     [Fact]
     public void ACriminalDiesOnceHoweverManyPartsTheBulletTouches()
     {
-        Level(1);
+        StartLevel(1);
         var criminal = Person("Criminal 1");
         AimAndFire(criminal.transform.position + new Vector3(0, 0.6f, 0));
         var bullet = GameObject.FindGameObjectWithTag("Bullet").GetComponent<bullet_follow_action>();
@@ -149,7 +141,7 @@ public class ShootingTests : Host
     public void TheMagazineEmptiesReloadsAndRefills()
     {
         PlayerPrefs.SetInt("GunMagazine1", 1);
-        Level(8);
+        StartLevel(8);
         var loading = Object.FindObjectOfType<level_loading>();
         Assert.Equal(3, PlayerPrefs.GetInt("NumOfBullets"));
         for (int shot = 0; shot < 3; shot++) AimAndFire(new Vector3(-15, 0, 30));
