@@ -54,6 +54,9 @@ public static class Scenes
         var robin = new GameObject("Robin's Script");
         robin.AddComponent<UpgradeTutorial>().enabled = false;
         var menu = Fill(robin.AddComponent<MainMenu>());
+        // The remove-ads buttons stand shown until the ads are removed.
+        menu.remove_ads_btn1.SetActive(true);
+        menu.remove_ads_btn2.SetActive(true);
         menu.Top_Bar = Blank("Top_Bar", 4);
         menu.level_selection_tutorial_img = Blank("level_selection_tutorial_img", 2);
         menu.AnimatedCoinGameObject = Blank("AnimatedCoinGameObject", 10);
@@ -182,7 +185,12 @@ public static class Scenes
         var stat = Fill(manager.AddComponent<GameStat>());
         // The Inspector's count, which EnemyCounter keeps for levels 19, 20, 22 and 23.
         manager.AddComponent<EnemyCounter>().TotalEnemies = 1;
+        // The touch controls' canvas: the fire, pause and stealth buttons stand shown on it.
         stat.CFCanvas.AddComponent<Canvas>();
+        stat.CFCanvas.SetActive(true);
+        var fire = OnCanvas("FireButton", stat.CFCanvas);
+        var pauseButton = OnCanvas("PauseButton", stat.CFCanvas);
+        stat.StealthButton = OnCanvas("StealthButton", stat.CFCanvas);
         stat.CanvasOfPanel.AddComponent<Canvas>();
         stat.money_button.AddComponent<Button>();
         stat.skip_panel_new_gun_btn.AddComponent<Button>();
@@ -203,9 +211,9 @@ public static class Scenes
         var levels = new GameObject("Levels");
         var events = Fill(levels.AddComponent<LevelAIScript>());
         events.enabled = false;
+        events.FireButton = fire;
         Blank("warning", 3).transform.SetParent(events.WarningImage.transform);
         events.WarningImage.transform.GetChild(0).GetChild(1).gameObject.AddComponent<Text>();
-        var playerCube = new GameObject("Player") { tag = "PlayerCube" };
 
         var zoom = Blank("ZoomSlider").AddComponent<Slider>();
         zoom.gameObject.SetActive(true);
@@ -215,7 +223,7 @@ public static class Scenes
         scope.SetActive(true);
         // The camera rig that the briefing moves to the level's spawn point: the guns, their holder,
         // the scope point and the view turn with it.
-        var rig = new GameObject("Player Rig");
+        var rig = new GameObject("Player Rig") { tag = "PlayerCube" };
         var guns = new GameObject[4];
         for (int i = 0; i < guns.Length; i++)
         {
@@ -240,6 +248,8 @@ public static class Scenes
         scopePoint.transform.localPosition = new Vector3(0, 0, 0.5f);
 
         var view = new GameObject("GunView") { tag = "MainCamera" };
+        stat.GunView = view;
+        stat.Scope = scope;
         view.transform.SetParent(rig.transform);
         view.AddComponent<Camera>();
         var zoomEffect = Fill(view.AddComponent<CameraZoominEffect>());
@@ -284,6 +294,10 @@ public static class Scenes
 
         var briefing = new GameObject("Mission Briefing").AddComponent<mission_briefing_script>();
         briefing.player = rig;
+        briefing.pause_btn = pauseButton;
+        // The briefing camera shows the level until the briefing is dismissed.
+        briefing.enemy_focus_camera = new GameObject("Briefing Camera");
+        Fill(briefing.enemy_focus_camera.AddComponent<briefing_cam_work>());
         Fill(briefing);
         briefing.ZoomSlider = zoom.gameObject;
         briefing.look_touch_pad.AddComponent<ControlFreak2.TouchTrackPad>();
@@ -291,13 +305,14 @@ public static class Scenes
         var tutorial = Fill(briefing.gameObject.AddComponent<TutorialLevel>());
         tutorial.enabled = false;
         tutorial.look_touch_pad = briefing.look_touch_pad;
+        tutorial.FireButton = fire;
+        tutorial.StealthButton = stat.StealthButton;
         tutorial.Slider = zoom.gameObject;
         tutorial.texts_of_aniamtions = new[] { "Zoom in with the slider.", "Aim at the ground.", "Fire!" }
             .Select((line, i) => { var text = Blank("tutorial text " + i).AddComponent<Text>(); text.text = line; return text; }).ToArray();
         // The zoom hint is part of what SetTutorial shows.
         tutorial.ZoomImage.transform.SetParent(tutorial.ObjectOfTutorial.transform);
         tutorial.ZoomImage.SetActive(true);
-        Fill(new GameObject("Briefing Camera").AddComponent<briefing_cam_work>());
         briefing.Levels = Enumerable.Range(0, 37).Select(Level).ToArray();
         foreach (var text in new[] { briefing.mission_number_text, briefing.mission_short_briefing, briefing.mission_detail_briefing, briefing.TargetText })
             text.AddComponent<Text>();
@@ -328,35 +343,44 @@ public static class Scenes
         Timer<Level36Work>(briefing.initial_failure_time_script_lvl36);
         Timer<Level37Work>(briefing.initial_failure_time_script_lvl37);
         // The level the map chose, as the briefing instantiates it.
-        LevelPeople(PlayerPrefs.GetInt("level_num1"), briefing, playerCube);
+        LevelPeople(PlayerPrefs.GetInt("level_num1"), briefing, rig);
         foreach (var initial in briefing.Levels.Select(l => l.GetComponent<mission_initial_work>()))
         {
             initial.tyrelvl17_1 = briefing.tyre1;
             initial.tyrelvl17_2 = briefing.tyre2;
         }
 
-        var pause = Fill(new GameObject("Pause").AddComponent<pause_game>());
+        var pause = new GameObject("Pause").AddComponent<pause_game>();
+        pause.touch_canvas = stat.CFCanvas;
+        pause.top_bar = stat.TopBar;
+        pause.slide = zoom;
+        // The rate-us panel that the third result shows, with its stars and texts.
+        pause.rateus_panel = stat.RateUsPanel;
+        Fill(pause);
         pause.gun = guns[PlayerPrefs.GetInt("gun")].GetComponent<Gun>();
         pause.FailPanel = stat.FailPanel;
         pause.CompletePanel = stat.CompletePanel;
-        pause.touch_canvas.AddComponent<Canvas>();
         pause.coins_text.AddComponent<Text>();
         pause.rateus_panel.AddComponent<Animator>();
         pause.white_stars = Enumerable.Range(0, 5).Select(i => Blank("white star " + i)).ToArray();
         pause.rate_us_text_catagory = Enumerable.Range(0, 5).Select(i => Blank("rate text " + i).AddComponent<Text>()).ToArray();
         pause.gun2 = pause.gun3 = pause.gun;
 
-        var loading = Fill(new GameObject("Level Loading").AddComponent<level_loading>());
+        var loading = new GameObject("Level Loading").AddComponent<level_loading>();
+        (loading.player, loading.touch_canvas, loading.action_Camera, loading.pause_btn, loading.FireButton) = (rig, stat.CFCanvas, pause.action_Camera, pauseButton, fire);
+        loading.out_of_ammo = pause.out_of_ammo;
+        Fill(loading);
         loading.ZoomSlider = zoom;
         loading.MyScope = scope;
-        loading.touch_canvas.AddComponent<Canvas>();
         loading.ammo_white = Enumerable.Range(0, 6).Select(i => new GameObject("ammo_white_" + i)).ToArray();
         loading.whiteScreen.gameObject.SetActive(true);
         loading.DirectionLight.SetActive(true);
         loading.Night = new Material { name = "Night" };
 
-        var result = Fill(new GameObject("Level Result").AddComponent<level_failed_complete>());
-        result.touch_canvas.AddComponent<Canvas>();
+        var result = new GameObject("Level Result").AddComponent<level_failed_complete>();
+        (result.touch_canvas, result.action_Camera, result.top_bar, result.slide, result.rateus_panel) = (stat.CFCanvas, pause.action_Camera, stat.TopBar, zoom, stat.RateUsPanel);
+        (result.coins_text, result.failed_text) = (pause.coins_text.GetComponent<Text>(), loading.failed_text);
+        Fill(result);
         result.gun = result.gun2 = pause.gun;
 
         var parts = Fill(new GameObject("Upgrades").AddComponent<UpgradationWorkOnLevels>());
@@ -427,7 +451,7 @@ public static class Scenes
     /// (an escape path each), the objects the level's scripts find by name, its timer's target and time, and
     /// its own scripts.
     /// </summary>
-    static void LevelPeople(int index, mission_briefing_script briefing, GameObject playerCube)
+    static void LevelPeople(int index, mission_briefing_script briefing, GameObject rig)
     {
         var names = People[index] != "" ? People[index].Split(',')
             : Enumerable.Range(1, Criminals[index]).Select(i => "*Criminal " + i).Concat(new[] { "Civilian 1", "Civilian 2" }).ToArray();
@@ -437,11 +461,15 @@ public static class Scenes
         {
             var person = Character(name.TrimStart('*'), name[0] == '*' ? "Criminal" : "Untagged", new Vector3(2 * i - 4, 0, 30));
             person.transform.SetParent(holder.transform);
+            // His path runs 20 m on, away from the player, at a walk, and ends there; it stands still until a
+            // script sets it going.
             var path = Blank("path " + i);
             path.transform.SetParent(paths.transform);
-            path.AddComponent<BGCcCursor>();
-            path.AddComponent<BGCcCursorChangeLinear>().Speed = 0.1f;
-            path.AddComponent<BGCcCursorObjectRotate>();
+            var cursor = path.AddComponent<BGCcCursor>();
+            (cursor.From, cursor.To) = (person.transform.position, person.transform.position + new Vector3(0, 0, 20));
+            var walk = path.AddComponent<BGCcCursorChangeLinear>();
+            (walk.Speed, walk.OverflowControl) = (1, BGCcCursorChangeLinear.OverflowControlEnum.Stop);
+            path.AddComponent<BGCcCursorObjectRotate>().ObjectToManipulate = person.transform;
             return person;
         }).ToArray();
         var criminals = people.Where(p => p.CompareTag("Criminal")).ToArray();
@@ -482,9 +510,12 @@ public static class Scenes
                 timer.FailTime = 30;
                 if (index + 1 == 19)
                 {
-                    var stop = Trigger("Level 19 Stop", new Vector3(0, 0, 60)).AddComponent<Level19Script>();
+                    // He walks beside the target from the start, until the target reaches the end of his path.
+                    Path(0).SetActive(true);
+                    Path(4).SetActive(true);
+                    var stop = Trigger("Level 19 Stop", Path(4).GetComponent<BGCcCursor>().To).AddComponent<Level19Script>();
                     stop.Enemy = Person("1Ch");
-                    stop.EnemyPath = Path(1);
+                    stop.EnemyPath = Path(0);
                 }
                 break;
             case 11:
@@ -497,10 +528,13 @@ public static class Scenes
                 car.Level12Time = 20;
                 break;
             case 13:
+                // The criminals run from the start; the cubes stand where the first two set off, which they reach
+                // only by turning back.
                 var cubes = new GameObject("Fail Cubes");
+                for (int i = 0; i < 3; i++) Path(i).SetActive(true);
                 for (int i = 0; i < 2; i++)
                 {
-                    var cube = Trigger("Fail Cube", new Vector3(-4 + 2 * i, 0, 80));
+                    var cube = Trigger("Fail Cube", Path(i).GetComponent<BGCcCursor>().From);
                     cube.SetActive(false);
                     cube.transform.SetParent(cubes.transform);
                 }
@@ -568,8 +602,8 @@ public static class Scenes
                 var body = talk.RealTarget1.AddComponent<Hit_Body>().GetComponent<BoxCollider>();
                 (body.size, body.enabled) = (new Vector3(0.6f, 1.4f, 0.4f), false);
                 talk.RealTarget2.AddComponent<StopManForLevel26>().PathForRealTarget2 = Path(1);
-                // The paths do not move anyone here: he stands where his path stops him.
-                Trigger("Stop Cube", talk.RealTarget2.transform.position);
+                // Where his walk stops him to talk.
+                Trigger("Stop Cube", talk.RealTarget2.transform.position + new Vector3(0, 0, 4));
                 break;
             case 27:
                 var fight = Work<Level27Work>();
@@ -578,13 +612,13 @@ public static class Scenes
             case 28:
                 var raid = TimerOf<Level28Work>(briefing.initial_failure_time_script_lvl28);
                 raid.name = "Level_28";
-                (raid.White, raid.Black, raid.Policeman, raid.PlayerCube) = (Person("White"), Person("Black"), Person("Policeman"), playerCube.transform);
+                (raid.White, raid.Black, raid.Policeman, raid.PlayerCube) = (Person("White"), Person("Black"), Person("Policeman"), rig.transform);
                 raid.PoliceManDeadTime = 30;
                 break;
             case 29:
                 var gang = Work<Level29Work>();
                 (gang.Boss, gang.Blue, gang.Black, gang.White, gang.BlackBald) = (Person("Boss"), Person("Blue"), Person("Black"), Person("White"), Person("Black Bald"));
-                (gang.PathForBoss, gang.PathForBlue, gang.PlayerCube) = (Path(0), Path(1), playerCube.transform);
+                (gang.PathForBoss, gang.PathForBlue, gang.PlayerCube) = (Path(0), Path(1), rig.transform);
                 foreach (var muzzle in new[] { gang.BlackMuzzle, gang.BlueMuzzle, gang.BlackBaldMuzzle, gang.WhiteMuzzle }) Tween<TweenScale>(muzzle);
                 break;
             case 30:
@@ -625,16 +659,16 @@ public static class Scenes
         var play = Fill(new GameObject("Game Play").AddComponent<GamePlay>());
         play.Player = player;
         play.Mission = Enumerable.Range(1, 5).Select(i => Blank("Mission " + i)).ToArray();
+        // Next stands on the level complete panel.
+        play.NextBtn.SetActive(true);
+        play.NextBtn.transform.SetParent(play.LevelCompletePanel.transform);
         play.Enemy = Enumerable.Range(0, 50).Select(i =>
         {
             var soldier = Walker("Enemy " + i, new Vector3(i % 10 * 4, 0, 150));
             soldier.tag = "Enemy";
             new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(soldier.transform, false);
-            var muzzle = new GameObject("fire point");
-            muzzle.transform.SetParent(soldier.transform, false);
-            muzzle.transform.localPosition = new Vector3(0, 1, 0);
             var enemy = soldier.AddComponent<Enemy>();
-            enemy.OwnFirePoint = muzzle.transform;
+            enemy.OwnFirePoint = FirePoint(soldier);
             enemy.Bullet = bullet;
             // Each soldier patrols its own lane, between two trigger marks.
             enemy.WalkingPoint = new[] { 10, -10 }.Select(dz => WalkPoint(soldier.transform.position + new Vector3(0, 0, dz))).ToArray();
@@ -651,7 +685,10 @@ public static class Scenes
         new GameObject("Terrorist") { tag = "Terrorist" }.transform.position = new Vector3(0, 0, 400);
         var chaser = Walker("Soldier 2", new Vector3(-16, 0, 150));
         new GameObject("marker").AddComponent<SpriteRenderer>().transform.SetParent(chaser.transform, false);
-        chaser.AddComponent<Enemy_2>().WalkingPoint = new[] { WalkPoint(new Vector3(-16, 0, 160)), WalkPoint(new Vector3(-16, 0, 140)) };
+        var second = chaser.AddComponent<Enemy_2>();
+        second.WalkingPoint = new[] { WalkPoint(new Vector3(-16, 0, 160)), WalkPoint(new Vector3(-16, 0, 140)) };
+        second.OwnFirePoint = FirePoint(chaser);
+        second.Bullet = bullet;
         chaser.SetActive(true);
         var turret = new GameObject("Turret");
         turret.transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -675,6 +712,15 @@ public static class Scenes
         walker.AddComponent<Animator>();
         walker.AddComponent<AudioSource>();
         return walker;
+    }
+
+    // Where a soldier's rifle fires from.
+    static Transform FirePoint(GameObject soldier)
+    {
+        var muzzle = new GameObject("fire point");
+        muzzle.transform.SetParent(soldier.transform, false);
+        muzzle.transform.localPosition = new Vector3(0, 1, 0);
+        return muzzle.transform;
     }
 
     static Transform WalkPoint(Vector3 at)
@@ -751,6 +797,14 @@ public static class Scenes
         bar.AddComponent<Slider>().maxValue = 10;
         bar.transform.GetChild(4).gameObject.AddComponent<Text>();
         return bar;
+    }
+
+    // A button standing shown on a canvas.
+    static GameObject OnCanvas(string name, GameObject canvas)
+    {
+        var button = new GameObject(name);
+        button.transform.SetParent(canvas.transform);
+        return button;
     }
 
     static void Timer<T>(GameObject holder) where T : MonoBehaviour

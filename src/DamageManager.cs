@@ -27,7 +27,8 @@ public class DamageManager : MonoBehaviour
         if (CompareTag("Criminal"))
         {
             if (Hit_Head.head_shot) Gun.HeadshotCounter++;
-            if (--EnemyCounter.instance.TotalEnemies == 0) Gun.Var1 = 4;
+            EnemyCounter.instance.TotalEnemies -= 1;
+            if (EnemyCounter.instance.TotalEnemies == 0) Gun.Var1 = 4;
         }
         if (CompareTag("floor")) return;
         if (DeadBody != null) Instantiate(DeadBody, transform.position, transform.rotation);

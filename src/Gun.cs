@@ -23,15 +23,22 @@ public class Gun : MonoBehaviour
     public AS_Bullet Bullet;
 
     float zoom;
+    // The hit zone the decisive shot struck, which the "love" target keeps pace with while he walks on.
+    Transform struck;
+    Vector3 struckAt;
 
     void Awake()
     {
-        Var1 = dummyVar = HeadshotCounter = 0;
+        Var1 = 0;
+        dummyVar = 0;
+        HeadshotCounter = 0;
         InnocentName = "";
         Active = true;
         // The magazine that level_loading shows: gun 0 by its magazine upgrade, guns 1 and 2 fixed.
         int gun = PlayerPrefs.GetInt("gun"), magazine = PlayerPrefs.GetInt("GunMagazine1");
-        if (gun == 0) PlayerPrefs.SetInt("NumOfBullets", magazine == 0 ? 2 : magazine == 1 ? 3 : 4);
+        if (gun == 0 && magazine == 0) PlayerPrefs.SetInt("NumOfBullets", 2);
+        if (gun == 0 && magazine == 1) PlayerPrefs.SetInt("NumOfBullets", 3);
+        if (gun == 0 && magazine >= 2) PlayerPrefs.SetInt("NumOfBullets", 4);
         if (gun == 1) PlayerPrefs.SetInt("NumOfBullets", 4);
         if (gun == 2) PlayerPrefs.SetInt("NumOfBullets", 6);
     }
@@ -45,6 +52,7 @@ public class Gun : MonoBehaviour
             Zooming = zoom > ZoomSlider.minValue;
         }
         if (Zooming) Scope.transform.localScale = Vector3.one;
+        if (struck) KillCamTarget.transform.position = struck.position + struckAt;
 
         if (Active && CF2Input.GetButtonDown("Fire1")) Fire();
     }
@@ -52,8 +60,12 @@ public class Gun : MonoBehaviour
     void Fire()
     {
         RaycastHit hit;
-        var hitter = Physics.Raycast(transform.position, transform.forward, out hit, float.MaxValue, ~0, QueryTriggerInteraction.Ignore) ? hit.collider.GetComponent<AS_BulletHiter>() : null;
-        var victim = hitter != null ? hitter.RootObject.GetComponent<DamageManager>() : null;
+        AS_BulletHiter hitter = null;
+        DamageManager victim = null;
+        if (Physics.Raycast(transform.position, transform.forward, out hit, float.MaxValue, ~0, QueryTriggerInteraction.Ignore))
+            hitter = hit.collider.GetComponent<AS_BulletHiter>();
+        if (hitter != null)
+            victim = hitter.RootObject.GetComponent<DamageManager>();
         if (victim == null || victim.CompareTag("floor"))
         {
             // A miss alerts the level.
@@ -69,9 +81,10 @@ public class Gun : MonoBehaviour
             InnocentName = victim.name;
             Var1 = 2;
             dummyVar = 1;
-            GameStat.instance.FailFun();
+            // FailFun hides the gun view, which the bullet camera takes over from on its first frame.
+            Invoke("Fail", 0.1f);
         }
-        if (!criminal || EnemyCounter.instance.TotalEnemies == 1) KillCam(hit.point);
+        if (!criminal || EnemyCounter.instance.TotalEnemies == 1) KillCam(hit);
         else Shoot(hit.point);
     }
 
@@ -79,15 +92,23 @@ public class Gun : MonoBehaviour
     /// The decisive shot: aiming ends and the bullet camera follows the bullet from the gun to the
     /// target, where the bullet's own trigger and the hit zones' deal the hit.
     /// </summary>
-    void KillCam(Vector3 point)
+    void KillCam(RaycastHit hit)
     {
         Active = false;
         Zooming = false;
         Hit_Head.head_shot = false;
-        KillCamTarget.transform.position = point;
+        // The target lies half a metre past the point struck, so the bullet passes into him even as he walks on.
+        struck = hit.transform;
+        struckAt = hit.point + transform.forward * 0.5f - struck.position;
+        KillCamTarget.transform.position = struck.position + struckAt;
         KillCamTarget.SetActive(true);
         KillCamBullet.transform.position = transform.position;
         KillCamBullet.SetActive(true);
+    }
+
+    void Fail()
+    {
+        GameStat.instance.FailFun();
     }
 
     /// <summary>Fires the kit's bullet at the point; it hits what its ray meets there.</summary>

@@ -57,7 +57,7 @@ public class bullet_follow_action : MonoBehaviour
 
 
 	//For targeted innocent select anim
-	string InnocentName => Gun.InnocentName;
+	string InnocentName;
 
 	//FOR when bullet hits innocent
 	public bool DeadFlag;
@@ -77,6 +77,8 @@ public class bullet_follow_action : MonoBehaviour
 			muzzle = GameObject.FindGameObjectWithTag ("love");
 		}
 		int level_num= 0;
+		// Gun names the innocent its shot hit before it sends this bullet.
+		InnocentName = Gun.InnocentName;
 		// flag lets the arrival branch in Update fire once. It is not reset anywhere in this
 		// class, so each bullet triggers at most one level reaction.
 		flag = true;

@@ -75,9 +75,10 @@ public abstract class Host
         RunUntil(() => Application.loadedLevel == 3, 3f);
     }
 
-    /// <summary>The player turns the camera rig toward the point, as the touch pad does, and presses Fire.</summary>
+    /// <summary>The player turns the camera rig toward the point, as the touch pad does, and presses the fire button, which must show.</summary>
     protected static void AimAndFire(Vector3 at)
     {
+        Assert.True(Find<level_loading>().FireButton.activeInHierarchy, "the fire button shows");
         mission_briefing_script.instance.player.transform.LookAt(at);
         Input.PressButton("Fire1");
         Engine.Step();

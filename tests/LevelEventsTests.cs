@@ -59,11 +59,14 @@ public class LevelEventsTests : Host
     }
 
     [Fact]
-    public void AMissMakesTheRunnersStopAndTurnBack()
+    public void AMissMakesTheRunnersTurnBackToTheFailCubes()
     {
         StartLevel(12);
         var characters = GameObject.Find("Characters").transform;
         var cursors = GameObject.Find("Paths Run").GetComponentsInChildren<BGCcCursor>(true);
+        Engine.Run(1.5f);
+        var runner = characters.GetChild(0);
+        Assert.True(runner.position.z > 31.5f, "the runners set off away from the player");
         Miss();
         Engine.Run(0.1f);
         Assert.True(characters.GetChild(3).GetComponent<Animator>().GetBool("Nervous"));
@@ -75,6 +78,9 @@ public class LevelEventsTests : Host
         Assert.All(cursors.Take(3), c => Assert.Equal(new Vector3(0, 180, 0), c.GetComponent<BGCcCursorObjectRotate>().OffsetAngle));
         Assert.True(characters.GetChild(0).GetComponent<Animator>().GetBool("Rifle Run"));
         Assert.True(GameObject.Find("Fail Cubes").transform.GetChild(0).gameObject.activeSelf);
+        Assert.Equal(180f, runner.eulerAngles.y, 1);
+        RunUntil(() => GameStat.instance.FailPanel.activeSelf, 8f);
+        AssertFailed("You lost your Target");
         AssertNoErrors();
     }
 
@@ -141,12 +147,16 @@ public class LevelEventsTests : Host
     }
 
     [Fact]
-    public void Level26sSecondTargetCountsOnceHeStopsToTalk()
+    public void Level26sSecondTargetWalksToHisMarkAndCountsOnceHeStopsToTalk()
     {
         StartLevel(25);
         var second = Person("Real Target2");
-        Assert.True(second.GetComponent<Animator>().GetBool("Talking"));
+        var start = second.transform.position;
+        Assert.NotEqual("Criminal", second.tag);
+        RunUntil(() => second.GetComponent<Animator>().GetBool("Talking"), 8f);
         Assert.Equal("Criminal", second.tag);
+        Engine.Run(1f);
+        Assert.InRange(Vector3.Distance(start, second.transform.position), 3f, 4f);
         AimAndFire(second.transform.position);
         Assert.Equal(1, Gun.Var1);
         RunUntil(() => EnemyCounter.instance.TotalEnemies == 1, 5f);
@@ -189,7 +199,8 @@ public class LevelEventsTests : Host
             for (int shot = 0; shot < 12 && EnemyCounter.instance.TotalEnemies > 0; shot++)
             {
                 GameObject criminal = null;
-                RunUntil(() => (criminal = GameObject.FindGameObjectsWithTag("Criminal").FirstOrDefault()) != null && Gun.Active && loading.bullet_count < PlayerPrefs.GetInt("NumOfBullets"), 12f);
+                // One the scope can hit: level 26's first target only once he stops to talk.
+                RunUntil(() => (criminal = GameObject.FindGameObjectsWithTag("Criminal").FirstOrDefault(c => c.GetComponent<Collider>().enabled)) != null && Gun.Active && loading.bullet_count < PlayerPrefs.GetInt("NumOfBullets"), 12f);
                 AimAndFire(criminal.transform.position);
                 RunUntil(() => !criminal, 6f);
             }

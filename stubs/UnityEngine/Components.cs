@@ -31,11 +31,19 @@ namespace UnityEngine
 
     public class Light : Behaviour { }
 
+    // Each scene brings its own; the scenes here set none, so loading one puts back the defaults.
     public static class RenderSettings
     {
         public static Material skybox;
         public static bool fog;
         public static Color ambientLight;
+
+        internal static void Reset()
+        {
+            skybox = null;
+            fog = false;
+            ambientLight = default;
+        }
     }
 
     public static class AudioListener

@@ -48,6 +48,7 @@ namespace UnityEngine
             Application.Reset();
             UnityEngine.Analytics.Analytics.Events.Clear();
             AudioListener.volume = 1;
+            RenderSettings.Reset();
             AudioSource.PlayedAtPoint.Clear();
             AndroidJavaClass.Statics.Clear();
             Cursor.visible = true;
@@ -413,6 +414,7 @@ namespace UnityEngine
             foreach (var g in Objects.Where(g => g.transform.parent == null && !g.keptOnLoad).ToList()) DestroyNow(g);
             invokes.RemoveAll(i => i.target.destroyed);
             currentScene = index;
+            RenderSettings.Reset();
             Build(() => SceneBuilder?.Invoke(index));
             SceneLoaded?.Invoke(index);
         }
