@@ -2,13 +2,12 @@ using UnityEngine;
 using UnityEngine.AI;
 
 /// <summary>
-/// A bystander that runs, with its NavMeshAgent, to its Destination or wherever a level script sends
-/// it; the level scripts stop and resume the agent, and switching this off makes it stand.
+/// A bystander that runs, with its NavMeshAgent, wherever a level script sends it; the level scripts
+/// stop and resume the agent, and switching this off makes it stand.
 /// </summary>
 public class EvacuationAI : MonoBehaviour
 {
     public NavMeshAgent agent;
-    public Transform Destination;
 
     void Awake()
     {
@@ -23,10 +22,5 @@ public class EvacuationAI : MonoBehaviour
     void OnDisable()
     {
         agent.Stop();
-    }
-
-    void Start()
-    {
-        if (Destination != null) agent.SetDestination(Destination.position);
     }
 }

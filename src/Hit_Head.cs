@@ -4,7 +4,8 @@ using UnityEngine;
 public class Hit_Head : AS_BulletHiter {
 
 	/// <summary>
-	/// Static, so shared by every head in the scene; Gun clears it before each shot.
+	/// Static, so shared by every head in the scene; Gun clears it before each shot and
+	/// level_failed_complete once it has paid for it.
 	/// </summary>
 	public static bool head_shot = false;
 	public int Suffix = 2;

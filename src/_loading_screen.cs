@@ -39,8 +39,8 @@ public class _loading_screen : MonoBehaviour {
 
         while (async.progress < 0.9f) {
 
-            // The bar moves at most 1.0 per second, so a jump in progress still takes time to
-            // show. For example, going from 0 to 0.9 takes about 0.9 s.
+            // Runs until progress reaches 0.9, where loading holds while activation waits. The bar
+            // moves at most 1.0 per second, so it may still be short of 0.9 when this loop ends.
             _loading_bar.fillAmount = Mathf.MoveTowards (_loading_bar.fillAmount, async.progress, Time.deltaTime);
             // F0 rounds to a whole percent, so 0.456 shows as "46 %".
             _loading_percentage.text = (_loading_bar.fillAmount * 100f).ToString ("F0") + " %";

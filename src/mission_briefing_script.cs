@@ -111,8 +111,8 @@ public class mission_briefing_script : MonoBehaviour {
 
 
 	/// <summary>
-	/// Defers to the level's own mission_initial_work, which must have set its instance by the time
-	/// the 2 s Invoke fires.
+	/// Runs the level's own mission_initial_work, which must have set its instance by the time the
+	/// 2 s Invoke fires, then the briefing's own initial_behaviours.
 	/// </summary>
 	public void mission_init_work(){
 		mission_initial_work.instance.initial_behaviours ();

@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Reflection;
 using GoogleMobileAds.Api;
 using UnityEngine;
@@ -7,7 +6,8 @@ using UnityEngine.Analytics;
 using UnityEngine.Purchasing;
 using Xunit;
 
-// J15 ads and rewarded videos, J16 in-app purchases, J18 the reminder, J19 analytics.
+// The ads manager kept from the menu: banners, interstitials, rewarded videos, purchases, the reminder
+// and the analytics events, as the menu's buttons and a played level reach them.
 public class AdsTests : Host
 {
     static _ads_manager Menu()
@@ -19,6 +19,16 @@ public class AdsTests : Host
     static T Private<T>(_ads_manager ads, string field) =>
         (T)typeof(_ads_manager).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ads);
 
+    // The player wins level 2, whose Next shows the complete interstitial.
+    static void WinLevelTwoAndPressNext()
+    {
+        PlayLevel(1);
+        ShootTheCriminal();
+        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 4f);
+        GameStat.instance.NextButton();
+        Engine.Step();
+    }
+
     [Fact]
     public void StartingTheAdsHidesTheBannerAndSendsTheReminder()
     {
@@ -27,21 +37,18 @@ public class AdsTests : Host
         Assert.Equal("banner-unit", banner.AdUnitId);
         Assert.False(banner.Shown);
         Assert.Equal("interstitial-complete-unit", Private<InterstitialAd>(ads, "interstitial").AdUnitId);
-        var reminder = Assets.SimpleAndroidNotifications.NotificationManager.Sent.Single();
+        var reminder = Assets.SimpleAndroidNotifications.NotificationManager.Sent[0];
         Assert.Equal("Sniper", reminder.Title);
         Assert.Equal("Your next mission is waiting.", reminder.Message);
         Assert.Equal(System.TimeSpan.FromDays(1), reminder.Delay);
 
-        ads._show_admob_Banner_new(AdPosition.BottomRight, AdSize.MediumRectangle, true);
+        // The settings panel shows the banner beside it; closing it hides the banner again.
+        MainMenu.instance.OpenSettings();
         Assert.True(banner.Shown);
         Assert.Same(AdSize.MediumRectangle, banner.Size);
-        ads.hideBanner();
+        Assert.Equal(AdPosition.TopRight, banner.Position);
+        MainMenu.instance.CloseSettings();
         Assert.False(banner.Shown);
-        ads._show_admob_Banner_new(AdPosition.Top, AdSize.Banner);
-        Assert.True(banner.Shown);
-        Assert.Equal(AdPosition.Top, banner.Position);
-        ads.DestroyBanner();
-        Assert.True(banner.Destroyed);
 
         // Back in the menu, the new scene's ads manager gives way to the kept one.
         var interstitial = Private<InterstitialAd>(ads, "interstitial");
@@ -55,38 +62,41 @@ public class AdsTests : Host
     }
 
     [Fact]
-    public void AnInterstitialIsShownWhenLoadedAndUnityAdsStandIn()
+    public void AWonLevelShowsTheInterstitialAndARestartAfterALossShowsUnityAds()
     {
         var ads = Menu();
         var interstitial = Private<InterstitialAd>(ads, "interstitial");
         interstitial.Fill();
-        ads.Comp_ad();
+        WinLevelTwoAndPressNext();
         Assert.Equal(1, interstitial.TimesShown);
         Assert.NotSame(interstitial, Private<InterstitialAd>(ads, "interstitial"));
 
+        // No interstitial has loaded since: Unity's ad stands in when the player restarts a lost level.
         Advertisement.Fill();
-        ads.Fail_ad();
+        StartLevel(1);
+        AimAndFire(GameObject.Find("Civilian 1").transform.position);
+        RunUntil(() => GameStat.instance.FailPanel.activeSelf, 6f);
+        pause_game.instance.restart_level();
         Assert.Equal(1, Advertisement.TimesShown);
-
-        ads.CustomInterstitialRequest(_ads_manager.InterstitialType.fail_interstitial);
-        Assert.Equal("interstitial-fail-unit", Private<InterstitialAd>(ads, "interstitial").AdUnitId);
+        AssertNoErrors();
     }
 
     [Fact]
-    public void NoAdsAfterRemoveAds()
+    public void NoAdsAfterBuyingRemoveAds()
     {
         var ads = Menu();
-        PlayerPrefs.SetInt("RemoveAds", 1);
+        StoreController.SetPaid("remove_ads");
+        MainMenu.instance.in_app_removeads();
+        Assert.Equal(1, PlayerPrefs.GetInt("RemoveAds"));
         var interstitial = Private<InterstitialAd>(ads, "interstitial");
         interstitial.Fill();
         Advertisement.Fill();
-        ads.Pause_ad();
-        ads.quit_ad();
-        ads._show_unity_Ad();
-        ads._show_admob_Banner_new(AdPosition.Top, AdSize.Banner);
+        MainMenu.instance.OpenSettings();
+        Assert.False(Private<BannerView>(ads, "bannerView").Shown);
+        WinLevelTwoAndPressNext();
         Assert.Equal(0, interstitial.TimesShown);
         Assert.Equal(0, Advertisement.TimesShown);
-        Assert.False(Private<BannerView>(ads, "bannerView").Shown);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -100,17 +110,18 @@ public class AdsTests : Host
         Assert.False(ads.rewarded_panel.activeSelf);
 
         RewardBasedVideoAd.Instance.Fill();
-        ads._show_rewarded_unity_admob(1);
+        MainMenu.instance.free_coins();
         Assert.Equal(1100, PlayerPrefs.GetInt("coins"));
 
-        ads._show_rewarded_unity_admob(1);
+        MainMenu.instance.free_coins();
         Assert.True(ads.rewarded_panel.activeSelf);
         Assert.True(ads.rewarded_panel.transform.GetChild(1).gameObject.activeSelf);
         Assert.Equal(1100, PlayerPrefs.GetInt("coins"));
+        AssertNoErrors();
     }
 
     [Fact]
-    public void RewardedVideosDoubleTheMissionRewardAndSkipALevel()
+    public void ARewardedVideoDoublesTheMissionReward()
     {
         OpenMenu();
         PlayLevel(3);
@@ -124,63 +135,51 @@ public class AdsTests : Host
         Assert.True(stat.reward_panel.activeSelf);
         Assert.Equal((CompleteMissionAnimatedScore.instance.TotalReward * 2).ToString(), stat.double_reward_text.text);
         Assert.Contains(Analytics.Events, e => e.name == "level_4_double_cash_ad");
-
-        // Level 5 lost to its gunmen after a miss, and skipped.
-        OpenMenu();
-        StartLevel(4);
-        AimAndFire(new Vector3(0, 50, 10));
-        RunUntil(() => GameStat.instance.FailPanel.activeSelf, 4f);
-        Advertisement.Fill("rewardedVideo");
-        GameStat.instance.skip_level_by_reward_fun();
-        Engine.Step();
-        Assert.Equal(5, PlayerPrefs.GetInt("level_complete"));
-        Assert.Equal(2, Application.loadedLevel);
-    }
-
-    [Theory]
-    [InlineData(1, "coins_5000", 5000)]
-    [InlineData(3, "coins_15000", 15000)]
-    public void APaidPurchaseAddsItsCoinsAndAnUnpaidOneNothing(int deal, string product, int coins)
-    {
-        Menu();
-        MainMenu.instance.in_app_5000();
-        MainMenu.instance.in_app_15000();
-        Assert.Equal(0, PlayerPrefs.GetInt("coins"));
-        StoreController.SetPaid(product);
-        _ads_manager.Instance.inAppDeals(deal);
-        Assert.Equal(coins, PlayerPrefs.GetInt("coins"));
+        AssertNoErrors();
     }
 
     [Fact]
-    public void BuyingNoAdsHidesItsButtonsAndTheBanner()
+    public void APaidPurchaseAddsItsCoinsAndAnUnpaidOneNothing()
+    {
+        Menu();
+        MainMenu.instance.in_app_5000();
+        Assert.Equal(0, PlayerPrefs.GetInt("coins"));
+        StoreController.SetPaid("coins_5000");
+        MainMenu.instance.in_app_5000();
+        Assert.Equal(5000, PlayerPrefs.GetInt("coins"));
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void BuyingTheGunWithNoAdsHidesTheRemoveAdsButtonsAndTheBanner()
     {
         var ads = Menu();
         var banner = Private<BannerView>(ads, "bannerView");
-        ads._show_admob_Banner_new(AdPosition.Top, AdSize.Banner);
+        MainMenu.instance.OpenSettings();
+        Assert.True(MainMenu.instance.remove_ads_btn1.activeSelf);
         StoreController.SetPaid("gun_no_ads");
         MainMenu.instance.in_app_buygun_noads();
         Assert.Equal(1, PlayerPrefs.GetInt("RemoveAds"));
         Assert.Equal(1, PlayerPrefs.GetInt("Gun2"));
         Assert.False(MainMenu.instance.remove_ads_btn1.activeSelf);
+        Assert.False(MainMenu.instance.remove_ads_btn2.activeSelf);
         Assert.True(banner.Destroyed);
+        AssertNoErrors();
     }
 
     [Fact]
     public void LosingFocusPausesTheAudioAndTheLevel()
     {
-        PlayLevel(4);
-        mission_briefing_script.instance.briefing_panel_off();
-        var ads = _ads_manager.Instance;
-        ads._show_admob_Banner_new(AdPosition.Top, AdSize.Banner);
+        StartLevel(4);
         var music = GameObject.Find("Weltarex Script").GetComponent<AudioSource>();
         music.Play();
 
         Engine.Broadcast("OnApplicationFocus", false);
         Assert.False(music.isPlaying);
-        Assert.False(Private<BannerView>(ads, "bannerView").Shown);
         Engine.Broadcast("OnApplicationFocus", true);
         Assert.True(music.isPlaying);
-        Assert.True(Private<BannerView>(ads, "bannerView").Shown);
         Assert.True(pause_game.instance.PauseFlag);
+        Assert.False(Find<level_loading>().FireButton.transform.parent.GetComponent<Canvas>().enabled);
+        AssertNoErrors();
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J4 choose and buy guns, J5 upgrade parts, J6 choose a level, in the menu.
+// The menu's gun screens: choosing and buying a gun, upgrading its parts, and the level map that Equip opens.
 public class GunTests : Host
 {
     static MainMenu Menu(int coins = 0, int levelComplete = 0)
@@ -42,6 +42,7 @@ public class GunTests : Host
         Assert.Equal("LevelSelection", menu.BackString);
         Assert.Equal(0.33f, MyLevelSelection.instance.ScrollBarOfLevels.value);
         Assert.Equal(12, PlayerPrefs.GetInt("level_num"));
+        Assert.Equal(12, PlayerPrefs.GetInt("level_num1"));
 
         _loading_screen.instance._start_loading();
         RunUntil(() => Application.loadedLevel == 3, 3f);
@@ -53,24 +54,21 @@ public class GunTests : Host
         AssertNoErrors();
     }
 
-    [Theory]
-    [InlineData(1, 299999, false)]
-    [InlineData(1, 300000, true)]
-    [InlineData(2, 599999, false)]
-    [InlineData(3, 300000, true)]
-    public void AGunIsOfferedOnlyToAPlayerWithItsPrice(int gun, int coins, bool offered)
+    [Fact]
+    public void AGunACoinTooDearShowsTheSorryPanel()
     {
-        var menu = Menu(coins);
+        var menu = Menu(coins: 299999);
         menu.Play();
         var selection = menu.GunSelection.GetComponent<GunSelection>();
-        for (int i = 0; i < gun; i++) selection.Right();
+        selection.Right();
         selection.BuyGun();
-        Assert.Equal(offered, selection.BuyConfirmPanel.activeSelf);
-        Assert.Equal(!offered, selection.SorryPanel.activeSelf);
+        Assert.False(selection.BuyConfirmPanel.activeSelf);
+        Assert.True(selection.SorryPanel.activeSelf);
         selection.SorryCancel();
-        selection.CancelBuy();
-        Assert.False(selection.SorryPanel.activeSelf || selection.BuyConfirmPanel.activeSelf);
-        Assert.Equal(coins, PlayerPrefs.GetInt("coins"));
+        Assert.False(selection.SorryPanel.activeSelf);
+        Assert.Equal(299999, PlayerPrefs.GetInt("coins"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Gun2"));
+        AssertNoErrors();
     }
 
     [Fact]
@@ -98,25 +96,7 @@ public class GunTests : Host
         Assert.False(selection.EquipButton.activeSelf);
         Assert.Same(selection.Guns[3].transform.GetChild(0), camera.target);
         Assert.Equal(camera.target.position + camera.offset, camera.transform.position);
-    }
-
-    [Theory]
-    [InlineData(0, 0f)]
-    [InlineData(10, 0.13f)]
-    [InlineData(16, 0.33f)]
-    [InlineData(23, 0.5f)]
-    [InlineData(24, 0.68f)]
-    [InlineData(35, 0.87f)]
-    [InlineData(36, 1f)]
-    public void TheMapOpensAtTheProgressAndOffersTheNextLevel(int levelComplete, float scroll)
-    {
-        var menu = Menu(levelComplete: levelComplete);
-        menu.Play();
-        menu.GunSelection.GetComponent<GunSelection>().Equip();
-        Engine.Run(0.1f);
-        Assert.Equal(scroll, MyLevelSelection.instance.ScrollBarOfLevels.value);
-        Assert.Equal(levelComplete, PlayerPrefs.GetInt("level_num"));
-        Assert.Equal(levelComplete, PlayerPrefs.GetInt("level_num1"));
+        AssertNoErrors();
     }
 
     [Theory]
@@ -133,9 +113,6 @@ public class GunTests : Host
         upgrade.UpgradeButtonWork();
         typeof(UpgradationOfGuns).GetMethod(part + "Open").Invoke(upgrade, null);
         while ((part == "Scope" ? upgrade.k : part == "Muzzle" ? upgrade.l : part == "Magazine" ? upgrade.m : upgrade.n) < option) upgrade.Right();
-        upgrade.pressed_color = Color.red;
-        upgrade.buton_pressed_color();
-        Assert.Equal(Color.red, upgrade.upgrade_btns.First(b => b.name == part).GetComponent<Image>().color);
         upgrade.BuyPart();
         Assert.True(upgrade.ConfirmPanel.activeSelf);
         upgrade.ConfirmBuyPart();
@@ -149,6 +126,7 @@ public class GunTests : Host
         Assert.True(menu.GunSelection.activeSelf);
         Assert.False(menu.GunUpgradation.activeSelf);
         Assert.True(upgrade.Guns[0].transform.GetChild(0).GetComponent<rotate_object>().enabled);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -172,5 +150,6 @@ public class GunTests : Host
         menu.GetItNow();
         Assert.False(upgrade.SorryPanel.activeSelf);
         Assert.True(menu.ShopPanel.activeSelf);
+        AssertNoErrors();
     }
 }

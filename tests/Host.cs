@@ -24,6 +24,8 @@ public abstract class Host
         // level has failed yet.
         GameStat.DummyStats = 0;
         GameStat.skip_level_val = 0;
+        NewSplashScript.a = 0;
+        NewSplashScript.b = 0;
         Engine.Scenes = Scenes.Names;
         Engine.SceneBuilder = Scenes.Build;
     }

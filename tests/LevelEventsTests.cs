@@ -4,8 +4,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J10, J7, J13: each level's own events, its failure timer and its reactions to a shot, as the level
-// map loads it and the player dismisses its briefing.
+// Each level's own events, its failure timer, its people's paths and its reactions to a shot, as the
+// level map loads it and the player dismisses its briefing.
 public class LevelEventsTests : Host
 {
     static Text Warning => Find<LevelAIScript>().WarningImage.transform.GetChild(0).GetChild(1).GetComponent<Text>();
@@ -104,6 +104,7 @@ public class LevelEventsTests : Host
         AimAndFire(Person("Criminal 1").transform.position);
         Engine.Run(31f);
         AssertFailed("Hostages are killed by the terrorists.");
+        AssertNoErrors();
     }
 
     [Fact]
@@ -183,6 +184,7 @@ public class LevelEventsTests : Host
         AimAndFire(Person("Real Target").transform.position);
         RunUntil(() => GameStat.instance.FailPanel.activeSelf, 6f);
         AssertFailed("You killed the target too early.");
+        AssertNoErrors();
     }
 
     [Fact]

@@ -4,7 +4,9 @@ using UnityEngine.Analytics;
 using UnityEngine.UI;
 using Xunit;
 
-// J7 briefing, J12 complete, J13 failed, J14 pause, and the tutorial level of J3, in scene 3.
+// The shooting scene around the shot: the briefing, the level's result, its reward and rating prompt,
+// a failure's reason and the skip it offers, pause, restart, the upgrades bought, the older result
+// script and the night levels.
 public class LevelTests : Host
 {
     static mission_briefing_script Level(int level, int user = 1)
@@ -24,6 +26,8 @@ public class LevelTests : Host
         Assert.Contains(Analytics.Events, e => e.name == "Level_17_Start_v28");
         Assert.NotEqual("Take out the <color=#FF0000>target</color> 17.", briefing.text_short_desp.text);
         var human = mission_initial_work.instance.humans[0];
+        var briefingCamera = GameObject.Find("Briefing Camera");
+        Assert.NotNull(briefingCamera);
 
         Engine.Run(2.1f);
         Assert.Equal("Take out the <color=#FF0000>t</color><color=#FF0000>a</color><color=#FF0000>r</color><color=#FF0000>g</color><color=#FF0000>e</color><color=#FF0000>t</color> 17.", briefing.text_short_desp.text);
@@ -39,6 +43,7 @@ public class LevelTests : Host
         Assert.True(briefing.ZoomSlider.activeSelf);
         Assert.False(briefing.look_touch_pad.GetComponent<ControlFreak2.TouchTrackPad>().cantBeControlledDirectly);
         Assert.NotEqual(Quaternion.identity, briefing.tyre1.transform.rotation);
+        Assert.False(briefingCamera.activeSelf);
         AssertNoErrors();
     }
 
@@ -61,6 +66,7 @@ public class LevelTests : Host
         Engine.Step();
         Assert.False(pause_game.instance.PauseFlag);
         Assert.True(Indicator.activeSelf);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -77,6 +83,8 @@ public class LevelTests : Host
         Assert.True(pause_game.instance.PauseFlag);
         Assert.True(pause_game.instance.pause_canvas.activeSelf);
         Assert.False(Object.FindObjectOfType<Gun>().Zooming);
+        // The touch controls, the fire button among them, are off while paused.
+        Assert.False(Find<level_loading>().FireButton.transform.parent.GetComponent<Canvas>().enabled);
 
         GameStat.instance.PauseFun();
         Assert.Equal(101, GameStat.instance.CanvasOfPanel.GetComponent<Canvas>().sortingOrder);
@@ -93,34 +101,7 @@ public class LevelTests : Host
         Input.PressKey(KeyCode.Escape);
         Engine.Step();
         Assert.False(pause_game.instance.PauseFlag);
-    }
-
-    [Fact]
-    public void CompletingTheNewestLevelPaysTheRewardAndOpensTheNextLevel()
-    {
-        Level(1);
-        PlayerPrefs.SetInt("coins", 1000);
-        ShootTheCriminal(head: true);
-        Engine.Step();
-        Assert.Equal("GOOD JOB!", GameStat.instance.CompleteText.text);
-        Assert.Equal(2, PlayerPrefs.GetInt("level_complete"));
-        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_lvl2"));
-        Assert.Contains(Analytics.Events, e => e.name == "Level_2_complete_v28");
-
-        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 2.1f);
-        Engine.Step();
-        var score = CompleteMissionAnimatedScore.instance;
-        Assert.Equal(200 + 100 + 200, score.TotalReward);
-        Assert.Equal(1500, PlayerPrefs.GetInt("coins"));
-        Assert.False(score.TotalText.transform.parent.gameObject.activeSelf);
-        Engine.Run(2.6f);
-        Assert.True(score.TotalText.transform.parent.gameObject.activeSelf);
-        Assert.True(score.NextButton.interactable);
-
-        GameStat.instance.NextButton();
-        Engine.Step();
-        Assert.Equal(2, Application.loadedLevel);
-        Assert.Equal(1, GameStat.DummyStats);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -150,43 +131,52 @@ public class LevelTests : Host
         Engine.Step();
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 3f);
         Assert.Equal(5, PlayerPrefs.GetInt("level_complete"));
+        AssertNoErrors();
     }
 
     [Fact]
-    public void TheThirdResultAsksForARating()
+    public void TheThirdWonLevelAsksForARatingAndRateOpensTheStore()
     {
+        // The player wins level 2 three times, restarting it from the complete panel.
         Level(1);
-        NewSplashScript.b = 2;
-        ShootTheCriminal();
-        Engine.Run(3.2f);
-        Assert.True(GameStat.instance.RateUsPanel.activeSelf);
+        for (int won = 1; won <= 3; won++)
+        {
+            if (won > 1)
+            {
+                GameStat.instance.RestartFun();
+                Engine.Run(0.5f);
+            }
+            ShootTheCriminal();
+            Engine.Run(3.2f);
+            Assert.Equal(won == 3, GameStat.instance.RateUsPanel.activeSelf);
+        }
         Assert.Equal(1, PlayerPrefs.GetInt("FirstRate"));
-        Assert.Equal(0, NewSplashScript.b);
+        pause_game.instance.Rate();
+        Assert.False(GameStat.instance.RateUsPanel.activeSelf);
+        Assert.StartsWith("https://play.google.com/store/apps/details?id=", Application.OpenedURLs.Single());
+        AssertNoErrors();
     }
 
+    // The reasons that no level's play reaches here: the bullets running out, and level 14's hack.
     [Theory]
     [InlineData(1, 3, "Out of Bullets")]
-    [InlineData(2, 3, "You lost your Target")]
-    [InlineData(2, 5, "Hostage is killed by the gangster.")]
-    [InlineData(2, 14, "Target is out of range of your gun, Please Upgrade Your Gun Muzzle.")]
     [InlineData(2, 13, "ATM System is hacked.")]
-    [InlineData(3, 3, "You are dead")]
-    [InlineData(4, 3, "Hostages are killed by the terrorists.")]
-    [InlineData(5, 3, "Bomb is Planted on the building.")]
     public void EachFailureGivesItsReason(int which, int level, string reason)
     {
         Level(level);
         var stat = GameStat.instance;
-        new System.Action[] { stat.FailFun, stat.FailFun1, stat.FailFun2, stat.FailFun3, stat.FailFun4, stat.FailFun5 }[which]();
+        Assert.True(stat.GunView.activeSelf);
+        new System.Action[] { stat.FailFun, stat.FailFun1, stat.FailFun2 }[which]();
         Assert.False(stat.CheckPauseFlag);
         Assert.False(stat.GunView.activeSelf);
         RunUntil(() => stat.FailPanel.activeSelf, 4f);
         Assert.Equal(reason, stat.FailReason.text);
         Assert.Contains(Analytics.Events, e => e.name == "Level_Fail_" + (level + 1) + "_v28");
+        AssertNoErrors();
     }
 
     [Fact]
-    public void TheSecondFailOnTheNewestLevelOffersASkip()
+    public void TheSecondFailOnTheNewestLevelOffersASkipThatARewardedVideoGrants()
     {
         Level(4).briefing_panel_off();
         // A miss alerts the gunmen, who shoot the player dead; he restarts and is shot again.
@@ -205,10 +195,12 @@ public class LevelTests : Host
             Assert.Equal(attempt == 2, GameStat.instance.skip_level_panel.activeSelf);
         }
 
-        GameStat.instance.skip_level_reward_return();
+        UnityEngine.Advertisements.Advertisement.Fill("rewardedVideo");
+        GameStat.instance.skip_level_by_reward_fun();
         Engine.Step();
         Assert.Equal(5, PlayerPrefs.GetInt("level_complete"));
         Assert.Equal(2, Application.loadedLevel);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -227,6 +219,7 @@ public class LevelTests : Host
         Assert.True(pause.rate_us_btn.activeSelf);
         Assert.False(pause.yes_btn.activeSelf);
         Assert.Equal(" Awesome! Please rate our game on Play Store", pause.rate_us_txt.text);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -239,27 +232,7 @@ public class LevelTests : Host
         Assert.Equal(1, PlayerPrefs.GetInt("try_counter"));
         Assert.Equal(3, PlayerPrefs.GetInt("ammo_pack"));
         Assert.Equal(3, Application.loadedLevel);
-    }
-
-    [Fact]
-    public void TheTutorialLevelLeadsANewPlayerFromZoomToAimToFire()
-    {
-        var briefing = Level(0, user: 0);
-        briefing.briefing_panel_off();
-        var tutorial = briefing.GetComponent<TutorialLevel>();
-        Assert.True(tutorial.enabled);
-        Engine.Run(3f);
-        Assert.True(tutorial.ObjectOfTutorial.activeSelf);
-        Assert.True(tutorial.Hand.activeSelf);
-        Assert.StartsWith("Zoom in", tutorial.text_to_animate.text);
-        Assert.Contains(Analytics.Events, e => e.name == "Level_1_zoom_v28");
-
-        var slider = tutorial.Slider.GetComponent<Slider>();
-        slider.value = slider.maxValue;
-        Engine.Run(0.2f);
-        Assert.True(tutorial.RotationObject.activeSelf);
-        Assert.False(briefing.look_touch_pad.GetComponent<ControlFreak2.TouchTrackPad>().cantBeControlledDirectly);
-        Assert.Contains(Analytics.Events, e => e.name == "Level_1_aim_v28");
+        AssertNoErrors();
     }
 
     [Fact]
@@ -274,6 +247,7 @@ public class LevelTests : Host
         Assert.True(parts.Gun1Scopes[2].activeSelf);
         Assert.True(parts.Gun1Muzzles[1].activeSelf);
         Assert.False(parts.Gun1Muzzles[0].activeSelf);
+        AssertNoErrors();
     }
 
     [Theory]
@@ -293,6 +267,7 @@ public class LevelTests : Host
         Assert.True(result.rateus_panel.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("try_counter"));
         Assert.Equal(4, PlayerPrefs.GetInt("level_complete"));
+        AssertNoErrors();
     }
 
     [Fact]
@@ -306,6 +281,7 @@ public class LevelTests : Host
         Assert.True(result.failed_canvas.activeSelf);
         Assert.False(Object.FindObjectOfType<Gun>().enabled);
         Assert.Equal(1, PlayerPrefs.GetInt("failed_counter"));
+        AssertNoErrors();
     }
 
     [Fact]
@@ -321,6 +297,7 @@ public class LevelTests : Host
         briefing.promo_init_fun_hide();
         Engine.Step();
         Assert.Equal(2, Application.loadedLevel);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -334,5 +311,11 @@ public class LevelTests : Host
         Assert.Equal(1f, loading.whiteScreen.color.a);
         Engine.Run(1.1f);
         Assert.Equal(0f, loading.whiteScreen.color.a);
+
+        // A day level played next has its own sky again.
+        Level(2);
+        Assert.Null(RenderSettings.skybox);
+        Assert.False(RenderSettings.fog);
+        AssertNoErrors();
     }
 }

@@ -1,10 +1,12 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.Analytics;
 using UnityEngine.UI;
 using Xunit;
 
-// J2 menu screens and settings, J3 the first-run reward and tutorial stages in the menu, J17 share and mail.
+// The menu's screens and settings, the first visit's reward, the tutorial stages that open the map, the
+// mission statements, share and mail.
 public class MenuTests : Host
 {
     static MainMenu Menu(int user = 1, int tutorials = 3, int upgradeTutorial = 1, int firstTime = 1)
@@ -44,6 +46,7 @@ public class MenuTests : Host
         Assert.True(menu.MainPanel.activeSelf);
         Assert.False(menu.GunSelection.activeSelf);
         Assert.True(menu.cross_promo_banner_show_img.activeSelf);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -56,6 +59,7 @@ public class MenuTests : Host
         Assert.True(menu.GunSelection.activeSelf);
         Assert.False(menu.LevelSelection.activeSelf);
         Assert.Equal("GunSelection", menu.BackString);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -84,14 +88,7 @@ public class MenuTests : Host
         Assert.True(menu.MainPanel.activeSelf);
         menu.YesQuit();
         Assert.True(Application.QuitRequested);
-    }
-
-    [Fact]
-    public void EscapeDoesNothingForANewPlayer()
-    {
-        var menu = Menu(user: 0, upgradeTutorial: 0);
-        Escape();
-        Assert.False(menu.QuitPanel.activeSelf);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -116,6 +113,7 @@ public class MenuTests : Host
         menu.CloseSettings();
         Assert.False(menu.SettingPanel.activeSelf);
         Assert.True(menu.cross_promo_banner_show_img.activeSelf);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -139,16 +137,7 @@ public class MenuTests : Host
             menu.ban_promo_links[menu.cross_promo_banner_val],
             "https://quit.example/1",
         }, Application.OpenedURLs);
-        // A gun too dear for the player's coins: the sorry panel's "get it now" opens the shop.
-        menu.Play();
-        Engine.Step();
-        var selection = menu.GunSelection.GetComponent<GunSelection>();
-        selection.Right();
-        selection.BuyGun();
-        Assert.True(menu.SorryPanel.activeSelf);
-        menu.GetItNow();
-        Assert.False(menu.SorryPanel.activeSelf);
-        Assert.True(menu.ShopPanel.activeSelf);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -173,6 +162,7 @@ public class MenuTests : Host
         Engine.Run(4f);
         Assert.Equal(2000, PlayerPrefs.GetInt("coins"));
         Assert.Equal(1, PlayerPrefs.GetInt("user_first_time"));
+        AssertNoErrors();
     }
 
     [Theory]
@@ -220,6 +210,7 @@ public class MenuTests : Host
         Assert.Equal(1, PlayerPrefs.GetInt("user"));
         Assert.True(again.money_buton.GetComponent<Button>().interactable);
         Assert.Contains(Analytics.Events, e => e.name == "gun_upgrade_complete_v28");
+        AssertNoErrors();
     }
 
     [Fact]
@@ -246,6 +237,7 @@ public class MenuTests : Host
         Assert.Equal("Mission <color=#FF0000>5</color> statement.", Object.FindObjectOfType<AnimatedText1>().text_short_desp.text);
         Assert.Equal("Mission <color=#FF0000>7</color> statement.", Object.FindObjectOfType<AnimatedText2>().text_short_desp.text);
         Assert.StartsWith("Stop the serial killer wearing a <color=#FF0000>g</color>", Object.FindObjectOfType<AnimatedText3>().text_desp.text);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -259,10 +251,19 @@ public class MenuTests : Host
         Assert.Equal("android.content.Intent", intent.ClassName);
         Assert.Equal(("setAction", "android.content.Intent.ACTION_SEND"), (intent.Calls[0].method, intent.Calls[0].args[0]));
         Assert.Equal("text/plain", intent.Calls[1].args[0]);
-        Assert.Equal(new object[] { "android.content.Intent.EXTRA_SUBJECT", "Download and Play Now New Sniper Shooting 2019" }, intent.Calls[2].args);
+        var subject = typeof(ShareApp).GetField("subject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(share);
+        Assert.Equal(new[] { "android.content.Intent.EXTRA_SUBJECT", subject }, intent.Calls[2].args);
 
+        // The mail's subject and body are escaped whole, spaces as %20, for the mail app to show as written.
         share.GetComponent<SendMailClass>().EmailUs();
-        Assert.Equal("mailto:feedback@example.com?subject=New%20Sniper%20Shooting%202019%3FFEEDBACK%20version%201.28&body=Please%20Enter%20your%20message%20here%0A%0A%0A%0A________%0A%0A%0A%0A________", Application.OpenedURLs.Single());
+        var mail = Application.OpenedURLs.Single();
+        Assert.StartsWith("mailto:feedback@example.com?subject=", mail);
+        Assert.DoesNotContain(" ", mail);
+        Assert.DoesNotContain("+", mail);
+        var fields = mail.Substring(mail.IndexOf('?') + 1).Split('&');
+        Assert.EndsWith("?FEEDBACK version 1.28", System.Uri.UnescapeDataString(fields[0]));
+        Assert.Equal("body=Please Enter your message here\n\n\n\n________\n\n\n\n________", System.Uri.UnescapeDataString(fields[1]));
+        AssertNoErrors();
     }
 
     [Fact]

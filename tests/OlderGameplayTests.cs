@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
-// J11: the older timed gameplay, whose enemy soldiers patrol, chase and fire back.
+// The older timed gameplay, whose enemy soldiers patrol, chase and fire back.
 public class OlderGameplayTests : Host
 {
     static GamePlay Level(int level, int missionCheck = 0)
@@ -40,6 +40,7 @@ public class OlderGameplayTests : Host
         Engine.Run(3.1f);
         Assert.False(hit.deadview.activeSelf);
         Assert.Equal("failed", PlayerPrefs.GetString("level_failed_complete"));
+        AssertNoErrors();
     }
 
     [Fact]
@@ -58,6 +59,7 @@ public class OlderGameplayTests : Host
         Assert.True(Vector3.Distance(points[1].position, soldier.transform.position) <= 1f, "stops on reaching the second mark");
         Engine.Run(3.1f);
         Assert.Equal(points[0].position, soldier.GetComponent<NavMeshAgent>().destination);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -88,6 +90,7 @@ public class OlderGameplayTests : Host
         Engine.Step();
         Assert.Equal(0f, agent.speed);
         Assert.True(soldier.GetComponent<Animator>().GetBool("Fire"));
+        AssertNoErrors();
     }
 
     [Fact]
@@ -99,8 +102,12 @@ public class OlderGameplayTests : Host
         second.AlertEnemy();
         Engine.Step();
         Assert.Equal(terrorist.transform.position, second.GetComponent<NavMeshAgent>().destination);
+        // His fire animation fires a bullet from his rifle.
+        second.FireBullet();
+        Assert.Single(Object.FindObjectsOfType<BulletScript>());
         second.EnemyHit();
         Assert.Equal("0 / 1", Object.FindObjectOfType<GamePlay>().EnemySoldiersLeftText.text);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -111,8 +118,10 @@ public class OlderGameplayTests : Host
         Assert.Equal("0 / 3", game.EnemySoldiersLeftText.text);
         Engine.Run(1.1f);
         Assert.True(game.LevelCompletePanel.activeSelf);
+        Assert.True(game.NextBtn.activeInHierarchy);
         Assert.Equal(4, PlayerPrefs.GetInt("MissionCheck"));
         Assert.Equal(0f, Time.timeScale);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -129,6 +138,7 @@ public class OlderGameplayTests : Host
         Engine.Run(21f);
         Assert.True(timed.GameOverPanel.activeSelf);
         Assert.Equal("1", timed.TimerText.text);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -141,6 +151,7 @@ public class OlderGameplayTests : Host
         Assert.True(game.GameOverPanel.activeSelf);
         Assert.True(soldier.GetComponent<Animator>().GetBool("Idle"));
         Assert.False(soldier.GetComponent<Animator>().GetBool("Fire"));
+        AssertNoErrors();
     }
 
     [Fact]
@@ -154,5 +165,6 @@ public class OlderGameplayTests : Host
         var shells = Object.FindObjectsOfType<Rigidbody>().Where(r => r.name == "shell(Clone)").ToArray();
         Assert.Equal(2, shells.Length);
         Assert.All(shells, s => Assert.True(s.velocity.x > 19f && System.Math.Abs(s.velocity.z) < 0.01f));
+        AssertNoErrors();
     }
 }

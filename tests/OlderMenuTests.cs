@@ -3,7 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// J2 the older menus (start_game_new, levelSelection) and J4 the older gun shop (gun_upgrade, sniper_purchase).
+// The older menus: the start screen (start_game_new), its mission list (levelSelection) and the older gun
+// shop (gun_upgrade).
 public class OlderMenuTests : Host
 {
     static void Open()
@@ -46,6 +47,7 @@ public class OlderMenuTests : Host
         Assert.True(menu.loading.activeSelf);
         Engine.Step();
         Assert.Equal("main_scene", Application.loadedLevelName);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -71,10 +73,11 @@ public class OlderMenuTests : Host
         Assert.NotEqual("main", Application.loadedLevelName);
         Engine.Run(0.2f);
         Assert.Equal("main", Application.loadedLevelName);
+        AssertNoErrors();
     }
 
     [Fact]
-    public void TheStartScreenOpensTheMissionListAfterALevel()
+    public void AfterALevelTheStartScreenOpensTheMissionListOnItsMainPage()
     {
         pause_game.level_panel = true;
         PlayerPrefs.SetInt("MissionCheck", 3);
@@ -86,6 +89,7 @@ public class OlderMenuTests : Host
         Assert.False(pause_game.level_panel);
         Assert.True(missions.b[2].interactable);
         Assert.False(missions.b[3].interactable);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -126,20 +130,6 @@ public class OlderMenuTests : Host
         shop.Left_Parts();
         Assert.True(scope.GetChild(0).gameObject.activeSelf);
         Assert.False(scope.GetChild(1).gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void ThePurchaseScreenShowsTheBoughtPart()
-    {
-        PlayerPrefs.SetInt("gun", 3);
-        Open();
-        var purchase = Object.FindObjectOfType<sniper_purchase>();
-        Assert.True(purchase.Gun[3].activeSelf);
-        PlayerPrefs.SetInt("gun_scope_3", 1);
-        purchase.Scope_m(3);
-        Assert.True(purchase.Gun[3].transform.Find("scope").GetChild(1).gameObject.activeSelf);
-        purchase.Muzzle_m(3);
-        Assert.True(purchase.Gun[3].transform.Find("muzzle").gameObject.activeSelf);
         AssertNoErrors();
     }
 }

@@ -1,9 +1,11 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.Analytics;
 using UnityEngine.UI;
 using Xunit;
 
-// J8, J9: aim, zoom and fire through Gun; the hit classes, DamageManager and the kill-cam bullet.
+// The shot: zoom, aim and fire through Gun; the hit zones, DamageManager and the kill-cam bullet; the
+// level won, lost or alerted by it; the magazine and its reload; and the tutorial level's first shot.
 public class ShootingTests : Host
 {
     static GameObject Person(string name) => GameObject.Find(name);
@@ -29,29 +31,47 @@ public class ShootingTests : Host
     }
 
     [Fact]
-    public void AHeadShotOnTheLastCriminalCompletesTheLevelThroughTheBulletCamera()
+    public void AHeadShotOnTheLastCriminalWinsTheLevelThroughTheBulletCameraAndPaysTheReward()
     {
         StartLevel(1);
-        PlayerPrefs.SetInt("coins", 0);
+        PlayerPrefs.SetInt("coins", 1000);
         var criminal = Person("Criminal 1");
+        var view = GameObject.Find("GunView");
 
         AimAndFire(criminal.transform.position + Vector3.up);
         Assert.Equal(1, Gun.Var1);
         Assert.False(Gun.Active);
         var bullet = GameObject.FindGameObjectWithTag("Bullet");
         Assert.NotNull(bullet);
-        Engine.Step();
-        Assert.False(GameObject.Find("GunView").GetComponent<Camera>().enabled);
+        Engine.Run(1.5f);
+        Assert.False(view.GetComponent<Camera>().enabled);
+        Assert.True(Vector3.Distance(Object.FindObjectOfType<bullet_follow_camera>().transform.position, bullet.transform.position) < 3f, "the bullet camera follows the bullet");
 
         RunUntil(() => !criminal, 5f);
         Assert.Equal(4, Gun.Var1);
         Assert.Equal(1, Gun.HeadshotCounter);
         Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
+        Engine.Step();
+        Assert.Equal("GOOD JOB!", GameStat.instance.CompleteText.text);
+        Assert.False(view.activeSelf);
+        Assert.Equal(2, PlayerPrefs.GetInt("level_complete"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Tutorial_lvl2"));
+        Assert.Contains(Analytics.Events, e => e.name == "Level_2_complete_v28");
 
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 4f);
         Engine.Step();
-        Assert.Equal(2, PlayerPrefs.GetInt("level_complete"));
-        Assert.Equal(200 + 100 + 200, PlayerPrefs.GetInt("coins"));
+        var score = CompleteMissionAnimatedScore.instance;
+        Assert.Equal(200 + 100 + 200, score.TotalReward);
+        Assert.Equal(1500, PlayerPrefs.GetInt("coins"));
+        Assert.False(score.TotalText.transform.parent.gameObject.activeSelf);
+        Engine.Run(2.6f);
+        Assert.True(score.TotalText.transform.parent.gameObject.activeSelf);
+        Assert.True(score.NextButton.interactable);
+
+        GameStat.instance.NextButton();
+        Engine.Step();
+        Assert.Equal(2, Application.loadedLevel);
+        Assert.Equal(1, GameStat.DummyStats);
         AssertNoErrors();
     }
 
@@ -67,6 +87,7 @@ public class ShootingTests : Host
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 4f);
         Engine.Step();
         Assert.Equal(200 + 100, CompleteMissionAnimatedScore.instance.TotalReward);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -85,6 +106,7 @@ public class ShootingTests : Host
         Assert.Equal("You Killed an innocent.", GameStat.instance.FailReason.text);
         Assert.Equal(1, EnemyCounter.instance.TotalEnemies);
         Assert.False(GameStat.instance.CompletePanel.activeSelf);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -96,6 +118,7 @@ public class ShootingTests : Host
         Assert.True(Gun.Active);
         Assert.True(GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled);
         Assert.False(GameObject.FindGameObjectWithTag("Bullet"));
+        AssertNoErrors();
     }
 
     [Fact]
@@ -118,6 +141,7 @@ public class ShootingTests : Host
         Assert.False(Gun.Active);
         RunUntil(() => Gun.Var1 == 4, 5f);
         Assert.Equal(1, Gun.HeadshotCounter);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -135,6 +159,7 @@ public class ShootingTests : Host
         Assert.False(bullet.DeadFlag);
         Engine.Run(0.5f);
         Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
+        AssertNoErrors();
     }
 
     [Fact]
@@ -153,39 +178,10 @@ public class ShootingTests : Host
         Assert.All(loading.ammo_white.Take(3), icon => Assert.True(icon.activeSelf));
         Assert.True(loading.FireButton.activeSelf);
         Assert.Equal(0, loading.bullet_count);
-    }
-
-    // J6 to J12 as a player plays them: the level the map offers, its briefing, every criminal shot.
-    [Theory]
-    [InlineData(1)]
-    [InlineData(23)]
-    public void ALevelChosenOnTheMapIsWonByShootingItsCriminals(int levelComplete)
-    {
-        PlayFromTheMap(levelComplete);
-        Engine.Run(0.5f);
-        mission_briefing_script.instance.briefing_panel_off();
-        Engine.Run(2.5f);
-        var criminals = GameObject.FindGameObjectsWithTag("Criminal");
-        Assert.Equal(EnemyCounter.instance.StartingEnemies, criminals.Length);
-        var loading = Object.FindObjectOfType<level_loading>();
-        foreach (var criminal in criminals)
-        {
-            // An empty magazine is reloaded before the next shot.
-            RunUntil(() => loading.bullet_count < PlayerPrefs.GetInt("NumOfBullets"), 5f);
-            AimAndFire(criminal.transform.position + Vector3.up);
-            Engine.Run(0.5f);
-        }
-        // The last shot's bullet flies with the kill-cam behind it.
-        Assert.False(GameObject.Find("GunView").GetComponent<Camera>().enabled);
-        var bullet = GameObject.FindGameObjectWithTag("Bullet").transform;
-        Assert.True(Vector3.Distance(Object.FindObjectOfType<bullet_follow_camera>().transform.position, bullet.position) < 3f);
-        RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 10f);
-        Assert.Equal(levelComplete + 1, PlayerPrefs.GetInt("level_complete"));
-        Assert.Equal(criminals.Length, Gun.HeadshotCounter);
         AssertNoErrors();
     }
 
-    // J3: a new player starts the game, plays the tutorial level step by step and reaches the menu's reward.
+    // A new player starts the game, plays the tutorial level step by step and reaches the menu's reward.
     [Fact]
     public void ANewPlayerPlaysTheTutorialLevelAndGetsTheFirstVisitReward()
     {
@@ -195,9 +191,13 @@ public class ShootingTests : Host
         mission_briefing_script.instance.briefing_panel_off();
         var tutorial = Object.FindObjectOfType<TutorialLevel>();
         RunUntil(() => tutorial.Slider.activeSelf, 5f);
+        Assert.True(tutorial.Hand.activeSelf);
+        RunUntil(() => tutorial.text_to_animate.text.StartsWith("Zoom in"), 2f);
+        Assert.Contains(Analytics.Events, e => e.name == "Level_1_zoom_v28");
         var slider = tutorial.Slider.GetComponent<Slider>();
         slider.value = slider.maxValue;
         RunUntil(() => tutorial.RotationObject.activeSelf, 2f);
+        Assert.Contains(Analytics.Events, e => e.name == "Level_1_aim_v28");
 
         var rig = mission_briefing_script.instance.player.transform;
         rig.LookAt(new Vector3(0, -1, 20));

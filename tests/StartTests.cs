@@ -5,7 +5,7 @@ using UnityEngine.Analytics;
 using UnityEngine.UI;
 using Xunit;
 
-// J1: the loading scene, the splash with its loading bar, and the menu's first decision.
+// The start: the loading scene, the splash with its loading bar, and the menu's first decision.
 public class StartTests : Host
 {
     [Fact]

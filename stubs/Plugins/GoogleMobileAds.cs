@@ -15,17 +15,16 @@ namespace GoogleMobileAds.Api
 
     public class AdRequest
     {
-        public readonly Dictionary<string, string> Extras = new Dictionary<string, string>();
         public class Builder
         {
             readonly AdRequest request = new AdRequest();
-            public Builder AddExtra(string key, string value) { request.Extras[key] = value; return this; }
+            public Builder AddExtra(string key, string value) => this;
             public AdRequest Build() => request;
         }
     }
 
     public class AdFailedToLoadEventArgs : EventArgs { public string Message; }
-    public class Reward : EventArgs { public string Type; public double Amount; }
+    public class Reward : EventArgs { }
 
     public static class MobileAds
     {
@@ -99,7 +98,7 @@ namespace GoogleMobileAds.Api
             loaded = false;
             OnAdOpening?.Invoke(this, EventArgs.Empty);
             OnAdStarted?.Invoke(this, EventArgs.Empty);
-            OnAdRewarded?.Invoke(this, new Reward { Type = "coins", Amount = 1 });
+            OnAdRewarded?.Invoke(this, new Reward());
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
     }

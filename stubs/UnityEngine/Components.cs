@@ -56,18 +56,14 @@ namespace UnityEngine
         public float volume = 1f;
         public bool isPlaying { get; private set; }
         bool paused;
-        /// <summary>The clips played with PlayOneShot, in order.</summary>
-        public readonly List<AudioClip> OneShots = new List<AudioClip>();
 
         public void Play() { isPlaying = true; paused = false; }
         public void Stop() { isPlaying = false; paused = false; }
         public void Pause() { if (isPlaying) { isPlaying = false; paused = true; } }
         public void UnPause() { if (paused) { isPlaying = true; paused = false; } }
-        public void PlayOneShot(AudioClip c) => OneShots.Add(c);
-        public void PlayOneShot(AudioClip c, float volumeScale) => OneShots.Add(c);
-        /// <summary>The clips played at a point in the world, in order.</summary>
-        public static readonly List<AudioClip> PlayedAtPoint = new List<AudioClip>();
-        public static void PlayClipAtPoint(AudioClip c, Vector3 position) => PlayedAtPoint.Add(c);
+        public void PlayOneShot(AudioClip c) { }
+        public void PlayOneShot(AudioClip c, float volumeScale) { }
+        public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
     }
 
     // Parameters are kept; the current state changes only through Play.

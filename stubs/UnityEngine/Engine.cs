@@ -49,7 +49,6 @@ namespace UnityEngine
             UnityEngine.Analytics.Analytics.Events.Clear();
             AudioListener.volume = 1;
             RenderSettings.Reset();
-            AudioSource.PlayedAtPoint.Clear();
             AndroidJavaClass.Statics.Clear();
             Cursor.visible = true;
             Cursor.lockState = CursorLockMode.None;
@@ -226,7 +225,6 @@ namespace UnityEngine
             invokes.Add(new Invocation { target = b, name = name, due = Time.time + time, repeat = repeat });
         }
         internal static void CancelInvokes(MonoBehaviour b, string name) => invokes.RemoveAll(i => i.target == (object)b && (name == null || i.name == name));
-        internal static bool IsInvoking(MonoBehaviour b, string name) => invokes.Any(i => i.target == (object)b && (name == null || i.name == name));
 
         static void RunInvokes()
         {

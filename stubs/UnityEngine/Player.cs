@@ -53,16 +53,12 @@ namespace UnityEngine
         public static void SetInt(string key, int value) => values[key] = value;
         public static void SetFloat(string key, float value) => values[key] = value;
         public static void SetString(string key, string value) => values[key] = value;
-        public static bool HasKey(string key) => values.ContainsKey(key);
-        public static void DeleteKey(string key) => values.Remove(key);
         public static void DeleteAll() => values.Clear();
         public static void Save() { }
     }
 
     public static class Debug
     {
-        /// <summary>When set, each line is also written to the console.</summary>
-        public static bool Echo;
         public static void Log(object message) => Write(message?.ToString() ?? "Null");
         public static void LogError(object message)
         {
@@ -70,11 +66,7 @@ namespace UnityEngine
             Write("Error: " + message);
         }
         public static void LogException(Exception e) => LogError(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace);
-        static void Write(string line)
-        {
-            Engine.Log.Add(line);
-            if (Echo) Console.WriteLine("  [log] " + line);
-        }
+        static void Write(string line) => Engine.Log.Add(line);
     }
 
     public enum KeyCode { None, Escape }
