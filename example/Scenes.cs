@@ -353,6 +353,7 @@ public static class Scenes
         var pause = new GameObject("Pause").AddComponent<pause_game>();
         pause.touch_canvas = stat.CFCanvas;
         pause.top_bar = stat.TopBar;
+        pause.shop = stat.ShopPanel;
         pause.slide = zoom;
         // The rate-us panel that the third result shows, with its stars and texts.
         pause.rateus_panel = stat.RateUsPanel;
@@ -510,12 +511,12 @@ public static class Scenes
                 timer.FailTime = 30;
                 if (index + 1 == 19)
                 {
-                    // He walks beside the target from the start, until the target reaches the end of his path.
+                    // 1Ch walks beside the target from the start, until the target reaches the end of his path.
                     Path(0).SetActive(true);
-                    Path(4).SetActive(true);
-                    var stop = Trigger("Level 19 Stop", Path(4).GetComponent<BGCcCursor>().To).AddComponent<Level19Script>();
+                    Path(1).SetActive(true);
+                    var stop = Trigger("Level 19 Stop", Path(0).GetComponent<BGCcCursor>().To).AddComponent<Level19Script>();
                     stop.Enemy = Person("1Ch");
-                    stop.EnemyPath = Path(0);
+                    stop.EnemyPath = Path(1);
                 }
                 break;
             case 11:

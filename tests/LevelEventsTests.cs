@@ -98,6 +98,20 @@ public class LevelEventsTests : Host
     }
 
     [Fact]
+    public void Level19sTargetWalksToHisMarkWhereTheManBesideHimStops()
+    {
+        StartLevel(18);
+        var beside = Person("1Ch");
+        Engine.Run(10f);
+        Assert.True(beside.transform.position.z > 39f, "he walks beside the target");
+        RunUntil(() => beside.GetComponent<Animator>().GetBool("Nervous"), 12f);
+        var stopped = beside.transform.position;
+        Engine.Run(2f);
+        Assert.Equal(stopped, beside.transform.position);
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void TheHostageTimerFailsUnlessEveryTerroristIsDead()
     {
         StartLevel(34);
