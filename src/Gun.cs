@@ -97,9 +97,10 @@ public class Gun : MonoBehaviour
         Active = false;
         Zooming = false;
         Hit_Head.head_shot = false;
-        // The target lies half a metre past the point struck, so the bullet passes into him even as he walks on.
+        // The target lies 0.3 m past the point struck, so the bullet arrives there (within the 0.5 m that
+        // bullet_follow_action counts as arrival) before it meets his body, even as he walks on.
         struck = hit.transform;
-        struckAt = hit.point + transform.forward * 0.5f - struck.position;
+        struckAt = hit.point + transform.forward * 0.3f - struck.position;
         KillCamTarget.transform.position = struck.position + struckAt;
         KillCamTarget.SetActive(true);
         KillCamBullet.transform.position = transform.position;

@@ -112,6 +112,18 @@ public class LevelEventsTests : Host
     }
 
     [Fact]
+    public void TheDecisiveBodyShotOfLevel3SendsItsBystandersRunningWhenTheBulletArrives()
+    {
+        PlayLevel(2);
+        var bystanders = new[] { Person("Civilian 1"), Person("Civilian 2") };
+        ShootTheCriminal();
+        Engine.Run(0.5f);
+        Assert.All(bystanders, b => Assert.True(b.GetComponent<Animator>().GetBool("Run")));
+        Assert.All(bystanders, b => Assert.True(b.transform.position.z > 30.3f, "he runs off along his path"));
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void TheHostageTimerFailsUnlessEveryTerroristIsDead()
     {
         StartLevel(34);
@@ -222,6 +234,8 @@ public class LevelEventsTests : Host
             }
             RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 5f);
             Assert.False(GameStat.instance.FailPanel.activeSelf, "level " + (level + 1));
+            // The decisive shot's bullet arrived, which brings the level's reaction.
+            Assert.True(GameObject.Find("Kill Cam Bullet").transform.GetChild(3).gameObject.activeSelf, "level " + (level + 1) + "'s bullet arrives");
             // The only errors are the code's own: bullet_follow_action has no DoThis method for some levels, and
             // Level29Work.HideBoss and Level30Work's later runs send men on their way without asking whether they
             // are still alive.

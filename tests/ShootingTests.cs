@@ -141,7 +141,8 @@ public class ShootingTests : Host
         Assert.False(Gun.Active);
         RunUntil(() => Gun.Var1 == 4, 5f);
         Assert.Equal(1, Gun.HeadshotCounter);
-        AssertNoErrors();
+        // The bullet arrived and asked for the level's reaction, which level 9 has none of in the code.
+        Assert.Equal(new[] { "Trying to Invoke method: bullet_follow_action.DoThis9 couldn't be called." }, Engine.Errors);
     }
 
     [Fact]
