@@ -20,6 +20,7 @@ public class AnimatedText : MonoBehaviour
     public GameObject mission_number;
     void OnEnable()
     {
+        waitforsec = new WaitForSeconds(waitTime);
         // Entries 0 to 36 are overwritten on every enable, so the inspector array needs at least
         // 37 slots or these assignments throw.
         MissionStateMent[0] = "Mr. Robert, in <color=#FF0000>grey jacket</color>, is a double agent. Eliminate him.";
@@ -152,14 +153,14 @@ public class AnimatedText : MonoBehaviour
     }
 
     /// <summary>
-    /// Retypes statement val. The heading shows level_num with no +1, and stringIndex becomes
-    /// level_num minus one, neither tied to val.
+    /// Retypes statement val, which textcall then shows whole. The heading shows level_num with no
+    /// +1.
     /// </summary>
     public void mission_heading(int val)
     {
         mission_number.GetComponent<Text>().text = "MISSION " + PlayerPrefs.GetInt("level_num");
 
-        stringIndex = PlayerPrefs.GetInt("level_num") - 1;
+        stringIndex = val;
 
         // The coroutine was started by name, and only a by-name StopCoroutine ends it, so the
         // running animation stops before the new text starts.
@@ -171,7 +172,7 @@ public class AnimatedText : MonoBehaviour
 
     /// <summary>
     /// Uses the markup currently in TextArea as the full text, clears it and appends one character
-    /// per 0.025 s step. Colour tags must be exactly "&lt;color=#RRGGBB&gt;" and "&lt;/color&gt;".
+    /// per waitTime step. Colour tags must be exactly "&lt;color=#RRGGBB&gt;" and "&lt;/color&gt;".
     /// </summary>
     IEnumerator typewriterEffect()
     {
@@ -218,18 +219,18 @@ public class AnimatedText : MonoBehaviour
             {
                 TextArea.text += fullString[i];
             }
-            // Also runs after a coloured run, so that run ends with one extra 0.025 s pause.
+            // Also runs after a coloured run, so that run ends with one extra waitTime pause.
             yield return waitforsec;
         }
         StopCoroutine("typewriterEffect");
     }
 
     /// <summary>
-    /// Shows the whole statement at once; a running typewriterEffect is not stopped and keeps
-    /// appending.
+    /// Shows the whole statement at once, stopping a running typewriterEffect.
     /// </summary>
     public void  textcall()
     {
+        StopCoroutine("typewriterEffect");
         TextArea.text = MissionStateMent[stringIndex];
     }
 }

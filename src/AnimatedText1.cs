@@ -19,6 +19,7 @@ public class AnimatedText1 : MonoBehaviour
     public Text text_short_desp;
     void OnEnable()
     {
+        waitforsec = new WaitForSeconds(waitTime);
         // If no tutorial branch matches, text_short_desp keeps its current text, and that text is
         // what gets retyped.
         if (PlayerPrefs.GetInt("user") == 0)

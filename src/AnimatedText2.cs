@@ -12,6 +12,7 @@ public class AnimatedText2 : MonoBehaviour
 
     void OnEnable()
     {
+        waitforsec = new WaitForSeconds(waitTime);
         // A missing level_num reads as 0; the value must index the inspector-filled array.
         text_short_desp.text = MissionStateMent[PlayerPrefs.GetInt("level_num", 0)];
         StartCoroutine("typewriter_Effect_short_desp");

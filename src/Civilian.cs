@@ -49,7 +49,7 @@ public class Civilian : MonoBehaviour
         if (other.CompareTag("WalkPoint"))
         {
             Debug.Log("in walk1");
-            if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") || !EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
+            if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") && !EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
             {
                 StartCoroutine("StopAndMOveToNextPoint");
             }
@@ -101,8 +101,11 @@ public class Civilian : MonoBehaviour
 
     public void EnemyHit()
     {
-        // Stops a pending pause from re-enabling the agent on the dead body.
+        // Stops a pending pause or flight from re-enabling the agent on the dead body, and a later
+        // alert from starting one.
         StopCoroutine("StopAndMOveToNextPoint");
+        StopCoroutine("Anim1");
+        flag = false;
         Debug.Log("enemyhit");
         FollowPlayer = false;
         // Disabling the animator freezes the last pose. Timer deactivates the object after 6 s.

@@ -13,9 +13,8 @@ public class EscapeButtonWork : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey stays true while Escape is held. Re-arming after 0.1 s therefore repeats the
-        // action about ten times a second.
-        if (Input.GetKey(KeyCode.Escape)&&(flag))
+        // GetKeyDown is true only in the frame Escape goes down, so holding it acts once.
+        if (Input.GetKeyDown(KeyCode.Escape)&&(flag))
         {
             flag = false;
             // If the main menu is hidden, Escape goes back. If it is showing, Escape opens the

@@ -602,6 +602,8 @@ public class GameStat : MonoBehaviour {
 
     public void AddCoinsToReward()
 	{
+		// The reward is paid once, however often the button is tapped before the panel closes.
+		if (IsInvoking ("RewardPanelClose2")) return;
 		PlayerPrefs.SetInt ("coins", PlayerPrefs.GetInt ("coins") + CompleteMissionAnimatedScore.instance.TotalReward);
 		Invoke ("RewardPanelClose2", 0.2f);
 	}

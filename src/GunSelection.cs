@@ -180,15 +180,15 @@ public class GunSelection : MonoBehaviour
             // least three entries.
             if (PlayerPrefs.GetInt("GunScope1") == 0)   // Scope falling out from gun
             {
-                // Index 2 is never switched off by the 0 and 1 branches, so once it has been shown
-                // it stays visible alongside the part chosen later.
                 Gun1Scopes[0].SetActive(true);
                 Gun1Scopes[1].SetActive(false);
+                Gun1Scopes[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunScope1") == 1)
             {
                 Gun1Scopes[0].SetActive(false);
                 Gun1Scopes[1].SetActive(true);
+                Gun1Scopes[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunScope1") == 2)
             {
@@ -201,11 +201,13 @@ public class GunSelection : MonoBehaviour
             {
                 Gun1Muzzles[0].SetActive(true);
                 Gun1Muzzles[1].SetActive(false);
+                Gun1Muzzles[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunMuzzle1") == 1)
             {
                 Gun1Muzzles[0].SetActive(false);
                 Gun1Muzzles[1].SetActive(true);
+                Gun1Muzzles[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunMuzzle1") == 2)
             {
@@ -218,11 +220,13 @@ public class GunSelection : MonoBehaviour
             {
                 Gun1Magazines[0].SetActive(true);
                 Gun1Magazines[1].SetActive(false);
+                Gun1Magazines[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunMagazine1") == 1)
             {
                 Gun1Magazines[0].SetActive(false);
                 Gun1Magazines[1].SetActive(true);
+                Gun1Magazines[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunMagazine1") == 2)
             {
@@ -235,11 +239,13 @@ public class GunSelection : MonoBehaviour
             {
                 Gun1Ammos[0].SetActive(true);
                 Gun1Ammos[1].SetActive(false);
+                Gun1Ammos[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunAmmo1") == 1)
             {
                 Gun1Ammos[0].SetActive(false);
                 Gun1Ammos[1].SetActive(true);
+                Gun1Ammos[2].SetActive(false);
             }
             else if (PlayerPrefs.GetInt("GunAmmo1") == 2)
             {
@@ -367,6 +373,18 @@ public class GunSelection : MonoBehaviour
                 Damage.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.6f;
                 Damage.transform.GetChild(1).gameObject.GetComponent<Text>().text = "60%";
             }
+            else if (PlayerPrefs.GetInt("GunAmmo1") == 2)
+            {
+                Damage.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                Damage.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.6f;
+                Damage.transform.GetChild(1).gameObject.GetComponent<Text>().text = "60%";
+            }
+            else if (PlayerPrefs.GetInt("GunAmmo1") == 3)
+            {
+                Damage.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                Damage.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.6f;
+                Damage.transform.GetChild(1).gameObject.GetComponent<Text>().text = "90%";
+            }
             if (PlayerPrefs.GetInt("GunMuzzle1") == 0)
             {
                 Range.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
@@ -378,6 +396,18 @@ public class GunSelection : MonoBehaviour
                 Range.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
                 Range.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.5f;
                 Range.transform.GetChild(1).gameObject.GetComponent<Text>().text = "50 ft";
+            }
+            else if (PlayerPrefs.GetInt("GunMuzzle1") == 2)
+            {
+                Range.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                Range.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.5f;
+                Range.transform.GetChild(1).gameObject.GetComponent<Text>().text = "75 ft";
+            }
+            else if (PlayerPrefs.GetInt("GunMuzzle1") == 3)
+            {
+                Range.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                Range.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.5f;
+                Range.transform.GetChild(1).gameObject.GetComponent<Text>().text = "90 ft";
             }
             if (PlayerPrefs.GetInt("GunScope1") == 0)
             {
@@ -391,6 +421,18 @@ public class GunSelection : MonoBehaviour
                 MaxZoom.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.3f;
                 MaxZoom.transform.GetChild(1).gameObject.GetComponent<Text>().text = "3x";
             }
+            else if (PlayerPrefs.GetInt("GunScope1") == 2)
+            {
+                MaxZoom.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                MaxZoom.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.3f;
+                MaxZoom.transform.GetChild(1).gameObject.GetComponent<Text>().text = "4x";
+            }
+            else if (PlayerPrefs.GetInt("GunScope1") == 3)
+            {
+                MaxZoom.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                MaxZoom.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.3f;
+                MaxZoom.transform.GetChild(1).gameObject.GetComponent<Text>().text = "5x";
+            }
             if (PlayerPrefs.GetInt("GunMagazine1") == 0)
             {
                 Stability.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
@@ -402,6 +444,18 @@ public class GunSelection : MonoBehaviour
                 Stability.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
                 Stability.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.3f;
                 Stability.transform.GetChild(1).gameObject.GetComponent<Text>().text = "3";
+            }
+            else if (PlayerPrefs.GetInt("GunMagazine1") == 2)
+            {
+                Stability.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                Stability.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.3f;
+                Stability.transform.GetChild(1).gameObject.GetComponent<Text>().text = "4";
+            }
+            else if (PlayerPrefs.GetInt("GunMagazine1") == 3)
+            {
+                Stability.transform.GetChild(0).GetChild(0).gameObject.GetComponent<Image>().fillAmount = 1.0f;
+                Stability.transform.GetChild(0).GetChild(1).gameObject.GetComponent<Image>().fillAmount = 0.3f;
+                Stability.transform.GetChild(1).gameObject.GetComponent<Text>().text = "4";
             }
         }
         // The other guns have fixed stats that do not depend on saved parts. Example: the second

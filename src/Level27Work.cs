@@ -16,10 +16,11 @@ public class Level27Work : MonoBehaviour {
 	void Update () {
 
         // The first check runs only while Black is alive and two enemies remain; the second runs
-        // once Black is gone and one remains. Each flag lets its check fire only once.
+        // once Black is gone and one remains. Either one sets the surviving shirt firing, once.
         if (Black && flag1 && EnemyCounter.instance.TotalEnemies == 2)
         {
             flag1 = false;
+            flag2 = false;
             Invoke("DoAnimation",1);
         }
 		

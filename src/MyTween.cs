@@ -7,15 +7,16 @@ public class MyTween : MonoBehaviour {
 
 	private Vector3 velocity = Vector3.zero;
 	void Start () {
+		transform.position = from;
 		Go ();
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		
+		Go ();
 	}
 	public void Go(){
-		// Runs once from Start, so the object moves only a single damped step from from toward to.
-		transform.position = Vector3.SmoothDamp (from, to, ref velocity, 0.3f);
+		// One damped step a frame from where the object stands toward to, at most speed a second.
+		transform.position = Vector3.SmoothDamp (transform.position, to, ref velocity, 0.3f, speed);
 	}
 }

@@ -1612,10 +1612,11 @@ public class UpgradationOfGuns : MonoBehaviour
     /// <summary>
     /// Records which part variant is equipped on the active gun, as codes of the form
     /// "gun.part.variant". Gun is the Guns index plus one. Part is 1 for scope, 2 for muzzle, 3 for
-    /// magazine and 4 for ammo. Variant is the preview index plus one. For example, magazine
-    /// preview 3 on the second gun, with its key at 1, gives "2.3.4". The checks run in order and
-    /// later ones overwrite earlier ones, so if more than one preview of a part is active, the
-    /// highest index wins. Where a check fails, the code falls back to the base variant ".1". If no
+    /// magazine and 4 for ammo. Variant is the preview index plus one, recorded when the part's
+    /// saved level (GunScope1, GunMuzzle1, GunMagazine1, GunAmmo1) equals that index. For example,
+    /// magazine preview 3 on the second gun, with GunMagazine1 at 3, gives "2.3.4". The checks run
+    /// in order and later ones overwrite earlier ones, so if more than one preview of a part is
+    /// active, the highest index wins. Where a check fails, the code falls back to the base variant ".1". If no
     /// preview of a part is active, its code keeps its previous value.
     /// </summary>
     public void MyFun()
@@ -1635,7 +1636,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyScope = "1.1.1";
             }
-            if (Gun1Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope2") == 1)
+            if (Gun1Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 2)
             {
                 DummyScope = "1.1.3";
             }
@@ -1643,7 +1644,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyScope = "1.1.1";
             }
-            if (Gun1Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope3") == 1)
+            if (Gun1Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 3)
             {
                 DummyScope = "1.1.4";
             }
@@ -1658,7 +1659,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "1.2.1";
             }
-            if (Gun1Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
+            if (Gun1Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
             {
                 DummyMuzzle = "1.2.2";
             }
@@ -1666,7 +1667,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "1.2.1";
             }
-            if (Gun1Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle2") == 1)
+            if (Gun1Muzzles[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 2)
             {
                 DummyMuzzle = "1.2.3";
             }
@@ -1674,7 +1675,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "1.2.1";
             }
-            if (Gun1Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle3") == 1)
+            if (Gun1Muzzles[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 3)
             {
                 DummyMuzzle = "1.2.4";
             }
@@ -1699,7 +1700,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "1.3.1";
             }
-            if (Gun1Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine2") == 1)
+            if (Gun1Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 2)
             {
                 DummyMagazine = "1.3.3";
             }
@@ -1707,7 +1708,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "1.3.1";
             }
-            if (Gun1Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine3") == 1)
+            if (Gun1Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 3)
             {
                 DummyMagazine = "1.3.4";
             }
@@ -1731,7 +1732,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "1.4.1";
             }
-            if (Gun1Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo2") == 1)
+            if (Gun1Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 2)
             {
                 DummyAmmo = "1.4.3";
             }
@@ -1739,7 +1740,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "1.4.1";
             }
-            if (Gun1Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo3") == 1)
+            if (Gun1Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 3)
             {
                 DummyAmmo = "1.4.4";
             }
@@ -1766,19 +1767,19 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyScope = "2.1.1";
             }
-            if (Gun2Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope2") == 1)
+            if (Gun2Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 2)
             {
                 DummyScope = "2.1.3";
             }
-            else if (Gun2Scopes[1].activeInHierarchy)
+            else if (Gun2Scopes[2].activeInHierarchy)
             {
                 DummyScope = "2.1.1";
             }
-            if (Gun2Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope3") == 1)
+            if (Gun2Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 3)
             {
                 DummyScope = "2.1.4";
             }
-            else if (Gun2Scopes[1].activeInHierarchy)
+            else if (Gun2Scopes[3].activeInHierarchy)
             {
                 DummyScope = "2.1.1";
             }
@@ -1789,15 +1790,15 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "2.2.1";
             }
-            if (Gun2Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
+            if (Gun2Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
             {
-                DummyMuzzle = "1.2.2";
+                DummyMuzzle = "2.2.2";
             }
-            else if (Gun1Muzzles[1].activeInHierarchy)
+            else if (Gun2Muzzles[1].activeInHierarchy)
             {
                 DummyMuzzle = "2.2.1";
             }
-            if (Gun2Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle2") == 1)
+            if (Gun2Muzzles[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 2)
             {
                 DummyMuzzle = "2.2.3";
             }
@@ -1805,7 +1806,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "2.2.1";
             }
-            if (Gun2Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle3") == 1)
+            if (Gun2Muzzles[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 3)
             {
                 DummyMuzzle = "2.2.4";
             }
@@ -1828,7 +1829,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "2.3.1";
             }
-            if (Gun2Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine2") == 1)
+            if (Gun2Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 2)
             {
                 DummyMagazine = "2.3.3";
             }
@@ -1836,7 +1837,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "2.3.1";
             }
-            if (Gun2Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine3") == 1)
+            if (Gun2Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 3)
             {
                 DummyMagazine = "2.3.4";
             }
@@ -1859,7 +1860,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "2.4.1";
             }
-            if (Gun2Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo2") == 1)
+            if (Gun2Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 2)
             {
                 DummyAmmo = "2.4.3";
             }
@@ -1867,7 +1868,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "2.4.1";
             }
-            if (Gun2Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo3") == 1)
+            if (Gun2Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 3)
             {
                 DummyAmmo = "2.4.4";
             }
@@ -1893,19 +1894,19 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyScope = "3.1.1";
             }
-            if (Gun3Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope2") == 1)
+            if (Gun3Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 2)
             {
                 DummyScope = "3.1.3";
             }
-            else if (Gun3Scopes[1].activeInHierarchy)
+            else if (Gun3Scopes[2].activeInHierarchy)
             {
                 DummyScope = "3.1.1";
             }
-            if (Gun3Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope3") == 1)
+            if (Gun3Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 3)
             {
                 DummyScope = "3.1.4";
             }
-            else if (Gun3Scopes[1].activeInHierarchy)
+            else if (Gun3Scopes[3].activeInHierarchy)
             {
                 DummyScope = "3.1.1";
             }
@@ -1917,7 +1918,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "3.2.1";
             }
-            if (Gun3Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
+            if (Gun3Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
             {
                 DummyMuzzle = "3.2.2";
             }
@@ -1925,7 +1926,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "3.2.1";
             }
-            if (Gun3Muzzles[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle2") == 1)
+            if (Gun3Muzzles[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 2)
             {
                 DummyMuzzle = "3.2.3";
             }
@@ -1933,11 +1934,11 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "3.2.1";
             }
-            if (Gun3Muzzles[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle3") == 1)
+            if (Gun3Muzzles[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 3)
             {
                 DummyMuzzle = "3.2.4";
             }
-            else if (Gun2Muzzles[3].activeInHierarchy)
+            else if (Gun3Muzzles[3].activeInHierarchy)
             {
                 DummyMuzzle = "3.2.1";
             }
@@ -1956,7 +1957,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "3.3.1";
             }
-            if (Gun3Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine2") == 1)
+            if (Gun3Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 2)
             {
                 DummyMagazine = "3.3.3";
             }
@@ -1964,7 +1965,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "3.3.1";
             }
-            if (Gun3Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine3") == 1)
+            if (Gun3Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 3)
             {
                 DummyMagazine = "3.3.4";
             }
@@ -1987,7 +1988,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "3.4.1";
             }
-            if (Gun3Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo2") == 1)
+            if (Gun3Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 2)
             {
                 DummyAmmo = "3.4.3";
             }
@@ -1995,7 +1996,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "3.4.1";
             }
-            if (Gun3Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo3") == 1)
+            if (Gun3Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 3)
             {
                 DummyAmmo = "3.4.4";
             }
@@ -2021,19 +2022,19 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyScope = "4.1.1";
             }
-            if (Gun4Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope2") == 1)
+            if (Gun4Scopes[2].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 2)
             {
                 DummyScope = "4.1.3";
             }
-            else if (Gun4Scopes[1].activeInHierarchy)
+            else if (Gun4Scopes[2].activeInHierarchy)
             {
                 DummyScope = "4.1.1";
             }
-            if (Gun4Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope3") == 1)
+            if (Gun4Scopes[3].activeInHierarchy && PlayerPrefs.GetInt("GunScope1") == 3)
             {
                 DummyScope = "4.1.4";
             }
-            else if (Gun4Scopes[1].activeInHierarchy)
+            else if (Gun4Scopes[3].activeInHierarchy)
             {
                 DummyScope = "4.1.1";
             }
@@ -2044,7 +2045,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "4.2.1";
             }
-            if (Gun4Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
+            if (Gun4Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 1)
             {
                 DummyMuzzle = "4.2.2";
             }
@@ -2052,7 +2053,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "4.2.1";
             }
-            if (Gun4Muzzles[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle2") == 1)
+            if (Gun4Muzzles[2].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 2)
             {
                 DummyMuzzle = "4.2.3";
             }
@@ -2060,7 +2061,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMuzzle = "4.2.1";
             }
-            if (Gun4Muzzles[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle3") == 1)
+            if (Gun4Muzzles[3].activeInHierarchy && PlayerPrefs.GetInt("GunMuzzle1") == 3)
             {
                 DummyMuzzle = "4.2.4";
             }
@@ -2084,7 +2085,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "4.3.1";
             }
-            if (Gun4Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine2") == 1)
+            if (Gun4Magazines[2].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 2)
             {
                 DummyMagazine = "4.3.3";
             }
@@ -2092,7 +2093,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyMagazine = "4.3.1";
             }
-            if (Gun4Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine3") == 1)
+            if (Gun4Magazines[3].activeInHierarchy && PlayerPrefs.GetInt("GunMagazine1") == 3)
             {
                 DummyMagazine = "4.3.4";
             }
@@ -2111,12 +2112,12 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "4.4.2";
             }
-            else if (Gun2Ammos[1].activeInHierarchy)
+            else if (Gun4Ammos[1].activeInHierarchy)
             {
                 DummyAmmo = "4.4.1";
             }
 
-            if (Gun4Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo2") == 1)
+            if (Gun4Ammos[2].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 2)
             {
                 DummyAmmo = "4.4.3";
             }
@@ -2124,7 +2125,7 @@ public class UpgradationOfGuns : MonoBehaviour
             {
                 DummyAmmo = "4.4.1";
             }
-            if (Gun4Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo3") == 1)
+            if (Gun4Ammos[3].activeInHierarchy && PlayerPrefs.GetInt("GunAmmo1") == 3)
             {
                 DummyAmmo = "4.4.4";
             }

@@ -894,6 +894,8 @@ public class _ads_manager : MonoBehaviour
 
     private void OnApplicationQuit()
     {
+        // Killing the process skips the engine's own save, so the coins and purchases are written first.
+        PlayerPrefs.Save();
         System.Diagnostics.Process.GetCurrentProcess().Kill();
     }
 

@@ -192,7 +192,7 @@ public class bullet_follow_action : MonoBehaviour
 			gameObject.transform.GetChild (0).gameObject.GetComponent<MeshRenderer> ().enabled = false;
 			gameObject.transform.GetChild (0).GetChild (0).gameObject.GetComponent<MeshRenderer> ().enabled = false;
 			gameObject.transform.GetChild (0).GetChild (1).gameObject.SetActive (false);
-			gameObject.transform.GetChild (0).GetChild (1).gameObject.SetActive (false);
+			gameObject.transform.GetChild (1).gameObject.SetActive (false);
 			gameObject.transform.GetChild (0).gameObject.GetComponent<AudioSource> ().enabled = false;
 			// Disabling the collider stops it from producing further trigger events for this
 			// bullet, so the floor takes its 100 hp only once.

@@ -30,6 +30,13 @@ public class gunNewBehaviourScript : MonoBehaviour {
         }
 	}
 
+    // Deactivating the object ends a running Wait, so the next shot is armed here.
+    void OnDisable()
+    {
+        StopCoroutine("Wait");
+        fire = true;
+    }
+
     IEnumerator Wait()
     {
         Debug.Log("wait");

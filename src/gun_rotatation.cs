@@ -26,7 +26,7 @@ public class gun_rotatation : MonoBehaviour {
         if (ControlFreak2.CF2Input.GetButton("Fire1"))
         {
             this.transform.Rotate(new Vector3(0, moveHorizontal, 0) * Time.deltaTime * speed);
-            rotSpeed = -ControlFreak2.CF2Input.GetAxis("Mouse X") * Time.deltaTime * speed;
+            rotSpeed = moveHorizontal * Time.deltaTime * speed;
         }
         else
         {

@@ -30,7 +30,7 @@ public class gun_upgrade : MonoBehaviour {
 	public Text Name;
 	public static bool temp=false;
 	void Start(){
-		IDi = 0;
+		IDi = PlayerPrefs.GetInt("gun");
 		temp = false;
 		// Gun 0 is re-marked as bought on every Start, so the first rifle never shows a buy
 		// button.
@@ -79,20 +79,19 @@ public class gun_upgrade : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Every iteration writes the same button and label, so after the loop they reflect the last
-	/// gun index whose flag is 0 or 1. The price shown is always that of the stored gun.
+	/// The buy button, upgrade button and price follow the stored gun's purchase flag.
 	/// </summary>
 	public void check_Gun_purchase()
 	{
 		for(int i=0;i<guns.Length;i++)
 		{
-			if(PlayerPrefs.GetInt("gun_purchase_" + i.ToString())==0)
+			if(PlayerPrefs.GetInt("gun_purchase_" + PlayerPrefs.GetInt("gun").ToString())==0)
 			{
 				GameObject.FindGameObjectWithTag ("upgrade").GetComponent<Button> ().interactable = false;
 				buy_btn.SetActive (true);
 				buy_btn.transform.GetChild (0).gameObject.GetComponent<Text> ().text = ""+PlayerPrefs.GetInt ("Gun_money_" + PlayerPrefs.GetInt ("gun").ToString ());
 			}
-			else if(PlayerPrefs.GetInt("gun_purchase_" + i.ToString())==1)
+			else if(PlayerPrefs.GetInt("gun_purchase_" + PlayerPrefs.GetInt("gun").ToString())==1)
 			{
 				GameObject.FindGameObjectWithTag ("upgrade").GetComponent<Button> ().interactable = true;
 				buy_btn.SetActive (false);
@@ -161,7 +160,8 @@ public class gun_upgrade : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// Stops at gun 0, but the buy button and upgrade button are refreshed even when nothing moved.
+	/// Stops at gun 0, but the buy button and upgrade button are refreshed even when nothing moved;
+	/// the stat bars follow the gun shown.
 	/// Escape also calls this.
 	/// </summary>
 	public void Left_gun(){
@@ -174,6 +174,7 @@ public class gun_upgrade : MonoBehaviour {
 			// The previous gun was just disabled, so the tag search now finds the new one.
 			gunn = GameObject.FindGameObjectWithTag ("gun_in");
 			Get_gun_refrences ();	
+			All_Upgrade_bars ();
 		}
 		if(PlayerPrefs.GetInt("gun_purchase_" + IDi.ToString())==0)
 		{
@@ -242,6 +243,7 @@ public class gun_upgrade : MonoBehaviour {
 			guns [PlayerPrefs.GetInt ("gun")].SetActive (true);
 			gunn = GameObject.FindGameObjectWithTag ("gun_in");
 			Get_gun_refrences ();	
+			All_Upgrade_bars ();
 		}
 		if(PlayerPrefs.GetInt("gun_purchase_" + IDi.ToString())==0)
 		{
@@ -257,7 +259,7 @@ public class gun_upgrade : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only indices below the new IDii are hidden. Higher ones keep their state.
+	/// Hides every part of the kind, then shows the next one.
 	/// </summary>
 	public void Right_Parts()
 	{
@@ -265,7 +267,7 @@ public class gun_upgrade : MonoBehaviour {
 		// Left_Parts lowers it.
 		if(IDii < (parts_count-1)){
 			IDii++;
-			for (int i = 0; i < IDii; i++) {
+			for (int i = 0; i < parts_count; i++) {
 				if(follow_camera.scope_bool){
 					scope [i].gameObject.SetActive (false);
 				}
@@ -325,12 +327,13 @@ public class gun_upgrade : MonoBehaviour {
 	}
 	/// <summary>
 	/// Price and purchase flag both use the stored gun index. Coins equal to the price are enough,
-	/// e.g. 2500 coins on gun 1 leaves 500. The coins label is not refreshed here.
+	/// e.g. 2500 coins on gun 1 leaves 500, which the coins label then shows.
 	/// </summary>
 	public void Buy_Gun()
 	{
 		if (PlayerPrefs.GetInt ("coins") >= PlayerPrefs.GetInt ("Gun_money_" + PlayerPrefs.GetInt ("gun").ToString ())) {
 			PlayerPrefs.SetInt("coins",(PlayerPrefs.GetInt("coins")-PlayerPrefs.GetInt ("Gun_money_" + PlayerPrefs.GetInt ("gun").ToString ())));
+			GameObject.FindGameObjectWithTag("coins_text").GetComponent<Text>().text = PlayerPrefs.GetInt("coins").ToString();
 			GameObject.FindGameObjectWithTag ("upgrade").GetComponent<Button> ().interactable = true;
 			buy_btn.SetActive (false);
 			PlayerPrefs.SetInt ("gun_purchase_" + PlayerPrefs.GetInt ("gun").ToString (), 1);

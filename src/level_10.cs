@@ -9,6 +9,7 @@ public class level_10 : MonoBehaviour
 	public GameObject building_1, building_2;
 	public AudioSource auds;
 	public GameObject cam;
+	bool blasted;
     // Start is called before the first frame update
     void Start()
     {
@@ -31,8 +32,10 @@ public class level_10 : MonoBehaviour
 
      void OnTriggerEnter(Collider col)
     {
-        if(col.gameObject.tag == "Player") {
-        	// The coroutine is started by name, so this string must match the method name.
+        if(col.gameObject.tag == "Player" && !blasted) {
+        	// The coroutine is started by name, so this string must match the method name. The
+        	// building blows up once.
+        	blasted = true;
         	StartCoroutine("blast");
         }
     }

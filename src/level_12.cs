@@ -56,8 +56,8 @@ public class level_12 : MonoBehaviour {
 								}
 						}
 				}
-				// Starts at 1, so losing civil[0] never fails the level here.
-				for (int i = 1; i < civil.Length; i++) {
+				// Losing any civilian fails the level.
+				for (int i = 0; i < civil.Length; i++) {
 						if (civil [i] == null) {
 								if (!temp) {
 										temp = true;
@@ -90,6 +90,8 @@ public class level_12 : MonoBehaviour {
 	{
 		yield return new WaitForSeconds (3f);
 		for (int i =0; i < civil.Length; i++) {
+			// A civilian already shot stays where he fell.
+			if (!civil[i]) continue;
 			// civil_ragdols must be index-aligned with civil and at least as long. Each ragdoll
 			// takes the civilian's pose before the original is hidden.
 			Instantiate(civil_ragdols[i],civil[i].transform.position,civil[i].transform.rotation);

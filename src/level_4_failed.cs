@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Writes "complete" to level_failed_complete when civil_enemy is destroyed, or "failed" when any
-/// civil from index 1 on is destroyed. The first result wins, and check stops later checks.
+/// civil is destroyed. The first result wins, and check stops later checks.
 /// </summary>
 public class level_4_failed : MonoBehaviour
 {
@@ -47,8 +47,7 @@ public class level_4_failed : MonoBehaviour
                 PlayerPrefs.SetString("level_failed_complete", "complete");
             }
 
-            // Starts at 1, so losing civil[0] never fails the level.
-            for (int i = 1; i < civil.Length; i++)
+            for (int i = 0; i < civil.Length; i++)
             {
                 if (civil[i] == null && temp == false)
                 {
@@ -80,6 +79,8 @@ public class level_4_failed : MonoBehaviour
         yield return new WaitForSeconds(3f);
         for(int i = 0; i < civil.Length; i++)
         {
+            // A civilian already shot stays where he fell.
+            if (!civil[i]) continue;
             // Enabled before SetDestination, which needs an active agent.
             civil[i].GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = true;
             civil[i].GetComponent<EvacuationAI1>().enabled = true;
@@ -93,6 +94,8 @@ public class level_4_failed : MonoBehaviour
     IEnumerator wait_1()
     {
         yield return new WaitForSeconds(5f);
+        // Shot in the meantime, he has nowhere to run.
+        if (!civil_enemy) yield break;
         civil_enemy.GetComponent<Animator>().SetTrigger("turn_run_0");
         civil_enemy.GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = true;
         civil_enemy.GetComponent<EvacuationAI>().agent.SetDestination(goal_1.transform.position);

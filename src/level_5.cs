@@ -69,10 +69,12 @@ public class level_5 : MonoBehaviour
 		jsScript2.agent.Resume();
  
 		animate[0].SetBool("waitshift", false); 
+		animate[1].SetBool("waitshift", false); 
 		
 		animate[0].SetBool("hand_shake", false); 
 		animate[0].SetBool("shaking_hands_done", true); 
 		animate[1].SetBool("hand_shake", false); 
+		animate[1].SetBool("shaking_hands_done", true); 
 		    		// Hand-over: the first briefcase is hidden and the second shown, and the
 		    		// active goal moves from goal[0] to goal[1].
 		    		brief_case[0].SetActive(false);

@@ -872,7 +872,7 @@ public class mission_briefing_script : MonoBehaviour {
 
 
 		if (PlayerPrefs.GetInt ("level_num1") == 35) {
-			pathruns35.SetActive (false);
+			pathruns35.SetActive (true);
 			initial_failure_time_script_lvl36.GetComponent <Level36Work>().enabled = true;
 
 			for(int i = 0; i < humanslvl35 .Length ; i++){

@@ -48,7 +48,6 @@ public class start_game_new : MonoBehaviour {
     void Start()
     {
 
-        PlayerPrefs.SetInt("coins", 100000); 
         // "gif" is 0 until this block runs once, so the reward panel and the 1000-coin balance
         // appear on first launch only.
         if (PlayerPrefs.GetInt("gif") == 0)

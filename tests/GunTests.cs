@@ -75,6 +75,7 @@ public class GunTests : Host
     public void TheGunScreenWalksThroughFourGunsAndShowsTheSavedStats()
     {
         PlayerPrefs.SetInt("GunMuzzle1", 1);
+        PlayerPrefs.SetInt("GunScope1", 2);
         var menu = Menu();
         menu.Play();
         var selection = menu.GunSelection.GetComponent<GunSelection>();
@@ -96,19 +97,30 @@ public class GunTests : Host
         Assert.False(selection.EquipButton.activeSelf);
         Assert.Same(selection.Guns[3].transform.GetChild(0), camera.target);
         Assert.Equal(camera.target.position + camera.offset, camera.transform.position);
+        // Back on the first gun, its bars show its own saved scope again.
+        for (int i = 0; i < 3; i++) selection.Left();
+        Engine.Step();
+        Assert.Equal("4x", selection.MaxZoom.transform.GetChild(1).GetComponent<Text>().text);
         AssertNoErrors();
     }
 
+    // Each row buys a part on one of the guns (0 to 3), which the player owns.
     [Theory]
-    [InlineData("Scope", 1, 4000, "GunScope1")]
-    [InlineData("Muzzle", 2, 14000, "GunMuzzle1")]
-    [InlineData("Magazine", 3, 15000, "GunMagazine1")]
-    [InlineData("Ammo", 1, 8000, "GunAmmo1")]
-    public void BuyingAPartTakesItsPriceAndStoresIt(string part, int option, int price, string key)
+    [InlineData("Scope", 1, 4000, "GunScope1", 0)]
+    [InlineData("Muzzle", 2, 14000, "GunMuzzle1", 0)]
+    [InlineData("Magazine", 3, 15000, "GunMagazine1", 0)]
+    [InlineData("Ammo", 1, 8000, "GunAmmo1", 0)]
+    [InlineData("Scope", 1, 4000, "GunScope1", 1)]
+    [InlineData("Muzzle", 1, 7000, "GunMuzzle1", 1)]
+    [InlineData("Muzzle", 1, 7000, "GunMuzzle1", 2)]
+    [InlineData("Muzzle", 1, 7000, "GunMuzzle1", 3)]
+    public void BuyingAPartTakesItsPriceAndStoresIt(string part, int option, int price, string key, int gun)
     {
+        PlayerPrefs.SetInt("Gun" + (gun + 1), 1);
         var menu = Menu(coins: 30000);
         var upgrade = menu.GetComponent<UpgradationOfGuns>();
         menu.Play();
+        for (int i = 0; i < gun; i++) menu.GunSelection.GetComponent<GunSelection>().Right();
         Engine.Step();
         upgrade.UpgradeButtonWork();
         typeof(UpgradationOfGuns).GetMethod(part + "Open").Invoke(upgrade, null);
@@ -122,6 +134,9 @@ public class GunTests : Host
         Assert.Equal(part != "Scope", MyLevelSelection.instance.HighlightedScope.activeSelf);
 
         upgrade.Equip();
+        // Equip records the part bought as gun.part.option, each counted from 1.
+        int kind = System.Array.IndexOf(new[] { "Scope", "Muzzle", "Magazine", "Ammo" }, part) + 1;
+        Assert.Equal((gun + 1) + "." + kind + "." + (option + 1), typeof(UpgradationOfGuns).GetField("Dummy" + part).GetValue(null));
         Assert.Equal("GunSelection", menu.BackString);
         Assert.True(menu.GunSelection.activeSelf);
         Assert.False(menu.GunUpgradation.activeSelf);

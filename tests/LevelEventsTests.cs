@@ -98,6 +98,37 @@ public class LevelEventsTests : Host
     }
 
     [Fact]
+    public void Level27sLastShirtShootsThePlayerOnceAShirtAndThenBlackAreDown()
+    {
+        StartLevel(26);
+        var work = Find<Level27Work>();
+        Engine.Run(2f);
+        var grey = Person("Grey Shirt");
+        AimAndFire(grey.transform.position);
+        RunUntil(() => !grey, 3f);
+        var black = Person("Black");
+        AimAndFire(black.transform.position);
+        RunUntil(() => !black, 3f);
+        Engine.Run(2f);
+        Assert.True(Person("Blue Shirt").GetComponent<Animator>().GetBool("Shoot"));
+        // One shot of 15 every 1.2 s.
+        float health = work.PlayerHealth;
+        Engine.Run(2.4f);
+        Assert.Equal(health - 30, work.PlayerHealth);
+        AssertNoErrors();
+    }
+
+    [Fact]
+    public void Level36sPathIsOnOnceTheBriefingIsDismissed()
+    {
+        PlayLevel(35);
+        Engine.Run(2.5f);
+        DismissTheBriefing();
+        Assert.True(mission_briefing_script.instance.pathruns35.activeSelf);
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void Level19sTargetWalksToHisMarkWhereTheManBesideHimStops()
     {
         StartLevel(18);

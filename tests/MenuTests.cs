@@ -237,6 +237,13 @@ public class MenuTests : Host
         Assert.Equal("Mission <color=#FF0000>5</color> statement.", Object.FindObjectOfType<AnimatedText1>().text_short_desp.text);
         Assert.Equal("Mission <color=#FF0000>7</color> statement.", Object.FindObjectOfType<AnimatedText2>().text_short_desp.text);
         Assert.StartsWith("Stop the serial killer wearing a <color=#FF0000>g</color>", Object.FindObjectOfType<AnimatedText3>().text_desp.text);
+
+        // A level's statement typed again, then skipped: it stands whole, and the typing stops there.
+        typed.mission_heading(2);
+        Engine.Run(0.1f);
+        typed.textcall();
+        Engine.Run(1f);
+        Assert.Equal(typed.MissionStateMent[2], typed.TextArea.text);
         AssertNoErrors();
     }
 

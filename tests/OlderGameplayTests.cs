@@ -77,6 +77,25 @@ public class OlderGameplayTests : Host
     }
 
     [Fact]
+    public void ACivilianShotAsHeIsAlertedOrBeforeStaysWhereHeFell()
+    {
+        foreach (bool alertedFirst in new[] { true, false })
+        {
+            Level(1);
+            var civilian = Object.FindObjectOfType<Civilian>();
+            if (alertedFirst) civilian.AlertEnemy();
+            Engine.Run(0.5f);
+            civilian.EnemyHit();
+            var fell = civilian.transform.position;
+            civilian.AlertEnemy();
+            Engine.Run(2f);
+            Assert.False(civilian.GetComponent<NavMeshAgent>().enabled);
+            Assert.Equal(fell, civilian.transform.position);
+        }
+        AssertNoErrors();
+    }
+
+    [Fact]
     public void AnAlertedSoldierChasesFromAfarAndStandsToFireWhenClose()
     {
         Level(1);
@@ -165,6 +184,13 @@ public class OlderGameplayTests : Host
         var shells = Object.FindObjectsOfType<Rigidbody>().Where(r => r.name == "shell(Clone)").ToArray();
         Assert.Equal(2, shells.Length);
         Assert.All(shells, s => Assert.True(s.velocity.x > 19f && System.Math.Abs(s.velocity.z) < 0.01f));
+
+        // Switched off while it waits to fire, it fires again once it is back.
+        Engine.Run(0.5f);
+        gun.gameObject.SetActive(false);
+        gun.gameObject.SetActive(true);
+        Engine.Run(1.6f);
+        Assert.True(Object.FindObjectsOfType<Rigidbody>().Count(r => r.name == "shell(Clone)") > 2);
         AssertNoErrors();
     }
 }

@@ -35,6 +35,8 @@ public class OlderMenuTests : Host
         Engine.Step();
         Assert.True(menu.Gun_upgrade.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("gun"));
+        Engine.Step();
+        Assert.Equal("KM50", Object.FindObjectOfType<gun_upgrade>().Name.text);
         menu.Back();
         Assert.True(menu.main_screen.activeSelf);
         menu.Back();
@@ -105,6 +107,7 @@ public class OlderMenuTests : Host
         shop.Right_gun();
         Assert.Equal(1, PlayerPrefs.GetInt("gun"));
         Assert.True(shop.guns[1].activeSelf);
+        Assert.Equal("73%", shop.Damage.transform.GetChild(4).GetComponent<Text>().text);
         Assert.False(upgrade.interactable);
         Assert.Equal("2000", shop.buy_btn.transform.GetChild(0).GetComponent<Text>().text);
         shop.Buy_Gun();
@@ -130,6 +133,10 @@ public class OlderMenuTests : Host
         shop.Left_Parts();
         Assert.True(scope.GetChild(0).gameObject.activeSelf);
         Assert.False(scope.GetChild(1).gameObject.activeSelf);
+
+        // Back on the start screen later, the coins are what the player left.
+        Open();
+        Assert.Equal(500, PlayerPrefs.GetInt("coins"));
         AssertNoErrors();
     }
 }

@@ -225,6 +225,7 @@ namespace UnityEngine
             invokes.Add(new Invocation { target = b, name = name, due = Time.time + time, repeat = repeat });
         }
         internal static void CancelInvokes(MonoBehaviour b, string name) => invokes.RemoveAll(i => i.target == (object)b && (name == null || i.name == name));
+        internal static bool Invoking(MonoBehaviour b, string name) => invokes.Exists(i => i.target == (object)b && i.name == name);
 
         static void RunInvokes()
         {

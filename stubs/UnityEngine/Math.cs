@@ -57,8 +57,10 @@ namespace UnityEngine
             float m = d.magnitude;
             return m <= maxDistanceDelta || m == 0 ? target : current + d / m * maxDistanceDelta;
         }
-        public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime)
+        public static Vector3 SmoothDamp(Vector3 current, Vector3 target, ref Vector3 currentVelocity, float smoothTime, float maxSpeed = float.PositiveInfinity)
         {
+            // As in Unity, the gap taken into account is at most maxSpeed * smoothTime.
+            target = MoveTowards(current, target, maxSpeed * smoothTime);
             var result = new Vector3(
                 Mathf.SmoothDamp(current.x, target.x, ref currentVelocity.x, smoothTime),
                 Mathf.SmoothDamp(current.y, target.y, ref currentVelocity.y, smoothTime),

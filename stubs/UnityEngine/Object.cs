@@ -119,6 +119,7 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Engine.AddInvoke(this, methodName, time, repeatRate);
         public void CancelInvoke() => Engine.CancelInvokes(this, null);
         public void CancelInvoke(string methodName) => Engine.CancelInvokes(this, methodName);
+        public bool IsInvoking(string methodName) => Engine.Invoking(this, methodName);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine, null);
         public Coroutine StartCoroutine(string methodName)
