@@ -973,7 +973,7 @@ public class UpgradationOfGuns : MonoBehaviour
         Instantiate(ClickSound);
         if (Dummy == "Scope")
         {
-            if (Gun1Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 4000)
+            if (Gun1Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= ScopePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -983,7 +983,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun2Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 4000)
+            if (Gun2Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= ScopePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -994,7 +994,7 @@ public class UpgradationOfGuns : MonoBehaviour
 
 
 
-            if (Gun3Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 4000)
+            if (Gun3Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= ScopePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1004,7 +1004,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun4Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 4000)
+            if (Gun4Scopes[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= ScopePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1097,7 +1097,7 @@ public class UpgradationOfGuns : MonoBehaviour
         }
         if (Dummy == "Muzzle")
         {
-            if (Gun1Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 7000)
+            if (Gun1Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MuzzlePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1107,7 +1107,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun2Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 7000)
+            if (Gun2Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MuzzlePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1116,7 +1116,7 @@ public class UpgradationOfGuns : MonoBehaviour
                 SorryPanel.SetActive(true);
             }
 
-            if (Gun3Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 7000)
+            if (Gun3Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MuzzlePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1126,7 +1126,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun4Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 7000)
+            if (Gun4Muzzles[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MuzzlePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1217,7 +1217,7 @@ public class UpgradationOfGuns : MonoBehaviour
         }
         if (Dummy == "Magazine")
         {
-            if (Gun1Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 5000)
+            if (Gun1Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MagazinePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1227,7 +1227,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun2Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 5000)
+            if (Gun2Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MagazinePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1236,7 +1236,7 @@ public class UpgradationOfGuns : MonoBehaviour
                 SorryPanel.SetActive(true);
             }
 
-            if (Gun3Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 5000)
+            if (Gun3Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MagazinePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1246,7 +1246,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun4Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 5000)
+            if (Gun4Magazines[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= MagazinePrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1338,7 +1338,7 @@ public class UpgradationOfGuns : MonoBehaviour
         }
         if (Dummy == "Ammo")
         {
-            if (Gun1Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 8000)
+            if (Gun1Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= AmmoPrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1348,7 +1348,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun2Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 8000)
+            if (Gun2Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= AmmoPrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1358,7 +1358,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun3Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 8000)
+            if (Gun3Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= AmmoPrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1368,7 +1368,7 @@ public class UpgradationOfGuns : MonoBehaviour
             }
 
 
-            if (Gun4Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= 8000)
+            if (Gun4Ammos[1].activeInHierarchy && PlayerPrefs.GetInt("coins") >= AmmoPrice)
             {
                 ConfirmPanel.SetActive(true);
             }
@@ -1490,7 +1490,7 @@ public class UpgradationOfGuns : MonoBehaviour
             if (Gun1Scopes[1].activeInHierarchy || Gun2Scopes[1].activeInHierarchy || Gun3Scopes[1].activeInHierarchy || Gun4Scopes[1].activeInHierarchy)
             {
                 PlayerPrefs.SetInt("GunScope1", 1);
-                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - 4000);
+                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - ScopePrice);
             }
             if (Gun1Scopes[2].activeInHierarchy || Gun2Scopes[2].activeInHierarchy || Gun3Scopes[2].activeInHierarchy || Gun4Scopes[2].activeInHierarchy)
             {
@@ -1515,7 +1515,7 @@ public class UpgradationOfGuns : MonoBehaviour
             if (Gun1Muzzles[1].activeInHierarchy || Gun2Muzzles[1].activeInHierarchy || Gun3Muzzles[1].activeInHierarchy || Gun4Muzzles[1].activeInHierarchy)
             {
                 PlayerPrefs.SetInt("GunMuzzle1", 1);
-                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - 7000);
+                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - MuzzlePrice);
             }
             if (Gun1Muzzles[2].activeInHierarchy || Gun2Muzzles[2].activeInHierarchy || Gun3Muzzles[2].activeInHierarchy || Gun4Muzzles[2].activeInHierarchy)
             {
@@ -1538,7 +1538,7 @@ public class UpgradationOfGuns : MonoBehaviour
             if (Gun1Magazines[1].activeInHierarchy || Gun2Magazines[1].activeInHierarchy || Gun3Magazines[1].activeInHierarchy || Gun4Magazines[1].activeInHierarchy)
             {
                 PlayerPrefs.SetInt("GunMagazine1", 1);
-                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - 5000);
+                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - MagazinePrice);
             }
             if (Gun1Magazines[2].activeInHierarchy || Gun2Magazines[2].activeInHierarchy || Gun3Magazines[2].activeInHierarchy || Gun4Magazines[2].activeInHierarchy)
             {
@@ -1561,7 +1561,7 @@ public class UpgradationOfGuns : MonoBehaviour
             if (Gun1Ammos[1].activeInHierarchy || Gun2Ammos[1].activeInHierarchy || Gun3Ammos[1].activeInHierarchy || Gun4Ammos[1].activeInHierarchy)
             {
                 PlayerPrefs.SetInt("GunAmmo1", 1);
-                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - 8000);
+                PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") - AmmoPrice);
             }
             if (Gun1Ammos[2].activeInHierarchy || Gun2Ammos[2].activeInHierarchy || Gun3Ammos[2].activeInHierarchy || Gun4Ammos[2].activeInHierarchy)
             {
