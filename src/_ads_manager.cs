@@ -99,8 +99,7 @@ public class _ads_manager : MonoBehaviour
             // Called when the ad click caused the user to leave the application.
             rewardBasedVideo.OnAdLeavingApplication += HandleRewardBasedVideoLeftApplication;
 
-            bannerView = new BannerView();
-            bannerView._BannerView(_admob_Banner, AdSize.Banner, AdPosition.Top);
+            bannerView = new BannerView(_admob_Banner, AdSize.Banner, AdPosition.Top);
             bannerView.Hide();
             
                Instance.RequestInterstitial();
@@ -193,7 +192,7 @@ public class _ads_manager : MonoBehaviour
             { }
         }
     }
-    string zoniId = "rewardedVideo";
+    string zoneId = "rewardedVideo";
     //--------------------------------------------
     #region SHOW ADS
     //FOR COMPLETE PANEL
@@ -314,10 +313,10 @@ public class _ads_manager : MonoBehaviour
 
     public void _Show_unity_rewarded_Ad()
     {
-        if (Advertisement.IsReady(zoniId))
+        if (Advertisement.IsReady(zoneId))
         {
             var options = new ShowOptions { resultCallback = HandleShowResult };
-            Advertisement.Show(zoniId, options);
+            Advertisement.Show(zoneId, options);
 
         }
     }
@@ -472,10 +471,10 @@ public class _ads_manager : MonoBehaviour
         try
         {
 
-            if (Advertisement.IsReady(zoniId))
+            if (Advertisement.IsReady(zoneId))
             {
                 var options = new ShowOptions { resultCallback = HandleShowResult };
-                Advertisement.Show(zoniId, options);
+                Advertisement.Show(zoneId, options);
             }
             else
             if (rewardBasedVideo.IsLoaded())
@@ -534,7 +533,7 @@ public class _ads_manager : MonoBehaviour
                     bannerView.Hide();
                 }
                 
-                bannerView._BannerView(_admob_Banner, bannerType, pos);
+                bannerView = new BannerView(_admob_Banner, bannerType, pos);
                 bannerView.OnAdLoaded += HandleAdLoaded;
                 bannerView.OnAdFailedToLoad += HandleAdFailedToLoad;
                 bannerView.OnAdOpening += HandleAdOpened;
@@ -571,7 +570,7 @@ public class _ads_manager : MonoBehaviour
                         bannerView.Hide();
                         bannerView.Destroy();
                     }
-                    bannerView._BannerView(_admob_Banner, bannerType, pos);
+                    bannerView = new BannerView(_admob_Banner, bannerType, pos);
                     bannerView.OnAdLoaded += HandleAdLoaded;
                     bannerView.OnAdFailedToLoad += HandleAdFailedToLoad;
                     bannerView.OnAdOpening += HandleAdOpened;
@@ -873,7 +872,7 @@ public class _ads_manager : MonoBehaviour
     {
         try
         {
-            if (Advertisement.IsReady(zoniId) || rewardBasedVideo.IsLoaded())
+            if (Advertisement.IsReady(zoneId) || rewardBasedVideo.IsLoaded())
             {
 
                 is_any_rewarded_available_bool = true;
@@ -905,7 +904,7 @@ public class _ads_manager : MonoBehaviour
 
         try
         {
-            AudioSource[] audio_s = FindObjectsOfType(typeof(AudioSource)) as AudioSource[];
+            AudioSource[] audio_s = FindObjectsOfType<AudioSource>();
 
 
             if (!isFocus)

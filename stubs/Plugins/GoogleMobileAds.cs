@@ -41,11 +41,10 @@ namespace GoogleMobileAds.Api
         public bool Shown { get; private set; }
         public bool Destroyed { get; private set; }
 
-        // The project's ads plug-in creates a banner first and places it with _BannerView.
-        public void _BannerView(string adUnitId, AdSize size, AdPosition position)
+        public BannerView(string adUnitId, AdSize size, AdPosition position)
         {
             AdUnitId = adUnitId; Size = size; Position = position;
-            Shown = true; Destroyed = false;
+            Shown = true;
         }
         public void LoadAd(AdRequest request) => OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = "No network" });
         public void SetPosition(AdPosition position) => Position = position;
