@@ -108,8 +108,8 @@ public class GameStat : MonoBehaviour {
 		Check_LevelComplete_Analytics ();
 		if (flag)
 		{
-			NewSplashScript.a++;
-			NewSplashScript.b++;
+			NewSplashScript.result_count++;
+			NewSplashScript.win_count++;
 			flag = false;
 		}
 
@@ -148,7 +148,7 @@ public class GameStat : MonoBehaviour {
 	{
 		if (flag)
 		{
-			NewSplashScript.a++;
+			NewSplashScript.result_count++;
 			flag = false;
 		}
         int a = 0;
@@ -194,7 +194,7 @@ public class GameStat : MonoBehaviour {
 	{
 		if (flag)
 		{
-			NewSplashScript.a++;
+			NewSplashScript.result_count++;
 			flag = false;
 		}
         int a = 0;
@@ -239,7 +239,7 @@ public class GameStat : MonoBehaviour {
 		Check_LevelFail_Analytics ();
 		if (flag)
 		{
-			NewSplashScript.a++;
+			NewSplashScript.result_count++;
 			flag = false;
 		}
         if (PlayerPrefs.GetInt("level_num") != 5 && PlayerPrefs.GetInt("level_num") != 6 && PlayerPrefs.GetInt("level_num") != 14 && PlayerPrefs.GetInt("level_num") != 13)
@@ -296,7 +296,7 @@ public class GameStat : MonoBehaviour {
 		Check_LevelFail_Analytics ();
 		if (flag)
 		{
-			NewSplashScript.a++;
+			NewSplashScript.result_count++;
 			flag = false;
 		}
         FailReason.text = "You are dead";
@@ -337,7 +337,7 @@ public class GameStat : MonoBehaviour {
 		Check_LevelFail_Analytics ();
         if (flag)
         {
-            NewSplashScript.a++;
+            NewSplashScript.result_count++;
             flag = false;
         }
         FailReason.text = "Hostages are killed by the terrorists.";
@@ -378,7 +378,7 @@ public class GameStat : MonoBehaviour {
 		Check_LevelFail_Analytics ();
         if (flag)
         {
-            NewSplashScript.a++;
+            NewSplashScript.result_count++;
             flag = false;
         }
         FailReason.text = "Bomb is Planted on the building.";
@@ -453,10 +453,10 @@ public class GameStat : MonoBehaviour {
 
 	void AdFunComplete()
 	{
-		if (NewSplashScript.b == 3 && PlayerPrefs.GetInt ("FirstRate") == 0) {
+		if (NewSplashScript.win_count == 3 && PlayerPrefs.GetInt ("FirstRate") == 0) {
 			RateUsPanel.SetActive (true);
 			PlayerPrefs.SetInt ("FirstRate", 1);
-			NewSplashScript.b = 0;
+			NewSplashScript.win_count = 0;
 			try{
 				_ads_manager.Instance.hideBanner (false);
 			}
@@ -469,11 +469,11 @@ public class GameStat : MonoBehaviour {
 
 	void AdFunFail()
 	{
-		if (NewSplashScript.b == 3 && PlayerPrefs.GetInt("FirstRate") == 0)
+		if (NewSplashScript.win_count == 3 && PlayerPrefs.GetInt("FirstRate") == 0)
 			{
 				RateUsPanel.SetActive (true);
 				PlayerPrefs.SetInt ("FirstRate", 1);
-				NewSplashScript.b = 0;
+				NewSplashScript.win_count = 0;
 			try{
 				_ads_manager.Instance.hideBanner (false);
 			}

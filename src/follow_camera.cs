@@ -9,23 +9,23 @@ public class follow_camera : MonoBehaviour {
     private Transform target;
     public float smoothSpeed = 0.125f;
     public Vector3 offset;
-    public static bool stop_cam, temp,scope_bool,muzzle_bool,magazine_bool,ammo_bool,rot_gun;
-    Vector3 cam_pos1;
+    public static bool stop_cam, following,scope_bool,muzzle_bool,magazine_bool,ammo_bool,rot_gun;
+    Vector3 cam_pos;
     Vector3 gun_pos;
     Vector3 gun_rot;
-    Quaternion cam_pos2;
+    Quaternion cam_rot;
     void Start()
     {
         // The gun pose is captured one second after start. A follow call before then puts the gun
         // at a zero position and rotation.
         Invoke("wait", 1f);
-        cam_pos1 = transform.localPosition;
-        cam_pos2 = transform.localRotation;
+        cam_pos = transform.localPosition;
+        cam_rot = transform.localRotation;
         scope_bool = false;
         muzzle_bool = false;
         magazine_bool = false;
         ammo_bool = false;
-        temp = false;
+        following = false;
         rot_gun = true;
         stop_cam = false;
     }
@@ -43,7 +43,7 @@ public class follow_camera : MonoBehaviour {
 
     /// <summary>
     /// Each follow method resets the gun to its captured pose, sets only its own part flag, and
-    /// sets temp so FixedUpdate starts following.
+    /// sets following so FixedUpdate starts following.
     /// </summary>
     public void scope_follow()
     {
@@ -55,8 +55,8 @@ public class follow_camera : MonoBehaviour {
         muzzle_bool = false;
         magazine_bool = false;
         ammo_bool = false;
-        temp = true;
-        gun_upgrade.temp = false;
+        following = true;
+        gun_upgrade.parts_loaded = false;
     }
     public void muzzle_follow()
     {
@@ -68,8 +68,8 @@ public class follow_camera : MonoBehaviour {
         muzzle_bool = true;
         magazine_bool = false;
         ammo_bool = false;
-        temp = true;
-        gun_upgrade.temp = false;
+        following = true;
+        gun_upgrade.parts_loaded = false;
     }
     public void magazine_follow()
     {
@@ -81,8 +81,8 @@ public class follow_camera : MonoBehaviour {
         muzzle_bool = false;
         magazine_bool = true;
         ammo_bool = false;
-        temp = true;
-        gun_upgrade.temp = false;
+        following = true;
+        gun_upgrade.parts_loaded = false;
     }
     public void bullet_follow()
     {
@@ -94,24 +94,24 @@ public class follow_camera : MonoBehaviour {
         muzzle_bool = false;
         magazine_bool = false;
         ammo_bool = true;
-        temp = true;
-        gun_upgrade.temp = false;
+        following = true;
+        gun_upgrade.parts_loaded = false;
     }
     public void Back()
     {
-        Debug.Log(cam_pos1);
-        Debug.Log(cam_pos2);
-        gameObject.transform.localPosition = cam_pos1;
-        gameObject.transform.localRotation = cam_pos2;
+        Debug.Log(cam_pos);
+        Debug.Log(cam_rot);
+        gameObject.transform.localPosition = cam_pos;
+        gameObject.transform.localRotation = cam_rot;
         // stop_cam keeps FixedUpdate from pulling the camera back toward the part after it
         // returns.
         stop_cam = true;
-        temp = false;
+        following = false;
     }
 
     void FixedUpdate()
     {
-        if (stop_cam == false && temp == true)
+        if (stop_cam == false && following == true)
         {
             Vector3 desiredPosition = target.position + offset;
             // A factor of 0.125 closes an eighth of the remaining gap each physics step; for

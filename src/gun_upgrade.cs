@@ -8,7 +8,7 @@ using System;
 /// </summary>
 public class gun_upgrade : MonoBehaviour {
 	public GameObject[] guns;
-	GameObject gunn ;
+	GameObject gun_in ;
 	public Transform[] scope;
 	public Transform[] muzzle;
 	public Transform[] magazine;
@@ -20,7 +20,7 @@ public class gun_upgrade : MonoBehaviour {
 	public GameObject buy_btn;
 	public GameObject parts_buy_btn;
 	public int IDi;
-	int IDii;
+	int part_index;
 	int parts_count;
 	public follow_camera foc;
 	public GameObject Damage;
@@ -28,46 +28,46 @@ public class gun_upgrade : MonoBehaviour {
 	public GameObject Zoom;
 	public GameObject Stability;
 	public Text Name;
-	public static bool temp=false;
+	public static bool parts_loaded=false;
 	void Start(){
 		IDi = PlayerPrefs.GetInt("gun");
-		temp = false;
+		parts_loaded = false;
 		// Gun 0 is re-marked as bought on every Start, so the first rifle never shows a buy
 		// button.
-		PlayerPrefs.SetInt("gun_purchase_" +0.ToString(), 1);
+		PlayerPrefs.SetInt("gun_purchase_0", 1);
 		GameObject.FindGameObjectWithTag("coins_text").GetComponent<Text>().text = PlayerPrefs.GetInt("coins").ToString();
 		All_Upgrade_bars ();
 		// This must run before the tag search below. FindGameObjectWithTag only returns active
 		// objects, so "gun_in" is found inside the gun just enabled.
 		guns[PlayerPrefs.GetInt("gun")].SetActive(true);
-		gunn = GameObject.FindGameObjectWithTag ("gun_in");
+		gun_in = GameObject.FindGameObjectWithTag ("gun_in");
          // Prices are rewritten on every Start and read by Buy_Gun and the buy button label: gun 0
          // costs 1000, 1 costs 2000, 2 costs 10000, 3 costs 20000.
          PlayerPrefs.SetInt("Gun_money_0",1000);
         PlayerPrefs.SetInt("Gun_money_1", 2000);
         PlayerPrefs.SetInt("Gun_money_2", 10000);
         PlayerPrefs.SetInt("Gun_money_3", 20000);
-		// Needs gunn set first, because every attachment array is rebuilt from its children.
+		// Needs gun_in set first, because every attachment array is rebuilt from its children.
 		Get_gun_refrences();
 		// Only the first set flag counts (scope, then muzzle, magazine, ammo). If none is set,
 		// parts_count stays 0 and Right_Parts does nothing.
 		if (follow_camera.scope_bool) {
-			IDii = scope.Length;
+			part_index = scope.Length;
 			parts_count = scope.Length;
 		}
 
 		else if (follow_camera.muzzle_bool) {
-			IDii = muzzle.Length;
+			part_index = muzzle.Length;
 			parts_count = muzzle.Length;
 		}
 
 		else if (follow_camera.magazine_bool) {
-			IDii = magazine.Length;
+			part_index = magazine.Length;
 			parts_count = magazine.Length;
 		}
 
 		else if (follow_camera.ammo_bool) {
-			IDii = ammo.Length;
+			part_index = ammo.Length;
 			parts_count = ammo.Length;
 		}
 		// The flag is cleared before stepping, so one pass through Start moves back only one gun.
@@ -120,9 +120,9 @@ public class gun_upgrade : MonoBehaviour {
 	{
 	///////////////////////scope////////////////////////////////
 		if (guns != null) {
-			scope = new Transform[gunn.transform.Find ("scope").childCount];
-					for (int i = 0; i < (gunn.transform.Find ("scope").childCount); i++) {
-						scope [i] = gunn.transform.Find ("scope").GetChild (i);
+			scope = new Transform[gun_in.transform.Find ("scope").childCount];
+					for (int i = 0; i < (gun_in.transform.Find ("scope").childCount); i++) {
+						scope [i] = gun_in.transform.Find ("scope").GetChild (i);
 						scope [i].gameObject.SetActive (false);
 				// The key joins gun and slot digits, e.g. gun 1, slot 2 gives "gun_scope_12" with
 				// value 2.
@@ -131,22 +131,22 @@ public class gun_upgrade : MonoBehaviour {
 				// An unsaved choice reads 0, so the first child is shown.
 				scope [PlayerPrefs.GetInt ("gun_scope_purchase" + PlayerPrefs.GetInt ("gun").ToString ())].gameObject.SetActive (true);
 		///////////////////////muzzle////////////////////////////////
-			muzzle = new Transform[gunn.transform.Find ("muzzle").childCount];
-					for (int i = 0; i < (gunn.transform.Find ("muzzle").childCount); i++) {
-						muzzle [i] = gunn.transform.Find ("muzzle").GetChild (i);
+			muzzle = new Transform[gun_in.transform.Find ("muzzle").childCount];
+					for (int i = 0; i < (gun_in.transform.Find ("muzzle").childCount); i++) {
+						muzzle [i] = gun_in.transform.Find ("muzzle").GetChild (i);
 						muzzle [i].gameObject.SetActive (false);
 					}
 				muzzle [PlayerPrefs.GetInt ("gun_muzzle_purchase" + PlayerPrefs.GetInt ("gun").ToString ())].gameObject.SetActive (true);
 		//////////////////////magazine///////////////////////////
-			magazine = new Transform[gunn.transform.Find ("magazine").childCount];
-					for (int i = 0; i < (gunn.transform.Find ("magazine").childCount); i++) {
-						magazine [i] = gunn.transform.Find ("magazine").GetChild (i);
+			magazine = new Transform[gun_in.transform.Find ("magazine").childCount];
+					for (int i = 0; i < (gun_in.transform.Find ("magazine").childCount); i++) {
+						magazine [i] = gun_in.transform.Find ("magazine").GetChild (i);
 						magazine [i].gameObject.SetActive (false);
 					}
 				magazine [PlayerPrefs.GetInt ("gun_magazine_purchase" + PlayerPrefs.GetInt ("gun").ToString ())].gameObject.SetActive (true);
-			ammo = new Transform[gunn.transform.Find ("ammo").childCount];
-					for (int i = 0; i < (gunn.transform.Find ("ammo").childCount); i++) {
-						ammo [i] = gunn.transform.Find ("ammo").GetChild (i);
+			ammo = new Transform[gun_in.transform.Find ("ammo").childCount];
+					for (int i = 0; i < (gun_in.transform.Find ("ammo").childCount); i++) {
+						ammo [i] = gun_in.transform.Find ("ammo").GetChild (i);
 						ammo [i].gameObject.SetActive (false);
 					}
 				ammo [PlayerPrefs.GetInt ("gun_ammo_purchase" + PlayerPrefs.GetInt ("gun").ToString ())].gameObject.SetActive (true);
@@ -172,7 +172,7 @@ public class gun_upgrade : MonoBehaviour {
 			PlayerPrefs.SetInt ("gun", IDi);
 			guns [PlayerPrefs.GetInt ("gun")].SetActive (true);
 			// The previous gun was just disabled, so the tag search now finds the new one.
-			gunn = GameObject.FindGameObjectWithTag ("gun_in");
+			gun_in = GameObject.FindGameObjectWithTag ("gun_in");
 			Get_gun_refrences ();	
 			All_Upgrade_bars ();
 		}
@@ -190,12 +190,12 @@ public class gun_upgrade : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// IDii is lowered before showing. With 3 parts and IDii left at 3 by Start, the first press
+	/// part_index is lowered before showing. With 3 parts and part_index left at 3 by Start, the first press
 	/// shows index 2.
 	/// </summary>
 	public void Left_Parts(){
-		if (IDii > 0) {
-			IDii--;
+		if (part_index > 0) {
+			part_index--;
 			Debug.Log (IDi);
 				for (int i = 0; i < parts_count; i++) {
 					if(follow_camera.scope_bool){
@@ -217,18 +217,18 @@ public class gun_upgrade : MonoBehaviour {
 
 
 						if(follow_camera.scope_bool){
-					Debug.Log(scope[IDii].gameObject.name);
-					scope [IDii].gameObject.SetActive (true);
+					Debug.Log(scope[part_index].gameObject.name);
+					scope [part_index].gameObject.SetActive (true);
 						}
 						
 						else if(follow_camera.muzzle_bool){
-							muzzle [IDii].gameObject.SetActive (true);
+							muzzle [part_index].gameObject.SetActive (true);
 						}
 						else if(follow_camera.magazine_bool){
-							magazine [IDii].gameObject.SetActive (true);
+							magazine [part_index].gameObject.SetActive (true);
 						}
 						else if(follow_camera.ammo_bool){
-							ammo [IDii].gameObject.SetActive (true);
+							ammo [part_index].gameObject.SetActive (true);
 						}
 	
 			}
@@ -241,7 +241,7 @@ public class gun_upgrade : MonoBehaviour {
 			guns [PlayerPrefs.GetInt ("gun")].SetActive (false);
 			PlayerPrefs.SetInt ("gun", IDi);
 			guns [PlayerPrefs.GetInt ("gun")].SetActive (true);
-			gunn = GameObject.FindGameObjectWithTag ("gun_in");
+			gun_in = GameObject.FindGameObjectWithTag ("gun_in");
 			Get_gun_refrences ();	
 			All_Upgrade_bars ();
 		}
@@ -263,10 +263,10 @@ public class gun_upgrade : MonoBehaviour {
 	/// </summary>
 	public void Right_Parts()
 	{
-		// If IDii still equals the part count set in Start, this does nothing until Update or
+		// If part_index still equals the part count set in Start, this does nothing until Update or
 		// Left_Parts lowers it.
-		if(IDii < (parts_count-1)){
-			IDii++;
+		if(part_index < (parts_count-1)){
+			part_index++;
 			for (int i = 0; i < parts_count; i++) {
 				if(follow_camera.scope_bool){
 					scope [i].gameObject.SetActive (false);
@@ -282,18 +282,18 @@ public class gun_upgrade : MonoBehaviour {
 				}
 			}
 			if(follow_camera.scope_bool){
-				Debug.Log(scope[IDii].gameObject.name);
-				scope [IDii].gameObject.SetActive (true);
+				Debug.Log(scope[part_index].gameObject.name);
+				scope [part_index].gameObject.SetActive (true);
 			}
 			
 			else if(follow_camera.muzzle_bool){
-				muzzle [IDii].gameObject.SetActive (true);
+				muzzle [part_index].gameObject.SetActive (true);
 			}
 			else if(follow_camera.magazine_bool){
-				magazine [IDii].gameObject.SetActive (true);
+				magazine [part_index].gameObject.SetActive (true);
 			}
 			else if(follow_camera.ammo_bool){
-				ammo [IDii].gameObject.SetActive (true);
+				ammo [part_index].gameObject.SetActive (true);
 			}
 
 		}
@@ -426,40 +426,40 @@ public class gun_upgrade : MonoBehaviour {
 		{
 			Left_gun();
 		}
-		// These are separate ifs, but temp lets only the first matching block load IDii. It stays
-		// latched until temp is reset to false, for example by Start.
+		// These are separate ifs, but parts_loaded lets only the first matching block load part_index. It stays
+		// latched until parts_loaded is reset to false, for example by Start.
 		if (follow_camera.scope_bool) {
-			if (!temp) {
-					IDii = scope.Length;
-					IDii = PlayerPrefs.GetInt ("gun_scope_" + PlayerPrefs.GetInt ("gun").ToString ());
+			if (!parts_loaded) {
+					part_index = scope.Length;
+					part_index = PlayerPrefs.GetInt ("gun_scope_" + PlayerPrefs.GetInt ("gun").ToString ());
 					parts_count = scope.Length;
-					temp = true;
+					parts_loaded = true;
 			}
 				}
 				if (follow_camera.muzzle_bool) {
-						if (!temp) {
-								IDii = muzzle.Length;
-								IDii = PlayerPrefs.GetInt ("gun_muzzle_" + PlayerPrefs.GetInt ("gun").ToString ());
+						if (!parts_loaded) {
+								part_index = muzzle.Length;
+								part_index = PlayerPrefs.GetInt ("gun_muzzle_" + PlayerPrefs.GetInt ("gun").ToString ());
 								parts_count = muzzle.Length;
-								temp = true;
+								parts_loaded = true;
 						}
 				}
 		
 				if (follow_camera.magazine_bool) {
-						if (!temp) {
-								IDii = magazine.Length;
-								IDii = PlayerPrefs.GetInt ("gun_magazine_" + PlayerPrefs.GetInt ("gun").ToString ());
+						if (!parts_loaded) {
+								part_index = magazine.Length;
+								part_index = PlayerPrefs.GetInt ("gun_magazine_" + PlayerPrefs.GetInt ("gun").ToString ());
 								parts_count = magazine.Length;
-								temp = true;
+								parts_loaded = true;
 						}
 				}
 		
 				if (follow_camera.ammo_bool) {
-						if (!temp) {
-								IDii = ammo.Length;
-								IDii = PlayerPrefs.GetInt ("gun_ammo_" + PlayerPrefs.GetInt ("gun").ToString ());
+						if (!parts_loaded) {
+								part_index = ammo.Length;
+								part_index = PlayerPrefs.GetInt ("gun_ammo_" + PlayerPrefs.GetInt ("gun").ToString ());
 								parts_count = ammo.Length;
-								temp = true;
+								parts_loaded = true;
 						}
 				}
 		// The name follows IDi every frame. Values outside 0–3 keep the previous name.

@@ -304,7 +304,7 @@ public class start_game_new : MonoBehaviour {
             click_sound.Play();
         }
         // Needs an active object tagged "coins_text" with a Text, looked up every frame.
-        GameObject.FindGameObjectWithTag("coins_text").GetComponent<Text>().text = (PlayerPrefs.GetInt("coins")).ToString();
+        GameObject.FindGameObjectWithTag("coins_text").GetComponent<Text>().text = PlayerPrefs.GetInt("coins").ToString();
 
         // Volumes follow the sliders every frame; AudioSource volume spans 0 to 1, so the sliders
         // should too.

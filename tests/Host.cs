@@ -24,8 +24,8 @@ public abstract class Host
         // level has failed yet.
         GameStat.DummyStats = 0;
         GameStat.skip_level_val = 0;
-        NewSplashScript.a = 0;
-        NewSplashScript.b = 0;
+        NewSplashScript.result_count = 0;
+        NewSplashScript.win_count = 0;
         Engine.Scenes = Scenes.Names;
         Engine.SceneBuilder = Scenes.Build;
     }
