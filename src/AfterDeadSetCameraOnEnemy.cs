@@ -24,8 +24,8 @@ public class AfterDeadSetCameraOnEnemy : MonoBehaviour
     void Update()
     {
         // Checked every frame, but DeadFlag limits the hand-over to a single run. It only runs
-        // while Gun.Var1 is 4. Needs an object named "Weltarex Script" with an EnemyCounter.
-        if((DeadFlag) &&(Gun.Var1==4))
+        // while Gun.ShotResult is 4. Needs an object named "Weltarex Script" with an EnemyCounter.
+        if((DeadFlag) &&(Gun.ShotResult==4))
         {
             if (GameObject.Find("Weltarex Script").GetComponent<EnemyCounter>().TotalEnemies == 0)
             {

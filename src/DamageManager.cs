@@ -28,7 +28,7 @@ public class DamageManager : MonoBehaviour
         {
             if (Hit_Head.head_shot) Gun.HeadshotCounter++;
             EnemyCounter.instance.TotalEnemies -= 1;
-            if (EnemyCounter.instance.TotalEnemies == 0) Gun.Var1 = 4;
+            if (EnemyCounter.instance.TotalEnemies == 0) Gun.ShotResult = 4;
         }
         if (CompareTag("floor")) return;
         if (DeadBody != null) Instantiate(DeadBody, transform.position, transform.rotation);

@@ -6,9 +6,9 @@ using UnityEngine.UI;
 public class Gun : MonoBehaviour
 {
     /// <summary>What the shot did: 0 no decisive shot yet, 1 a criminal was hit, 2 an innocent was hit, 4 all criminals dead.</summary>
-    public static int Var1;
+    public static int ShotResult;
     /// <summary>Non-zero once the level can no longer go on: an innocent was shot.</summary>
-    public static int dummyVar;
+    public static int InnocentShot;
     public static int HeadshotCounter;
     public static string InnocentName;
     /// <summary>True while aiming is live; false from the decisive shot on.</summary>
@@ -29,8 +29,8 @@ public class Gun : MonoBehaviour
 
     void Awake()
     {
-        Var1 = 0;
-        dummyVar = 0;
+        ShotResult = 0;
+        InnocentShot = 0;
         HeadshotCounter = 0;
         InnocentName = "";
         Active = true;
@@ -75,12 +75,12 @@ public class Gun : MonoBehaviour
         }
         bool criminal = victim.CompareTag("Criminal");
         if (criminal)
-            Var1 = 1;
+            ShotResult = 1;
         else
         {
             InnocentName = victim.name;
-            Var1 = 2;
-            dummyVar = 1;
+            ShotResult = 2;
+            InnocentShot = 1;
             // FailFun hides the gun view, which the bullet camera takes over from on its first frame.
             Invoke("Fail", 0.1f);
         }

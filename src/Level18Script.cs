@@ -19,8 +19,8 @@ public class Level18Script : MonoBehaviour {
 	void DoAI()
 	{
 		// The shooting sequence runs only if RealTarget still exists, LevelAIScript is disabled
-		// and Gun.Var1 is 0.
-		if(RealTarget&&!GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled && (Gun.Var1==0))
+		// and Gun.ShotResult is 0.
+		if(RealTarget&&!GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled && (Gun.ShotResult==0))
 		{
 			
 			RealTarget.transform.LookAt(BriefCaseMan.transform.position);	
@@ -46,9 +46,9 @@ public class Level18Script : MonoBehaviour {
 	}
 	void DoFail()
 	{
-		// Gun.Var1 is checked again after two seconds, so a change in the meantime prevents the
+		// Gun.ShotResult is checked again after two seconds, so a change in the meantime prevents the
 		// failure.
-		if(Gun.Var1==0)
+		if(Gun.ShotResult==0)
 		{
 			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}

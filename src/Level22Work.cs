@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Runs a timed chain: car path and car, then the target, then the target walking while the car
-/// moves again. Each step is skipped once Gun.Var1 is not 0.
+/// moves again. Each step is skipped once Gun.ShotResult is not 0.
 /// </summary>
 public class Level22Work : MonoBehaviour {
 
@@ -20,7 +20,7 @@ public class Level22Work : MonoBehaviour {
 
     void EnableTargetCar()
     {
-        if (Gun.Var1 == 0)
+        if (Gun.ShotResult == 0)
         {
             PathForCarTarget.SetActive(true);
             TargetCar.SetActive(true);
@@ -37,7 +37,7 @@ public class Level22Work : MonoBehaviour {
     }
     void EnableTargetPath()
     {
-        if (Gun.Var1 == 0)
+        if (Gun.ShotResult == 0)
         {
             PathForRealTarget.SetActive(true);
             
@@ -56,7 +56,7 @@ public class Level22Work : MonoBehaviour {
     /// </summary>
     void MyFun()
     {
-        if (Gun.Var1 == 0)
+        if (Gun.ShotResult == 0)
         {
             RealTarget.SetActive(true);
             Invoke("EnableTargetPath", 2);

@@ -22,9 +22,9 @@ public class Level26Work : MonoBehaviour
     void Update()
     {
 
-      // Runs once, on the first frame Gun.Var1 is 0 and the StopManForLevel26 flag on RealTarget2
+      // Runs once, on the first frame Gun.ShotResult is 0 and the StopManForLevel26 flag on RealTarget2
       // is false; RealTarget2 must still exist.
-      if(Gun.Var1 == 0 && RealTarget2.GetComponent<StopManForLevel26>().flag == false && FlagForAfterStopWork == true) {
+      if(Gun.ShotResult == 0 && RealTarget2.GetComponent<StopManForLevel26>().flag == false && FlagForAfterStopWork == true) {
           FlagForAfterStopWork = false;
             DoNextWork();
       }
@@ -63,7 +63,7 @@ public class Level26Work : MonoBehaviour
       RealTarget1.GetComponent<BoxCollider>().enabled = true;
       RealTarget2.tag = "Criminal";
 
-      // Walking resumes 7 s later, and only if Gun.Var1 is still 0 then.
+      // Walking resumes 7 s later, and only if Gun.ShotResult is still 0 then.
       Invoke("StartWalkingAfterConversation", 7f);
 
     }
@@ -71,7 +71,7 @@ public class Level26Work : MonoBehaviour
 
     void StartWalkingAfterConversation() {
 
-      if(Gun.Var1 == 0) {
+      if(Gun.ShotResult == 0) {
           RealTarget1.GetComponent<Animator>().SetBool("Walk", true);
           RealTarget2.GetComponent<Animator>().SetBool("Talking", false);
           RealTarget2.GetComponent<Animator>().SetBool("Walk", true);
@@ -110,18 +110,18 @@ public class Level26Work : MonoBehaviour
     }
 
     /// <summary>
-    /// Rechecked at run time, so Gun.Var1 reaching 4 during the delay cancels the run.
+    /// Rechecked at run time, so Gun.ShotResult reaching 4 during the delay cancels the run.
     /// </summary>
     void MakeRun() {
 
-      if(!RealTarget1 && Gun.Var1 != 4) {
+      if(!RealTarget1 && Gun.ShotResult != 4) {
 
         RealTarget2.gameObject.GetComponent<Animator>().SetBool("Run",true);
         PathForRealTarget2.SetActive(true);
 
       }
 
-      if(!RealTarget2 && Gun.Var1 != 4) {
+      if(!RealTarget2 && Gun.ShotResult != 4) {
 
         RealTarget1.gameObject.GetComponent<Animator>().SetBool("Run",true);
         PathForRealTarget1.SetActive(true);

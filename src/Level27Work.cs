@@ -30,8 +30,8 @@ public class Level27Work : MonoBehaviour {
             Invoke("DoAnimation",0.1f);
         }
 
-        // DeadFlag makes the fail call happen only once. Gun.Var1 equal to 4 stops the failure.
-        if (DeadFlag == true && PlayerHealth <= 0 && Gun.Var1 != 4)
+        // DeadFlag makes the fail call happen only once. Gun.ShotResult equal to 4 stops the failure.
+        if (DeadFlag == true && PlayerHealth <= 0 && Gun.ShotResult != 4)
         {
             GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun3();
             DeadFlag = false;
@@ -80,7 +80,7 @@ public class Level27Work : MonoBehaviour {
     void MuzzleOnBlue()
     {
 
-        if (PlayerHealth > 0 && BlueShirt && Gun.Var1 != 4)
+        if (PlayerHealth > 0 && BlueShirt && Gun.ShotResult != 4)
         {
             BlueMuzzle.SetActive(true);
             Invoke("BlueMuzzleOff", 0.2f);
@@ -89,9 +89,9 @@ public class Level27Work : MonoBehaviour {
     }
     void BlueMuzzleOff()
     {
-        // The loop stops when the player is dead, the shooter is destroyed, or Gun.Var1 is 4. If
+        // The loop stops when the player is dead, the shooter is destroyed, or Gun.ShotResult is 4. If
         // it stops here, the muzzle flash stays on.
-        if (PlayerHealth > 0 && BlueShirt && Gun.Var1 != 4)
+        if (PlayerHealth > 0 && BlueShirt && Gun.ShotResult != 4)
         {
             BlueMuzzle.SetActive(false);
             Invoke("MuzzleOnBlue", 1);
@@ -99,7 +99,7 @@ public class Level27Work : MonoBehaviour {
     }
     void MuzzleOnGrey()
     {
-        if (PlayerHealth > 0 && GreyShirt && Gun.Var1 != 4)
+        if (PlayerHealth > 0 && GreyShirt && Gun.ShotResult != 4)
         {
             GreyMuzzle.SetActive(true);
             Invoke("GreyMuzzleOff", 0.2f);
@@ -108,7 +108,7 @@ public class Level27Work : MonoBehaviour {
     }
     void GreyMuzzleOff()
     {
-        if (PlayerHealth > 0 && GreyShirt && Gun.Var1 != 4)
+        if (PlayerHealth > 0 && GreyShirt && Gun.ShotResult != 4)
         {
             GreyMuzzle.SetActive(false);
             Invoke("MuzzleOnGrey", 1);

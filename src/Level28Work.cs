@@ -21,7 +21,7 @@ public class Level28Work : MonoBehaviour
     {
 
       // DeadFlag makes FailFun3 fire only once.
-      if(DeadFlag && PlayerHealth <= 0 && Gun.Var1 != 4) {
+      if(DeadFlag && PlayerHealth <= 0 && Gun.ShotResult != 4) {
 
         GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun3();
         DeadFlag = false;
@@ -83,7 +83,7 @@ public class Level28Work : MonoBehaviour
 
     void DecreaseHealth() {
 
-      if(Gun.Var1 != 4 && PlayerHealth >= 0) {
+      if(Gun.ShotResult != 4 && PlayerHealth >= 0) {
         // From 100 in steps of 5, health reaches 0 after 20 ticks, about 10 s.
         PlayerHealth -= 5f;
       }
@@ -95,8 +95,8 @@ public class Level28Work : MonoBehaviour
 
     void PoliceDie() {
 
-      // The policeman is killed at the timed moment only if Gun.Var1 is 0 and the player is alive.
-      if(Gun.Var1 == 0 && PlayerHealth > 0) {
+      // The policeman is killed at the timed moment only if Gun.ShotResult is 0 and the player is alive.
+      if(Gun.ShotResult == 0 && PlayerHealth > 0) {
 
 
         Policeman.GetComponent<DamageManager>().hp = 0;

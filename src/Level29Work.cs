@@ -170,7 +170,7 @@ public class Level29Work : MonoBehaviour
     /// </summary>
     void DecreaseHealthByBlack() {
 
-      if(Gun.Var1 != 4 && PlayerHealth >= 0 && Black) {
+      if(Gun.ShotResult != 4 && PlayerHealth >= 0 && Black) {
         PlayerHealth -= 5f;
         BlackMuzzle.GetComponent<TweenScale>().enabled = true;
       }
@@ -180,7 +180,7 @@ public class Level29Work : MonoBehaviour
     }
     void DecreaseHealthByBlue() {
 
-      if(Gun.Var1 != 4 && PlayerHealth >= 0 && Blue) {
+      if(Gun.ShotResult != 4 && PlayerHealth >= 0 && Blue) {
         PlayerHealth -= 5f;
         BlueMuzzle.GetComponent<TweenScale>().enabled = true;
       }
@@ -190,7 +190,7 @@ public class Level29Work : MonoBehaviour
     }
     void DecreaseHealthByBlackBald() {
 
-      if(Gun.Var1 != 4 && PlayerHealth >= 0 && BlackBald) {
+      if(Gun.ShotResult != 4 && PlayerHealth >= 0 && BlackBald) {
         PlayerHealth -= 5f;
         BlackBaldMuzzle.GetComponent<TweenScale>().enabled = true;
       }
@@ -200,7 +200,7 @@ public class Level29Work : MonoBehaviour
     }
     void DecreaseHealthByWhite() {
 
-      if(Gun.Var1 != 4 && PlayerHealth >= 0 && White) {
+      if(Gun.ShotResult != 4 && PlayerHealth >= 0 && White) {
         PlayerHealth -= 5f;
         WhiteMuzzle.GetComponent<TweenScale>().enabled = true;
       }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// A level's failure timer, enabled when the briefing is dismissed: after FailTime seconds, if the
-/// target is still there and Gun.Var1 says it was not shot, the target gets away and the level fails.
+/// target is still there and Gun.ShotResult says it was not shot, the target gets away and the level fails.
 /// </summary>
 public class Level2FailDueToLostTarget : MonoBehaviour
 {
@@ -21,7 +21,7 @@ public class Level2FailDueToLostTarget : MonoBehaviour
 
     protected virtual bool Failed()
     {
-        return Target && Gun.Var1 == 0;
+        return Target && Gun.ShotResult == 0;
     }
 
     /// <summary>"You lost your Target".</summary>

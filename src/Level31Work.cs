@@ -9,7 +9,7 @@ public class Level31Work : MonoBehaviour
     void Start()
     {
 
-        // At 58 s, with Gun.Var1 still 0, the route switches; the mission fails at 68 s if it is
+        // At 58 s, with Gun.ShotResult still 0, the route switches; the mission fails at 68 s if it is
         // still 0.
         Invoke("DoWork", 58f);
 
@@ -25,7 +25,7 @@ public class Level31Work : MonoBehaviour
     void DoWork()
     {
 
-        if (Gun.Var1 == 0)
+        if (Gun.ShotResult == 0)
         {
 
             Path1.SetActive(false);
@@ -41,7 +41,7 @@ public class Level31Work : MonoBehaviour
 
     void Failure() {
 
-        if(Gun.Var1 == 0) {
+        if(Gun.ShotResult == 0) {
 
             GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
         }

@@ -3,7 +3,7 @@ public class Level36Work : Level2FailDueToLostTarget
 {
     protected override bool Failed()
     {
-        return Gun.Var1 != 4;
+        return Gun.ShotResult != 4;
     }
 
     protected override void Fail(GameStat stat)

@@ -3,6 +3,6 @@ public class Level37Work : Level2FailDueToLostTarget
 {
     protected override bool Failed()
     {
-        return Gun.Var1 != 4;
+        return Gun.ShotResult != 4;
     }
 }

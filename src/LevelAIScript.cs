@@ -81,10 +81,10 @@ public class LevelAIScript : MonoBehaviour
 
 	void Level5()
 	{
-		if(Gun.dummyVar==0)
+		if(Gun.InnocentShot==0)
 		{
 			// This fails the level 2 s after the player is spotted, whatever happens next. It runs
-			// only when Gun.dummyVar is 0 at the moment the event starts.
+			// only when Gun.InnocentShot is 0 at the moment the event starts.
 			Invoke("Fail",2f);
 			FireButton.SetActive(false);
 			GameObject[] Criminals = GameObject.FindGameObjectsWithTag("Criminal");
@@ -114,10 +114,10 @@ public class LevelAIScript : MonoBehaviour
 
 	void Level6()
 	{
-		if(Gun.Var1==0)
+		if(Gun.ShotResult==0)
 		{
-			// Fail2 checks Gun.dummyVar, not Var1. Scheduling it depends on Var1 being 0 now, and
-			// failing depends on dummyVar being 0 after 0.1 s.
+			// Fail2 checks Gun.InnocentShot, not ShotResult. Scheduling it depends on ShotResult being 0 now, and
+			// failing depends on InnocentShot being 0 after 0.1 s.
 			Invoke("Fail2",0.1f);
 		}
 
@@ -128,7 +128,7 @@ public class LevelAIScript : MonoBehaviour
 
 		GameObject Characters = GameObject.Find("Characters");
 
-		if(Gun.Var1==0)
+		if(Gun.ShotResult==0)
 		{
 			// Child 3 of the character is switched on together with the Die state. The same
 			// pairing is used in Level6_2 and NewFun1.
@@ -159,13 +159,13 @@ public class LevelAIScript : MonoBehaviour
 			GameObject Paths = GameObject.Find("Paths Run");
 			Paths.transform.GetChild(0).gameObject.SetActive(false);
 		// Character 0 stops on a disabled path for four seconds. It only sets off again if
-		// Gun.Var1 is still 0 at that time.
+		// Gun.ShotResult is still 0 at that time.
 		Invoke("Level7_2", 4f);
 	}
 
 	void Level7_2()
 	{
-		if(Gun.Var1 == 0)
+		if(Gun.ShotResult == 0)
 		{
 			GameObject Characters = GameObject.Find("Characters");
 				Characters.transform.GetChild(0).gameObject.GetComponent<Animator>().SetBool("Nervous", false);
@@ -192,10 +192,10 @@ public class LevelAIScript : MonoBehaviour
 
 	void Level9()
 	{
-		// This is scheduled outside the dummyVar check, so the check at five seconds runs even
+		// This is scheduled outside the InnocentShot check, so the check at five seconds runs even
 		// when the player was not spotted.
 		Invoke("Level9_2", 5f);
-		if(Gun.dummyVar==0)
+		if(Gun.InnocentShot==0)
 		{
 			GameObject[] Criminals = GameObject.FindGameObjectsWithTag("Criminal");
 			for(int i=0; i<Criminals.Length; i++)
@@ -222,8 +222,8 @@ public class LevelAIScript : MonoBehaviour
 
 	void Level9_2()
 	{
-		// The level fails unless Gun.Var1 has reached exactly 4 within five seconds.
-		if(Gun.Var1 !=4)
+		// The level fails unless Gun.ShotResult has reached exactly 4 within five seconds.
+		if(Gun.ShotResult !=4)
 		{ 
 			Invoke("Fail",0.5f);	
 			FireButton.SetActive(false);
@@ -324,9 +324,9 @@ public class LevelAIScript : MonoBehaviour
 		Paths.transform.GetChild(2).gameObject.GetComponent<BGCcCursorChangeLinear>().OverflowControl = BGCcCursorChangeLinear.OverflowControlEnum.PingPong;
 
 		Invoke("Level13_3", 0.1f);
-		// The runners resume, now reversed, only when Gun.Var1 is not 4 at the five-second mark.
+		// The runners resume, now reversed, only when Gun.ShotResult is not 4 at the five-second mark.
 		// Otherwise every path stays disabled.
-		if(Gun.Var1 != 4)
+		if(Gun.ShotResult != 4)
 		{
 			for(int i=0; i<=Paths.transform.childCount-1; i++)
 			{
@@ -382,9 +382,9 @@ public class LevelAIScript : MonoBehaviour
 		GameObject Characters = GameObject.Find("Characters");
 		Characters.transform.GetChild(0).gameObject.GetComponent<Animator>().SetBool("Run", true);
 
-		 // Path 0 was skipped in Level14, so character 0 moves along it only when Gun.Var1 is not
+		 // Path 0 was skipped in Level14, so character 0 moves along it only when Gun.ShotResult is not
 		 // 1 after the laptop closes.
-		 if(Gun.Var1 !=1)
+		 if(Gun.ShotResult !=1)
 		{
 			Paths.transform.GetChild(0).gameObject.SetActive(true);
 		}
@@ -609,7 +609,7 @@ public class LevelAIScript : MonoBehaviour
 	}
 	void Fail2()
 	{	
-		if(Gun.dummyVar==0)
+		if(Gun.InnocentShot==0)
 		{
 			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}

@@ -14,8 +14,8 @@ public class LevelFailOnCubeTouch : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider obj)
 	{
-		// The match is by object name, and the touch is ignored while Gun.Var1 is 2.
-		if((obj.gameObject.name=="Fail Cube")&& (Gun.Var1!=2))
+		// The match is by object name, and the touch is ignored while Gun.ShotResult is 2.
+		if((obj.gameObject.name=="Fail Cube")&& (Gun.ShotResult!=2))
 		{
 			GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun2();
 		}

@@ -250,25 +250,25 @@ public class bullet_follow_action : MonoBehaviour
 
 
 		GameObject paths = GameObject.Find ("Paths Run");
-		// Only values 1 and 2 of Gun.Var1 lead to any action in these level methods. Any other
+		// Only values 1 and 2 of Gun.ShotResult lead to any action in these level methods. Any other
 		// value leaves the level untouched.
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			// Path child n and character child n are switched together. With value 1 both lists
 			// use index 1, and with value 2 both use index 0, so "Paths Run" and "Characters" must
 			// keep matching orders.
 			paths.transform.GetChild (1).gameObject.SetActive (true);
 		}
 
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			paths.transform.GetChild (0).gameObject.SetActive (true);
 		}
 
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			Currents.transform.GetChild (1).gameObject.GetComponent<Animator> ().enabled = true;
 			Currents.transform.GetChild (1).gameObject.GetComponent<Animator> ().SetBool ("Run", true);
 		}
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Currents.transform.GetChild (0).gameObject.GetComponent<Animator> ().enabled = true;
 			Currents.transform.GetChild (0).gameObject.GetComponent<Animator> ().SetBool ("Run", true);
 		}
@@ -286,7 +286,7 @@ public class bullet_follow_action : MonoBehaviour
 
 		// Starting at 1 leaves child 0 of "Characters" untouched. "i <= childCount-1" is the same
 		// as "i < childCount", and with no children neither loop runs. This level reacts whatever
-		// the value of Gun.Var1.
+		// the value of Gun.ShotResult.
 		for (int i = 1; i <= Currents.transform.childCount-1; i++) {
 			// Each child of "Characters" from index 1 on must have an Animator, or GetComponent
 			// returns null and this throws, stopping the rest of the reaction.
@@ -305,7 +305,7 @@ public class bullet_follow_action : MonoBehaviour
 
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1  ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -320,7 +320,7 @@ public class bullet_follow_action : MonoBehaviour
 	{
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1 ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -333,7 +333,7 @@ public class bullet_follow_action : MonoBehaviour
 	{
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1 ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -348,7 +348,7 @@ public class bullet_follow_action : MonoBehaviour
 	{
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1 ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -365,7 +365,7 @@ public class bullet_follow_action : MonoBehaviour
 	{
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1 ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -380,20 +380,20 @@ public class bullet_follow_action : MonoBehaviour
 	{
 		GameObject paths = GameObject.Find ("Paths Run");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			paths.transform.GetChild (1).gameObject.SetActive (true);
 		}
 
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			paths.transform.GetChild (0).gameObject.SetActive (true);
 		}
 
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			Currents.transform.GetChild (1).gameObject.GetComponent<Animator> ().enabled = true;
 			Currents.transform.GetChild (1).gameObject.GetComponent<Animator> ().SetBool ("Run", true);
 		}
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Currents.transform.GetChild (0).gameObject.GetComponent<Animator> ().enabled = true;
 			Currents.transform.GetChild (0).gameObject.GetComponent<Animator> ().SetBool ("Run", true);
 		}	
@@ -405,7 +405,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			
 			// "Limo Car" must be active for GameObject.Find to reach it, and its child 0 is
 			// switched on for this reaction.
@@ -424,7 +424,7 @@ public class bullet_follow_action : MonoBehaviour
 		}
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			// The hint reaction starts half a second of scaled time after the main one, about 0.51
 			// s after arrival in all.
 			Invoke ("DoThis11_2", 0.5f);
@@ -522,7 +522,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 0; i <= paths.transform.childCount-1  ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -533,7 +533,7 @@ public class bullet_follow_action : MonoBehaviour
 		}
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis12_2", 0.5f);
 		}
 	}
@@ -684,7 +684,7 @@ public class bullet_follow_action : MonoBehaviour
 	void DoThis13 ()
 	{
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis13_2", 0.5f);
 		}
 	}
@@ -750,7 +750,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1  ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -760,7 +760,7 @@ public class bullet_follow_action : MonoBehaviour
 			}
 		}
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis14_2", 0.5f);
 		}
 	}
@@ -865,7 +865,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1  ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -875,7 +875,7 @@ public class bullet_follow_action : MonoBehaviour
 			}
 		}
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis15_2", 0.5f);
 		}
 	}
@@ -977,7 +977,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			// Fixed indices 1 to 4 mean "Characters" needs at least five children and "Paths Run"
 			// at least three.
 			paths.transform.GetChild (1).gameObject.SetActive (true);
@@ -997,7 +997,7 @@ public class bullet_follow_action : MonoBehaviour
 		}
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis16_2", 0.5f);
 		}
 	}
@@ -1072,7 +1072,7 @@ public class bullet_follow_action : MonoBehaviour
 	void DoThis17 ()
 	{
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis17_2", 0.5f);
 		}
 	}
@@ -1140,7 +1140,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			// Paths start at 0 here, but the characters use fixed indices 1 to 5, so "Characters"
 			// needs at least six children. Child 0 stays still.
 			for (int i = 0; i <= paths.transform.childCount-1  ; i++) {
@@ -1168,7 +1168,7 @@ public class bullet_follow_action : MonoBehaviour
 
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis18_2", 0.5f);
 		}	
 	}
@@ -1277,7 +1277,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1  ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -1302,7 +1302,7 @@ public class bullet_follow_action : MonoBehaviour
 		}
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis19_2", 0.5f);
 		}	
 	}
@@ -1409,7 +1409,7 @@ public class bullet_follow_action : MonoBehaviour
 	{
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			// The bike reacts half a second of scaled time after the characters start. "SportBike"
 			// must be active and carry a TweenRotation component for BikeFall to find it.
 			Invoke ("BikeFall", 0.5f);
@@ -1430,7 +1430,7 @@ public class bullet_follow_action : MonoBehaviour
 			Currents.transform.GetChild (3).gameObject.GetComponent<Animator> ().SetBool ("Run", true);
 		}
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis20_2", 0.5f);
 		}
 	}
@@ -1505,7 +1505,7 @@ public class bullet_follow_action : MonoBehaviour
 	{
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1 ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -1528,7 +1528,7 @@ public class bullet_follow_action : MonoBehaviour
 
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis22_2", 0.5f);
 		}	
 	}
@@ -1592,7 +1592,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		if (Gun.Var1 == 1) {
+		if (Gun.ShotResult == 1) {
 			for (int i = 1; i <= paths.transform.childCount-1  ; i++) {
 				paths.transform.GetChild (i).gameObject.SetActive (true);
 			}
@@ -1602,7 +1602,7 @@ public class bullet_follow_action : MonoBehaviour
 			}
 		}
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis23_2", 0.5f);
 		}
 	}
@@ -1685,7 +1685,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject Currents = GameObject.Find ("Characters");
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			// This level has no reaction for the value 1. Only the hint path runs.
 			Invoke ("DoThis25_2", 0.5f);
 		}
@@ -1738,7 +1738,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject Currents = GameObject.Find ("Characters");
 
 		//For Target Hint
-		if (Gun.Var1 == 2) {
+		if (Gun.ShotResult == 2) {
 			Invoke ("DoThis26_2", 0.5f);
 		}
 	}
@@ -1803,7 +1803,7 @@ public class bullet_follow_action : MonoBehaviour
 		GameObject paths = GameObject.Find ("Paths Run");
 		GameObject Currents = GameObject.Find ("Characters");
 
-		// These levels react whatever the value of Gun.Var1. Paths start at 1 while the characters
+		// These levels react whatever the value of Gun.ShotResult. Paths start at 1 while the characters
 		// start at 0, so every character runs and path 0 stays off.
 		for (int i = 1; i <= paths.transform.childCount-1  ; i++) {
 			paths.transform.GetChild (i).gameObject.SetActive (true);

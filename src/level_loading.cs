@@ -196,9 +196,9 @@ if(PlayerPrefs.GetInt("user")==0)
 	}
 	void wait_for_bullets()
 	{
-		// Refills only while enemies remain and Gun.dummyVar is 0. Otherwise the fire button stays
+		// Refills only while enemies remain and Gun.InnocentShot is 0. Otherwise the fire button stays
 		// hidden.
-		if(GameObject.Find("Weltarex Script").GetComponent<EnemyCounter>().TotalEnemies!=0 && Gun.dummyVar == 0)
+		if(GameObject.Find("Weltarex Script").GetComponent<EnemyCounter>().TotalEnemies!=0 && Gun.InnocentShot == 0)
 		{
 			bullet_count = 0;
 			WhiteBullets = PlayerPrefs.GetInt("NumOfBullets");

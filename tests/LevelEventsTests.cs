@@ -216,7 +216,7 @@ public class LevelEventsTests : Host
         Engine.Run(1f);
         Assert.InRange(Vector3.Distance(start, second.transform.position), 3f, 4f);
         AimAndFire(second.transform.position);
-        Assert.Equal(1, Gun.Var1);
+        Assert.Equal(1, Gun.ShotResult);
         RunUntil(() => EnemyCounter.instance.TotalEnemies == 1, 5f);
         Assert.False(GameStat.instance.FailPanel.activeSelf);
         AssertNoErrors();

@@ -39,7 +39,7 @@ public class ShootingTests : Host
         var view = GameObject.Find("GunView");
 
         AimAndFire(criminal.transform.position + Vector3.up);
-        Assert.Equal(1, Gun.Var1);
+        Assert.Equal(1, Gun.ShotResult);
         Assert.False(Gun.Active);
         var bullet = GameObject.FindGameObjectWithTag("Bullet");
         Assert.NotNull(bullet);
@@ -48,7 +48,7 @@ public class ShootingTests : Host
         Assert.True(Vector3.Distance(Object.FindObjectOfType<bullet_follow_camera>().transform.position, bullet.transform.position) < 3f, "the bullet camera follows the bullet");
 
         RunUntil(() => !criminal, 5f);
-        Assert.Equal(4, Gun.Var1);
+        Assert.Equal(4, Gun.ShotResult);
         Assert.Equal(1, Gun.HeadshotCounter);
         Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
         Engine.Step();
@@ -82,7 +82,7 @@ public class ShootingTests : Host
         var criminal = Person("Criminal 1");
         AimAndFire(criminal.transform.position);
         RunUntil(() => !criminal, 5f);
-        Assert.Equal(4, Gun.Var1);
+        Assert.Equal(4, Gun.ShotResult);
         Assert.Equal(0, Gun.HeadshotCounter);
         RunUntil(() => GameStat.instance.CompletePanel.activeSelf, 4f);
         Engine.Step();
@@ -96,8 +96,8 @@ public class ShootingTests : Host
         StartLevel(1);
         var bystander = Person("Civilian 1");
         AimAndFire(bystander.transform.position);
-        Assert.Equal(2, Gun.Var1);
-        Assert.Equal(1, Gun.dummyVar);
+        Assert.Equal(2, Gun.ShotResult);
+        Assert.Equal(1, Gun.InnocentShot);
         Assert.Equal("Civilian 1", Gun.InnocentName);
         Assert.False(Gun.Active);
 
@@ -114,7 +114,7 @@ public class ShootingTests : Host
     {
         StartLevel(1);
         AimAndFire(new Vector3(-15, 0, 30));
-        Assert.Equal(0, Gun.Var1);
+        Assert.Equal(0, Gun.ShotResult);
         Assert.True(Gun.Active);
         Assert.True(GameObject.Find("Levels").GetComponent<LevelAIScript>().enabled);
         Assert.False(GameObject.FindGameObjectWithTag("Bullet"));
@@ -131,7 +131,7 @@ public class ShootingTests : Host
         AimAndFire(first.transform.position + Vector3.up);
         Engine.Run(0.2f);
         Assert.False(first);
-        Assert.Equal(1, Gun.Var1);
+        Assert.Equal(1, Gun.ShotResult);
         Assert.True(Gun.Active);
         Assert.Equal(1, EnemyCounter.instance.TotalEnemies);
         Assert.Equal(1, Gun.HeadshotCounter);
@@ -139,7 +139,7 @@ public class ShootingTests : Host
 
         AimAndFire(second.transform.position);
         Assert.False(Gun.Active);
-        RunUntil(() => Gun.Var1 == 4, 5f);
+        RunUntil(() => Gun.ShotResult == 4, 5f);
         Assert.Equal(1, Gun.HeadshotCounter);
         // The bullet arrived and asked for the level's reaction, which level 9 has none of in the code.
         Assert.Equal(new[] { "Trying to Invoke method: bullet_follow_action.DoThis9 couldn't be called." }, Engine.Errors);
@@ -154,7 +154,7 @@ public class ShootingTests : Host
         var bullet = GameObject.FindGameObjectWithTag("Bullet").GetComponent<bullet_follow_action>();
         RunUntil(() => !criminal, 5f);
         Assert.Equal(0, EnemyCounter.instance.TotalEnemies);
-        Assert.Equal(4, Gun.Var1);
+        Assert.Equal(4, Gun.ShotResult);
         // The bullet's own trigger took the criminal's hp and stopped it there.
         Assert.Equal(1, bullet.a);
         Assert.False(bullet.DeadFlag);
