@@ -11,7 +11,7 @@ public class AfterDeadSetCameraOnEnemy : MonoBehaviour
     public float DummyX;
     public float DummyY;
     public float DummyZ;
-    private Vector3 temp;
+    private Vector3 moving_position;
 
     public bool DeadFlag=true;
     // Start is called before the first frame update
@@ -31,7 +31,7 @@ public class AfterDeadSetCameraOnEnemy : MonoBehaviour
             {
                 gameObject.GetComponent<bullet_follow_camera>().enabled = false;
                 DeadFlag = false;
-                temp = gameObject.transform.position;
+                moving_position = gameObject.transform.position;
                 StartAnimation();
             }
         }
@@ -54,12 +54,12 @@ public class AfterDeadSetCameraOnEnemy : MonoBehaviour
         if (DummyZ >= -6)
             DummyZ = DummyZ - 0.75f;
         if (DummyX >= -3)
-            temp.x = temp.x + DummyX;
+            moving_position.x = moving_position.x + DummyX;
         if (DummyY >= -2)
-            temp.y = temp.y + DummyY;
+            moving_position.y = moving_position.y + DummyY;
         if (DummyZ >= -6)
-            temp.z = temp.z + DummyZ;
-        gameObject.transform.position = temp;
+            moving_position.z = moving_position.z + DummyZ;
+        gameObject.transform.position = moving_position;
         Invoke("StartAnimation", 0.1f);
     }
 }

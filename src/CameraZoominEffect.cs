@@ -33,7 +33,7 @@ public class CameraZoominEffect : MonoBehaviour
         {
             this.transform.position = Vector3.MoveTowards(this.transform.position, Prev, Time.deltaTime * 1f);
             // A zero scale keeps MyScope hidden whenever the gun is not zooming.
-            MyScope.transform.localScale = new Vector3(0, 0, 0);
+            MyScope.transform.localScale = Vector3.zero;
 
         }
         

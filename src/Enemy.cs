@@ -12,7 +12,7 @@ public class Enemy : MonoBehaviour
     public GameObject Bullet;
     private Animator EnemyAnim;
     public Transform[] WalkingPoint;
-    private NavMeshAgent naveagent;
+    private NavMeshAgent navAgent;
     private int currentwalkpoint;
     private GamePlay game;
     private Transform Player;
@@ -22,8 +22,8 @@ public class Enemy : MonoBehaviour
 
     void Awake()
     {
-        naveagent = GetComponent<NavMeshAgent>();
-        naveagent.SetDestination(WalkingPoint[currentwalkpoint].position);
+        navAgent = GetComponent<NavMeshAgent>();
+        navAgent.SetDestination(WalkingPoint[currentwalkpoint].position);
 
         Player = GameObject.FindGameObjectWithTag("Player").transform;
     }
@@ -33,7 +33,7 @@ public class Enemy : MonoBehaviour
     {
         EnemyAnim = GetComponent<Animator>();
         // EnemyHit calls enemyLeft on this, so a GamePlay object must exist in the scene.
-        game = (GamePlay)FindObjectOfType(typeof(GamePlay));
+        game = FindObjectOfType<GamePlay>();
     }
 
     // Update is called once per frame
@@ -50,7 +50,7 @@ public class Enemy : MonoBehaviour
                 // Speed is forced to 0 only while the animator is not already in Fire.
                 if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire"))
                 {
-                    naveagent.speed = 0;
+                    navAgent.speed = 0;
                     EnemyAnim.SetBool("Fire", true);
                 }
             }
@@ -59,16 +59,16 @@ public class Enemy : MonoBehaviour
                 if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
                 {
                     EnemyAnim.SetBool("Fire", false);
-                    naveagent.speed = 4f;
+                    navAgent.speed = 4f;
                     // A patrol pause may have left the agent disabled. It must be enabled before a
                     // destination is set.
-                    if (!naveagent.enabled)
+                    if (!navAgent.enabled)
                     {
-                        naveagent.enabled = true;
+                        navAgent.enabled = true;
                     }
                 }
                 // The destination is refreshed every frame so the chase tracks a moving player.
-                naveagent.destination = Player.position;
+                navAgent.destination = Player.position;
             }
         }
     }
@@ -98,11 +98,11 @@ public class Enemy : MonoBehaviour
                 Debug.Log("InFinalPoint");
                 currentwalkpoint = 0;
             }
-            naveagent.enabled = false;
+            navAgent.enabled = false;
             yield return new WaitForSeconds(3f);
             EnemyAnim.SetBool("Idle", false);
-            naveagent.enabled = true;
-            naveagent.SetDestination(WalkingPoint[currentwalkpoint].position);
+            navAgent.enabled = true;
+            navAgent.SetDestination(WalkingPoint[currentwalkpoint].position);
         }
         yield break;
     }
@@ -117,7 +117,7 @@ public class Enemy : MonoBehaviour
         GetComponent<AudioSource>().PlayOneShot(EnemyDie);
         // Reports this death to GamePlay.
         game.enemyLeft();
-        naveagent.enabled = false;
+        navAgent.enabled = false;
         // Needs a SpriteRenderer on this object or a child, otherwise this line throws.
         GetComponentInChildren<SpriteRenderer>().enabled = false;
     }
@@ -127,7 +127,7 @@ public class Enemy : MonoBehaviour
         Debug.Log("Alert Enemy");
         // An alert during a patrol pause would otherwise leave the agent disabled when Update
         // starts the chase.
-        naveagent.enabled = true;
+        navAgent.enabled = true;
         transform.LookAt(GameObject.FindGameObjectWithTag("Player").transform.position);
         FireBullet();
         FollowPlayer = true;

@@ -18,7 +18,7 @@ public class Enemy_2 : MonoBehaviour {
 
 	public Transform[] WalkingPoint;
 
-	NavMeshAgent naveagent;
+	NavMeshAgent navAgent;
 
 	int currentwalkpoint ;
 
@@ -33,10 +33,10 @@ public class Enemy_2 : MonoBehaviour {
 	public AudioClip Shoot;
 	// Use this for initialization
 	void Awake () {
-		naveagent = GetComponent<NavMeshAgent> ();
+		navAgent = GetComponent<NavMeshAgent> ();
 		// currentwalkpoint is still 0 here, so patrol starts at WalkingPoint[0]; the array needs
 		// at least one entry.
-		naveagent.SetDestination (WalkingPoint [currentwalkpoint].position);
+		navAgent.SetDestination (WalkingPoint [currentwalkpoint].position);
 		//find player on awake not in start
 		Player = GameObject.FindGameObjectWithTag ("Terrorist").transform;
 
@@ -45,7 +45,7 @@ public class Enemy_2 : MonoBehaviour {
 	void Start () {
 	
 		EnemyAnim = GetComponent<Animator> ();
-		game = (GamePlay)FindObjectOfType (typeof(GamePlay));
+		game = FindObjectOfType<GamePlay>();
 	}
 	
 	// Update is called once per frame
@@ -62,7 +62,7 @@ public class Enemy_2 : MonoBehaviour {
 				//Player is in range
 				if (!EnemyAnim.GetCurrentAnimatorStateInfo (0).IsName ("Fire")) {
 					
-					naveagent.speed = 0;
+					navAgent.speed = 0;
 
 					EnemyAnim.SetBool ("Fire", true);
 				}
@@ -73,14 +73,14 @@ public class Enemy_2 : MonoBehaviour {
 			} else {
 				if (!EnemyAnim.GetCurrentAnimatorStateInfo (0).IsName ("Run")) {
 					EnemyAnim.SetBool ("Fire", false);
-					naveagent.speed = 4;
+					navAgent.speed = 4;
 					// The patrol pause disables the agent, and a disabled agent cannot take a
 					// destination.
-					if (!naveagent.enabled) {
-						naveagent.enabled = true;
+					if (!navAgent.enabled) {
+						navAgent.enabled = true;
 					}
 				}
-				naveagent.destination = Player.position;
+				navAgent.destination = Player.position;
 				//Start Moving to player
 
 
@@ -123,13 +123,13 @@ public class Enemy_2 : MonoBehaviour {
 				Debug.Log ("InFinalPoint");
 				currentwalkpoint = 0;
 			}
-			naveagent.enabled = false;	
+			navAgent.enabled = false;	
 			//wait for some time
 			yield return new WaitForSeconds (3f);
 			EnemyAnim.SetBool ("Idle", false);
 			//MoveToNext Point if not following player
-			naveagent.enabled = true;
-			naveagent.SetDestination (WalkingPoint [currentwalkpoint].position);
+			navAgent.enabled = true;
+			navAgent.SetDestination (WalkingPoint [currentwalkpoint].position);
 		}	
 		yield break;
 	}
@@ -150,7 +150,7 @@ public class Enemy_2 : MonoBehaviour {
 		GetComponent<AudioSource>().PlayOneShot (EnemyDie);
 	
 		game.enemyLeft ();
-		naveagent.enabled = false;
+		navAgent.enabled = false;
 		GetComponentInChildren<SpriteRenderer> ().enabled = false;
 
 
@@ -160,7 +160,7 @@ public class Enemy_2 : MonoBehaviour {
 	public void AlertEnemy()
 	{
 		Debug.Log ("Alert Enemy");
-		naveagent.enabled = true;
+		navAgent.enabled = true;
 		// Faces the "Player"-tagged object, while the chase uses the "Terrorist" transform.
 		transform.LookAt (GameObject.FindGameObjectWithTag ("Player").transform.position);
 		FollowPlayer = true;
@@ -173,20 +173,20 @@ public class Enemy_2 : MonoBehaviour {
 		transform.LookAt (GameObject.FindGameObjectWithTag ("Player").transform.position);
 		// Random.value is in [0,1]: below 0.5 (50%) aims straight at "Hit", 0.5 to 0.65 (15%)
 		// offsets the aim +1 on x and z, and 0.65 and above (35%) offsets it −2.
-		float num = Random.value;
-		GameObject Bullet1 = (GameObject)Instantiate (Bullet,OwnFirePoint.transform.position,OwnFirePoint.transform.rotation);
-		if (num < 0.5f) {
+		float chance = Random.value;
+		GameObject Bullet1 = Instantiate (Bullet,OwnFirePoint.transform.position,OwnFirePoint.transform.rotation);
+		if (chance < 0.5f) {
 			GameObject player = GameObject.FindGameObjectWithTag ("Hit");
 			transform.LookAt( player.transform.position );
 			Debug.Log ("got_hit");
 			Bullet1.transform.LookAt (player.transform.position);
-		} else if (num >= 0.5f && num< 0.65f ) {
+		} else if (chance >= 0.5f && chance< 0.65f ) {
 			GameObject player = GameObject.FindGameObjectWithTag ("Hit");			Debug.Log ("got_hit");
 			transform.LookAt( player.transform.position );
 			Bullet1.transform.LookAt (new Vector3(player.transform.position.x + 1, player.transform.position.y, player.transform.position.z + 1));
 
 		 }
-		 else if (num >= 0.65f ) {
+		 else if (chance >= 0.65f ) {
 			GameObject player = GameObject.FindGameObjectWithTag ("Hit");
 			transform.LookAt( player.transform.position );
 			Bullet1.transform.LookAt (new Vector3(player.transform.position.x - 2, player.transform.position.y, player.transform.position.z - 2));

@@ -11,10 +11,10 @@ public class Hit_Body : AS_BulletHiter {
 	public float DamageMult = 1;
 
 	public DamageManager damageManage;
-	bool temp;
+	bool struck;
 	// Use this for initialization
 	void Start () {
-		temp = false;
+		struck = false;
 		if (damageManage == null) {
 			// Only used when no DamageManager was assigned in the inspector.
 			damageManage = RootObject.GetComponent<DamageManager> ();
@@ -26,7 +26,7 @@ public class Hit_Body : AS_BulletHiter {
 
 		if (damageManage) {
 			// Result is truncated, e.g. Damage 25 × 1.5 = 37.5 gives 37.
-			int dmg = (int)((float)bullet.Damage * DamageMult);
+			int dmg = (int)(bullet.Damage * DamageMult);
 			damageManage.ApplyDamage (dmg, bullet.transform.forward * bullet.HitForce, dist, Suffix);
 			body_shot = true;
 		}
@@ -36,11 +36,11 @@ public class Hit_Body : AS_BulletHiter {
 
 	private void OnTriggerEnter(Collider col)
 	{
-		// temp makes sure Dead(0) runs only once per part, even if both trigger and collision
+		// struck makes sure Dead(0) runs only once per part, even if both trigger and collision
 		// fire.
-		if (col.gameObject.tag == "Bullet" && !temp) 
+		if (col.gameObject.tag == "Bullet" && !struck) 
 		{
-			temp = true;
+			struck = true;
 			body_shot = true;
 			damageManage.Dead (0);
 		}
@@ -49,9 +49,9 @@ public class Hit_Body : AS_BulletHiter {
 
 	void OnCollisionEnter(Collision col)
 	{
-		if (col.gameObject.tag == "Bullet" && !temp) 
+		if (col.gameObject.tag == "Bullet" && !struck) 
 		{
-			temp = true;
+			struck = true;
 			body_shot = true;
 			damageManage.Dead (0);
 		}

@@ -15,10 +15,10 @@ public class Hit_Head : AS_BulletHiter {
 	public float DamageMult = 3;
 
 	public DamageManager damageManage;
-	bool temp;
+	bool struck;
 	// Use this for initialization
 	void Start () {
-		temp = false;
+		struck = false;
 		if (damageManage == null) {
 			damageManage = RootObject.GetComponent<DamageManager> ();
 		}
@@ -28,7 +28,7 @@ public class Hit_Head : AS_BulletHiter {
 		float dist = Vector3.Distance(bullet.pointShoot, hit.point);
 
 		if (damageManage) {
-			int dmg = (int)((float)bullet.Damage * DamageMult);
+			int dmg = (int)(bullet.Damage * DamageMult);
 			damageManage.ApplyDamage (dmg, bullet.transform.forward * bullet.HitForce, dist, Suffix);
 			head_shot = true;
 		}
@@ -38,11 +38,11 @@ public class Hit_Head : AS_BulletHiter {
 
 	private void OnTriggerEnter(Collider col)
 	{
-		// temp makes sure Dead(0) runs only once per head, even if both trigger and collision
+		// struck makes sure Dead(0) runs only once per head, even if both trigger and collision
 		// fire.
-		if (col.gameObject.tag == "Bullet" && !temp) 
+		if (col.gameObject.tag == "Bullet" && !struck) 
 		{
-			temp = true;
+			struck = true;
 			head_shot = true;
 			damageManage.Dead (0);
 		}
@@ -51,10 +51,10 @@ public class Hit_Head : AS_BulletHiter {
 
 	void OnCollisionEnter(Collision col)
 	{
-		if(col.gameObject.tag == "Bullet" && !temp)
+		if(col.gameObject.tag == "Bullet" && !struck)
 		{
 			head_shot = true;
-			temp = true;
+			struck = true;
 			damageManage.Dead(0);
 		}
 

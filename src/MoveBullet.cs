@@ -25,7 +25,6 @@ public class MoveBullet : MonoBehaviour
             // Disables the collider so no further trigger hits fire before destruction at frame
             // end.
             GetComponent<BoxCollider>().enabled = false;
-            float rand = Random.value;
             Destroy(gameObject);
         }
     }

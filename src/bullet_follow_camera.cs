@@ -9,15 +9,15 @@ public class bullet_follow_camera : MonoBehaviour
     public float xVal;
     public float yVal;
     public float zVal;
-    private float dummy1;
-    private float dummy2;
-    private float dummy3;
+    private float next_x;
+    private float next_y;
+    private float next_z;
     public float smoothSpeed = 1f;
     public float off = 1.5f;
 
     void Start()
     {
-        // Level 0 overrides the inspector offset. dummy1..3 copy whichever offset applies.
+        // Level 0 overrides the inspector offset. next_x, next_y and next_z copy whichever offset applies.
         if (PlayerPrefs.GetInt("level_num") == 0)
         {
             xVal = -0.75f;
@@ -25,9 +25,9 @@ public class bullet_follow_camera : MonoBehaviour
             zVal = 2.3f;
         }
 
-        dummy1 = xVal;
-        dummy2 = yVal;
-        dummy3 = zVal;
+        next_x = xVal;
+        next_y = yVal;
+        next_z = zVal;
     }
     
     /// <summary>
@@ -54,26 +54,25 @@ public class bullet_follow_camera : MonoBehaviour
     void MyFun()
     {
         int i=PlayerPrefs.GetInt("level_num") + 1;
-        string s_i= i.ToString();
         // Calls "MyFun" plus the next level number every 0.02 s. Level 0 gives "MyFun1".
-        InvokeRepeating("MyFun" + s_i, 0.001f, 0.02f);
+        InvokeRepeating("MyFun" + i, 0.001f, 0.02f);
     }
 
     void MyFun1()
     {
         if (bullet.GetComponent<bullet_follow_action>().flag)
         {
-            // xVal takes dummy1 from before the step, then dummy1 drops 0.01. From -0.75 it stops
+            // xVal takes next_x from before the step, then next_x drops 0.01. From -0.75 it stops
             // after reaching -1.18.
             if (xVal >= -1.17f)
             {
-                xVal = dummy1;
-                dummy1 -= 0.01f;
+                xVal = next_x;
+                next_x -= 0.01f;
             }
             if (yVal <= 0.89f)
             {
-                yVal= dummy2;
-                dummy2 += 0.00125f;
+                yVal= next_y;
+                next_y += 0.00125f;
             }
         }
     }

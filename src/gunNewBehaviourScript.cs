@@ -42,7 +42,7 @@ public class gunNewBehaviourScript : MonoBehaviour {
         Debug.Log("wait");
         anim.SetBool("Fire", true);
         yield return new WaitForSeconds(1.0f);
-        GameObject tempbullet = Instantiate(bullet, start_point.transform.position, start_point.transform.rotation) as GameObject;
+        GameObject tempbullet = Instantiate(bullet, start_point.transform.position, start_point.transform.rotation);
         Rigidbody temprigidbody = tempbullet.GetComponent<Rigidbody>();
         // The push follows this object's forward axis, not the spawn point's rotation.
         temprigidbody.AddForce(transform.forward * bullet_force);

@@ -21,7 +21,7 @@ public class hit_body_1 : AS_BulletHiter {
         if (damageManage)
         {
             // The cast drops the fraction: damage 25 with multiplier 0.5 gives 12.
-            int add_damage = (int)((bullet.Damage) * DamageMult);
+            int add_damage = (int)(bullet.Damage * DamageMult);
             //Передаем информацию на нанесение урона.
             damageManage.ApplyDamage(add_damage, bullet.transform.forward * bullet.HitForce, distance, Suffix);
 
