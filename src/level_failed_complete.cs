@@ -23,7 +23,7 @@ public class level_failed_complete : MonoBehaviour {
     public GameObject rateus_panel;
     public GameObject cam_action;
     public Text failed_text;
-    bool level_comp, Ads, temp;
+    bool level_comp, Ads, result_handled;
     Canvas touch;
     // Use this for initialization
     void Start () {
@@ -38,7 +38,7 @@ public class level_failed_complete : MonoBehaviour {
         touch = touch_canvas.GetComponent<Canvas>();
 
         level_comp = false;
-        temp = false;
+        result_handled = false;
     }
 
     // Update is called once per frame
@@ -47,12 +47,12 @@ public class level_failed_complete : MonoBehaviour {
 
         bar_text.text = PlayerPrefs.GetInt("coins").ToString();
 
-        // temp latches on the first result, so only one of complete or failed is handled per scene
-        // and later writes to the key are ignored.
-        if (PlayerPrefs.GetString("level_failed_complete") == "complete" && temp == false)
+        // result_handled latches on the first result, so only one of complete or failed is
+        // handled per scene and later writes to the key are ignored.
+        if (PlayerPrefs.GetString("level_failed_complete") == "complete" && result_handled == false)
         {
             slide.value = 0;
-            temp = true;
+            result_handled = true;
             PlayerPrefs.SetString("level_failed_complete", "null");
             gun_scope = false;
             level_comp = true;
@@ -71,7 +71,7 @@ public class level_failed_complete : MonoBehaviour {
             }
             level_complete();
         }
-        else if(PlayerPrefs.GetString("level_failed_complete") == "failed" && temp == false)
+        else if(PlayerPrefs.GetString("level_failed_complete") == "failed" && result_handled == false)
         {
             if (level_loading.failed == false)
             {
@@ -80,7 +80,7 @@ public class level_failed_complete : MonoBehaviour {
 
             slide.value = 0;
             gun_scope = false;
-            temp = true;
+            result_handled = true;
             PlayerPrefs.SetString("level_failed_complete", "null");
             PlayerPrefs.SetInt("failed_counter", PlayerPrefs.GetInt("failed_counter") + 1);
             level_failed();

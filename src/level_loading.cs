@@ -28,7 +28,7 @@ public class level_loading : MonoBehaviour
 	public Text failed_text;
 	public static bool failed = false;
 	public int bullet_count;
-	bool temp;
+	bool reloading;
 	public GameObject Rain;
 	public Material Day;
 	public Material Night;
@@ -122,7 +122,7 @@ if(PlayerPrefs.GetInt("user")==0)
 		AudioListener.volume = PlayerPrefs.GetFloat ("sound");
 		failed = false;
 		bullet_count = 0;
-		temp = false;
+		reloading = false;
 
 		action_Camera.SetActive (false);
 		touch = touch_canvas.GetComponent<Canvas> ();
@@ -144,12 +144,12 @@ if(PlayerPrefs.GetInt("user")==0)
 			WhiteBullets -=1;
 			bullet_count+=1;
 		}
-		// temp lets this block run once per empty magazine until wait_for_bullets clears it. It
+		// reloading lets this block run once per empty magazine until wait_for_bullets clears it. It
 		// runs only while level_failed_complete holds the string "null".
-		if(bullet_count >= PlayerPrefs.GetInt("NumOfBullets") && !temp && PlayerPrefs.GetString("level_failed_complete") == "null" )
+		if(bullet_count >= PlayerPrefs.GetInt("NumOfBullets") && !reloading && PlayerPrefs.GetString("level_failed_complete") == "null" )
 		{
 			
-			temp = true;
+			reloading = true;
 			
 			FireButton.SetActive(false);
 			ZoomSlider.interactable = false;
@@ -196,14 +196,14 @@ if(PlayerPrefs.GetInt("user")==0)
 	}
 	void wait_for_bullets()
 	{
-		// Refills only while enemies remain and Gun.InnocentShot is 0. Otherwise the fire button stays
-		// hidden.
+		// Refills only while enemies remain and Gun.InnocentShot is 0. Otherwise the fire button
+		// stays hidden.
 		if(GameObject.Find("Weltarex Script").GetComponent<EnemyCounter>().TotalEnemies!=0 && Gun.InnocentShot == 0)
 		{
 			bullet_count = 0;
 			WhiteBullets = PlayerPrefs.GetInt("NumOfBullets");
 
-			temp = false;
+			reloading = false;
 
 			// The icons lit here should cover indices 0 to NumOfBullets-1, because firing hides
 			// ammo_white[WhiteBullets-1]. Gun 0 lights 2, 3 or 4 by GunMagazine1, gun 1 lights 4
