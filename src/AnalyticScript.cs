@@ -13,8 +13,6 @@ public class AnalyticScript : MonoBehaviour
     }
     public void LevelStartAnalytic()
     {
-
-        int currentLvl = PlayerPrefs.GetInt("level_num") + 1;
     }
 
 

@@ -151,9 +151,6 @@ public class GameStat : MonoBehaviour {
 			NewSplashScript.result_count++;
 			flag = false;
 		}
-        int a = 0;
-        a++;
-        string gun_analytics = (PlayerPrefs.GetInt("level_num") + 1).ToString();
 		Check_LevelFail_Analytics ();
 
         FailReason.text = "You Killed an innocent.";
@@ -197,9 +194,6 @@ public class GameStat : MonoBehaviour {
 			NewSplashScript.result_count++;
 			flag = false;
 		}
-        int a = 0;
-        a++;
-        string gun_analytics = (PlayerPrefs.GetInt("level_num") + 1).ToString();
 		Check_LevelFail_Analytics ();
         FailReason.text = "Out of Bullets";
         FailPanel.SetActive(true);
@@ -233,9 +227,6 @@ public class GameStat : MonoBehaviour {
 
 	public void MyFun4()
 	{
-        int a = 0;
-        a++;
-        string gun_analytics = (PlayerPrefs.GetInt("level_num") + 1).ToString();
 		Check_LevelFail_Analytics ();
 		if (flag)
 		{
@@ -290,9 +281,6 @@ public class GameStat : MonoBehaviour {
 
 	public void MyFun5()
 	{
-        int a = 0;
-        a++;
-        string gun_analytics = (PlayerPrefs.GetInt("level_num") + 1).ToString();
 		Check_LevelFail_Analytics ();
 		if (flag)
 		{
@@ -331,9 +319,6 @@ public class GameStat : MonoBehaviour {
 
     void MyFun6()
     {
-        int a = 0;
-        a++;
-        string gun_analytics = (PlayerPrefs.GetInt("level_num") + 1).ToString();
 		Check_LevelFail_Analytics ();
         if (flag)
         {
@@ -372,9 +357,6 @@ public class GameStat : MonoBehaviour {
 
     void MyFun7()
     {
-        int a = 0;
-        a++;
-        string gun_analytics = (PlayerPrefs.GetInt("level_num") + 1).ToString();
 		Check_LevelFail_Analytics ();
         if (flag)
         {
