@@ -76,7 +76,6 @@ public class bullet_follow_action : MonoBehaviour
 		if (muzzle == null) {
 			muzzle = GameObject.FindGameObjectWithTag ("love");
 		}
-		int level_num= 0;
 		// Gun names the innocent its shot hit before it sends this bullet.
 		InnocentName = Gun.InnocentName;
 		// flag lets the arrival branch in Update fire once. It is not reset anywhere in this
@@ -1857,8 +1856,6 @@ public class bullet_follow_action : MonoBehaviour
 
 	void MyFun ()
 	{
-		int level_num1 = PlayerPrefs.GetInt ("level_num1") + 1;
-		string level = level_num1.ToString ();
 		// Starts the camera drift: MyFun1 repeats every 0.02 s of scaled time. This class has no
 		// CancelInvoke, so the drift keeps running each tick for as long as the invoke lives. Only
 		// the limits inside MyFun1 stop the movement.

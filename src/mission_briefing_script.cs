@@ -88,8 +88,7 @@ public class mission_briefing_script : MonoBehaviour {
 		SliderButton.SetActive (false);
 		ZoomSlider.SetActive (false);
 		pause_btn.SetActive (false);
-		((TouchTrackPad)(look_touch_pad.GetComponent < TouchTrackPad > ()))
-			.cantBeControlledDirectly = true;
+		look_touch_pad.GetComponent<TouchTrackPad>().cantBeControlledDirectly = true;
 #endregion
 
 		// Zero-based level index, also used by Start and both behaviour methods. A value outside
@@ -1047,8 +1046,7 @@ public class mission_briefing_script : MonoBehaviour {
 		} else {
 			ZoomSlider.SetActive (true);
 			ZoomSlider.GetComponent <Slider>().interactable = true;
-			(look_touch_pad.GetComponent <TouchTrackPad>())
-				.cantBeControlledDirectly = false;
+			look_touch_pad.GetComponent<TouchTrackPad>().cantBeControlledDirectly = false;
 		}
 
 
