@@ -11,7 +11,7 @@ public class Civilian : MonoBehaviour
 {
     private Animator EnemyAnim;
     public Transform[] WalkingPoint;
-    private NavMeshAgent naveagent;
+    private NavMeshAgent navAgent;
     private int currentwalkpoint;
     private Transform Player;
     private bool FollowPlayer;
@@ -24,10 +24,10 @@ public class Civilian : MonoBehaviour
 
     void Awake()
     {
-        naveagent = GetComponent<NavMeshAgent>();
+        navAgent = GetComponent<NavMeshAgent>();
         // WalkingPoint needs at least one entry. A "Player"-tagged object must exist, or the
         // lookup below throws.
-        naveagent.SetDestination(WalkingPoint[currentwalkpoint].position);
+        navAgent.SetDestination(WalkingPoint[currentwalkpoint].position);
 
         Player = GameObject.FindGameObjectWithTag("Player").transform;
     }
@@ -60,7 +60,7 @@ public class Civilian : MonoBehaviour
             if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") || !EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
             {
                 flag = true;
-                naveagent.speed=2f;
+                navAgent.speed=2f;
                 EnemyAnim.SetBool("RunT", false);
                 StartCoroutine("StopAndMOveToNextPoint");
             }
@@ -81,11 +81,11 @@ public class Civilian : MonoBehaviour
             }
             // The agent is disabled so it stays put during the pause. It is re-enabled before
             // SetDestination, because a disabled agent cannot take a destination.
-            naveagent.enabled = false;
+            navAgent.enabled = false;
             yield return new WaitForSeconds(3f);
             EnemyAnim.SetBool("Idle", false);
-            naveagent.enabled = true;
-            naveagent.SetDestination(WalkingPoint[currentwalkpoint].position);
+            navAgent.enabled = true;
+            navAgent.SetDestination(WalkingPoint[currentwalkpoint].position);
         }
         yield break;
     }
@@ -112,7 +112,7 @@ public class Civilian : MonoBehaviour
         EnemyAnim.enabled = false;
         GetComponent<AudioSource>().volume = 1;
         GetComponent<AudioSource>().PlayOneShot(EnemyDie);
-        naveagent.enabled = false;
+        navAgent.enabled = false;
         Blood.SetActive(true);
         StartCoroutine("Timer");
     }
@@ -127,7 +127,7 @@ public class Civilian : MonoBehaviour
             EnemyAnim.SetBool("Run", true);
             // The agent stays off for 1 s while Run plays. Then Anim1 sends it to Running at speed
             // 4.
-            naveagent.enabled = false;
+            navAgent.enabled = false;
             StartCoroutine("Anim1");
         }
         
@@ -156,9 +156,9 @@ public class Civilian : MonoBehaviour
         yield return new WaitForSeconds(1);
         EnemyAnim.SetBool("Run", false);
         EnemyAnim.SetBool("RunT", true);
-        naveagent.enabled = true;
-        naveagent.SetDestination(Running.position);
-        naveagent.speed = 4f;
+        navAgent.enabled = true;
+        navAgent.SetDestination(Running.position);
+        navAgent.speed = 4f;
 
     }
 

@@ -6,8 +6,8 @@ public class Level30Work : MonoBehaviour
     public GameObject WhiteAssasin2;
     public GameObject BlackAssasin1;
     public GameObject BlackAssasin2;
-    GameObject dummy;
-    GameObject dummy2;
+    GameObject paths_run;
+    GameObject characters;
     public bool flag;
 
     public GameObject WhiteAssasin3;
@@ -20,7 +20,7 @@ public class Level30Work : MonoBehaviour
     void Start()
     {
         // Looked up once here; "Paths Run" must exist and be active when this starts.
-        dummy = GameObject.Find("Paths Run");
+        paths_run = GameObject.Find("Paths Run");
         Invoke("SetFlag",1f);
     }
 
@@ -51,13 +51,13 @@ public class Level30Work : MonoBehaviour
     /// </summary>
     void StartRun() {
       for(int i=0 ; i<=3 ; i++){
-        dummy.transform.GetChild(i).gameObject.SetActive(true);
+        paths_run.transform.GetChild(i).gameObject.SetActive(true);
       }
 
-      dummy2 = GameObject.Find("Characters");
+      characters = GameObject.Find("Characters");
       // Only the first three "Characters" children run in this wave, though four paths open.
       for(int i=0 ; i<=2 ; i++){
-        dummy2.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
+        characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
       }
 
       Invoke("Next3tartRun", 5f);
@@ -65,7 +65,7 @@ public class Level30Work : MonoBehaviour
 
     void Next3tartRun() {
       for(int i=4 ; i<=6 ; i++){
-        dummy.transform.GetChild(i).gameObject.SetActive(true);
+        paths_run.transform.GetChild(i).gameObject.SetActive(true);
       }
 
       WhiteAssasin3.GetComponent<Animator>().SetBool("Run",true);
@@ -77,7 +77,7 @@ public class Level30Work : MonoBehaviour
 
     void Next3tartRun2() {
       for(int i=7 ; i<=9 ; i++){
-        dummy.transform.GetChild(i).gameObject.SetActive(true);
+        paths_run.transform.GetChild(i).gameObject.SetActive(true);
       }
 
       WhiteAssasin4.GetComponent<Animator>().SetBool("Run",true);

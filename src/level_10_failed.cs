@@ -6,20 +6,20 @@ using UnityEngine;
 public class level_10_failed : MonoBehaviour {
 	public GameObject civil;
 
-	bool temp;
+	bool decided;
 	bool check = true;
 
 	// Use this for initialization
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (check) {
-			if (civil == null && temp == false) {
-				temp = true;
+			if (civil == null && decided == false) {
+				decided = true;
 				Debug.Log ("red");
 
 				check = false;

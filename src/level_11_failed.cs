@@ -6,21 +6,21 @@ using UnityEngine;
 public class level_11_failed : MonoBehaviour {
 	public GameObject civil1;
 	bool check = false;
-	bool temp;
+	bool decided;
 	// Use this for initialization
 	bool check1 = true;
 	void Start () {
 		check1 = true;
 		check = false;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// The rope branch clears check and the other clears check1, so each writes at most once.
 		if (check) {
-			if (civil1 == null && temp == false) {
-				temp = true;
+			if (civil1 == null && decided == false) {
+				decided = true;
 				Debug.Log ("green");
 
 				check = false;
@@ -29,8 +29,8 @@ public class level_11_failed : MonoBehaviour {
 		}
 		else{
 			if (check1) {
-				if (civil1 == null && temp == false) {
-					temp = true;
+				if (civil1 == null && decided == false) {
+					decided = true;
 					Debug.Log ("green");
 
 					check1 = false;
@@ -43,7 +43,7 @@ public class level_11_failed : MonoBehaviour {
 
 
 	/// <summary>
-	/// The rope contact only flips mode; it can still switch to the completing branch while temp is
+	/// The rope contact only flips mode; it can still switch to the completing branch while decided is
 	/// false.
 	/// </summary>
 	void OnTriggerEnter(Collider col)

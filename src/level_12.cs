@@ -15,14 +15,14 @@ public class level_12 : MonoBehaviour {
 		public GameObject Explosion;
 		public GameObject Explosion_2;
     private bool check;
-    private bool temp;
+    private bool decided;
 
 	void Start () {
 			Explosion.SetActive (false);
 			Explosion_2.SetActive (false);
 			gun.SetActive (false);
 			check = true;
-			temp = false;
+			decided = false;
 			// Agents and evacuation AI are disabled so the civilians hold their talk animations.
 			// civil needs at least 5 entries for the calls below.
 			for (int i =0; i < civil.Length; i++) {
@@ -40,7 +40,7 @@ public class level_12 : MonoBehaviour {
 	
 
 	/// <summary>
-	/// check and temp latch the result so it is written once. The enemy test runs first, so if both
+	/// check and decided latch the result so it is written once. The enemy test runs first, so if both
 	/// conditions hit in one frame, "complete" wins.
 	/// </summary>
 	void Update () {
@@ -49,8 +49,8 @@ public class level_12 : MonoBehaviour {
 				// wait_2 do not count.
 				if (civil_enemy == null) {
 						if (!level_12_failed.hit_bomb) {
-								if (!temp) {
-										temp = true;
+								if (!decided) {
+										decided = true;
 										check = false;
 											PlayerPrefs.SetString("level_failed_complete","complete");
 								}
@@ -59,8 +59,8 @@ public class level_12 : MonoBehaviour {
 				// Losing any civilian fails the level.
 				for (int i = 0; i < civil.Length; i++) {
 						if (civil [i] == null) {
-								if (!temp) {
-										temp = true;
+								if (!decided) {
+										decided = true;
 										check = false;
 										PlayerPrefs.SetString("level_failed_complete","failed");
 										

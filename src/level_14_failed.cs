@@ -10,12 +10,12 @@ public class level_14_failed : MonoBehaviour {
 	public GameObject civil_green;
 	public GameObject thief;
 
-	bool temp;
+	bool decided;
 	bool check = true;
 
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
@@ -23,29 +23,29 @@ public class level_14_failed : MonoBehaviour {
 		// Civilians are tested before the thief, so a loss in the same frame as the thief's
 		// removal counts as failed.
 		if (check) {
-			if (civil_red == null && temp == false) {
-				temp = true;
+			if (civil_red == null && decided == false) {
+				decided = true;
 				Debug.Log ("red");
 				check = false;
 
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 			}
-			if (civil_green == null && temp == false) {
-				temp = true;
+			if (civil_green == null && decided == false) {
+				decided = true;
 				Debug.Log ("green");
 				check = false;
 
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 			}
-			if (civil_blue == null && temp == false) {
-				temp = true;
+			if (civil_blue == null && decided == false) {
+				decided = true;
 				Debug.Log ("blue");
 				check = false;
 
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 			}
-			if(thief == null && temp == false) {
-				temp = true;
+			if(thief == null && decided == false) {
+				decided = true;
 				Debug.Log ("blue");
 				check = false;
 
@@ -56,13 +56,13 @@ public class level_14_failed : MonoBehaviour {
 		
 
 	/// <summary>
-	/// Contact with a "car" fails the level; check stays true, but temp blocks any later writes
+	/// Contact with a "car" fails the level; check stays true, but decided blocks any later writes
 	/// from Update.
 	/// </summary>
 	void OnTriggerEnter(Collider col)
 	{
-		if (col.gameObject.CompareTag("car") && temp == false) {
-			temp = true;
+		if (col.gameObject.CompareTag("car") && decided == false) {
+			decided = true;
 			Debug.Log ("car");
 
 			PlayerPrefs.SetString ("level_failed_complete", "failed");

@@ -4,7 +4,7 @@ public class level_17 : MonoBehaviour
 {
     public GameObject civil_security, civil_gangster;
 
-    private bool temp;
+    private bool decided;
     bool check = true;
 
     // Start is called before the first frame update
@@ -12,7 +12,7 @@ public class level_17 : MonoBehaviour
     {
 
         check = true;
-        temp = false;
+        decided = false;
     }
 
     // Update is called once per frame
@@ -23,20 +23,20 @@ public class level_17 : MonoBehaviour
         {
             // Gangster destroyed first means a win; the flags make only the first outcome get
             // written.
-            if (civil_gangster == null && temp == false)
+            if (civil_gangster == null && decided == false)
             {
                 check = false;
 
-                temp = true;
+                decided = true;
                 PlayerPrefs.SetString("level_failed_complete", "complete");
             }
             // Checked after the gangster within the same frame, so if both are gone together the
             // result stays "complete".
-            if (civil_security == null && temp == false)
+            if (civil_security == null && decided == false)
             {
                 check = false;
 
-                temp = true;
+                decided = true;
                 PlayerPrefs.SetString("level_failed_complete", "failed");
             }
         }

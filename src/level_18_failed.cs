@@ -7,20 +7,20 @@ public class level_18_failed : MonoBehaviour {
 	public GameObject civil;
 	public GameObject civil_1;
 
-	bool temp;
+	bool decided;
 	bool check = true;
 	// Use this for initialization
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (check) {
 			// Both must be null in the same frame; losing only one does nothing.
-			if (civil == null && temp == false && civil_1 ==null ) {
-				temp = true;
+			if (civil == null && decided == false && civil_1 ==null ) {
+				decided = true;
 				Debug.Log ("red");
 
 				check = false;
@@ -31,8 +31,8 @@ public class level_18_failed : MonoBehaviour {
 
 	void OnTriggerEnter(Collider col)
 	{
-		if (col.gameObject.CompareTag("helicoptor") && temp == false) {  
-			temp = true;
+		if (col.gameObject.CompareTag("helicoptor") && decided == false) {  
+			decided = true;
 			PlayerPrefs.SetString ("level_failed_complete", "failed");
 
 		}

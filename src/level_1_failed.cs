@@ -9,13 +9,13 @@ public class level_1_failed : MonoBehaviour {
 	public GameObject civil_blue;
 	public GameObject civil_green;   
 
-	bool temp;
+	bool decided;
 	bool check = true;
 
 	// Use this for initialization
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
@@ -23,19 +23,19 @@ public class level_1_failed : MonoBehaviour {
 		// Checks run in order, so if several civilians vanish in one frame, red wins and its
 		// "complete" is kept.
 		if(check){
-			if(civil_red == null && temp == false) {
+			if(civil_red == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "complete");
 			}
-			if(civil_green == null && temp == false) {
+			if(civil_green == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 			}
-			if(civil_blue == null && temp == false) {
+			if(civil_blue == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 			}
 		}
@@ -46,8 +46,8 @@ public class level_1_failed : MonoBehaviour {
 	/// yet.
 	/// </summary>
 	void OnTriggerEnter(Collider col){
-		if (col.gameObject.tag == "civil_enemy" && temp == false) {
-			temp = true;
+		if (col.gameObject.tag == "civil_enemy" && decided == false) {
+			decided = true;
 			PlayerPrefs.SetString ("level_failed_complete", "failed");
 		}
 	}

@@ -9,19 +9,19 @@ public class level_20_failed : MonoBehaviour {
 	public GameObject civil_blue;
 	public GameObject civil_green; 
 
-	bool temp;
+	bool decided;
 	bool check = true;
 	// Use this for initialization
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (check) {
-			if(civil_green == null && civil_red==null && civil_blue==null && temp == false) {
-				temp = true;
+			if(civil_green == null && civil_red==null && civil_blue==null && decided == false) {
+				decided = true;
 				Debug.Log ("green");
 				check = false;
 				PlayerPrefs.SetString ("level_failed_complete", "complete");
@@ -31,11 +31,11 @@ public class level_20_failed : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only temp stops a later write here, so a fail from contact blocks the completion check.
+	/// Only decided stops a later write here, so a fail from contact blocks the completion check.
 	/// </summary>
 	void OnTriggerEnter(Collider col){
-		if (col.gameObject.CompareTag ("civil_enemy") && temp == false) {
-			temp = true;
+		if (col.gameObject.CompareTag ("civil_enemy") && decided == false) {
+			decided = true;
 			PlayerPrefs.SetString ("level_failed_complete", "failed");
 		}
 	}

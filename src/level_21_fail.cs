@@ -4,7 +4,7 @@ public class level_21_fail : MonoBehaviour
 {
     public GameObject looch, civil_man;
 
-    private bool temp;
+    private bool decided;
     bool check = true;
 
     // Start is called before the first frame update
@@ -12,7 +12,7 @@ public class level_21_fail : MonoBehaviour
     {
 
         check = true;
-        temp = false;
+        decided = false;
     }
 
     // Update is called once per frame
@@ -21,19 +21,19 @@ public class level_21_fail : MonoBehaviour
 
         if (check)
         {
-            // Whichever target is destroyed first decides the saved result, because temp blocks
+            // Whichever target is destroyed first decides the saved result, because decided blocks
             // the second branch.
-            if (looch == null && temp == false)
+            if (looch == null && decided == false)
             {
-                temp = true;
+                decided = true;
                 Debug.Log("red");
                 check = false;
 
                 PlayerPrefs.SetString("level_failed_complete", "complete");
             }
-            if (civil_man == null && temp == false)
+            if (civil_man == null && decided == false)
             {
-                temp = true;
+                decided = true;
                 Debug.Log("blue");
                 check = false;
 
@@ -48,9 +48,9 @@ public class level_21_fail : MonoBehaviour
     /// </summary>
     void OnTriggerEnter(Collider col)
     {
-        if (col.gameObject.tag == "civil_enemy" && temp == false)
+        if (col.gameObject.tag == "civil_enemy" && decided == false)
         {
-            temp = true;
+            decided = true;
             Debug.Log("civil_enemy");
 
             PlayerPrefs.SetString("level_failed_complete", "failed");

@@ -9,34 +9,34 @@ public class level_2_failed : MonoBehaviour {
 	public GameObject civil_blue;
 	public GameObject civil_green; 
 
-	bool temp;
+	bool decided;
 	bool check = true;
 	// Use this for initialization
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (check) {
 			// The reference is already null here, so this Destroy acts on nothing.
-			if (civil_red == null && temp == false) {
+			if (civil_red == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 				Destroy (civil_red);
 			}
 			// Red is checked first, so if red and green go in one frame the result is "failed".
-			if (civil_green == null && temp == false) {
+			if (civil_green == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "complete");
 				Destroy (civil_green);
 			}
-			if (civil_blue == null && temp == false) {
+			if (civil_blue == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 				Destroy (civil_blue);
 			}
@@ -44,9 +44,9 @@ public class level_2_failed : MonoBehaviour {
 	}
 
 	void OnTriggerEnter(Collider col){
-		if (col.gameObject.CompareTag ("civil_enemy") && temp == false) {
+		if (col.gameObject.CompareTag ("civil_enemy") && decided == false) {
 			PlayerPrefs.SetString ("level_failed_complete", "failed");
-			temp = true;
+			decided = true;
 		}
 	}
 

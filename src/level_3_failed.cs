@@ -8,26 +8,26 @@ public class level_3_failed : MonoBehaviour {
 	public GameObject civil_cap;           // Assign Different civilian to this game object
 	public GameObject civil_beg;
 
-	bool temp;
+	bool decided;
 	bool check = true;
 
 	// Use this for initialization
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (check) {
-			if (civil_cap == null && temp == false) {
-				temp = true;
+			if (civil_cap == null && decided == false) {
+				decided = true;
 				check = false;
 				PlayerPrefs.SetString ("level_failed_complete", "complete");
 
 			}
-			if(civil_beg == null && temp == false) {
-				temp = true;
+			if(civil_beg == null && decided == false) {
+				decided = true;
 				check = false;
 				PlayerPrefs.SetString ("level_failed_complete", "failed");
 			}

@@ -15,13 +15,13 @@ public class level_4_failed : MonoBehaviour
     public GameObject gun;
 
     bool check;
-    bool temp;
+    bool decided;
     // Start is called before the first frame update
     void Start()
     {
         gun.SetActive(false);
         check = true;
-        temp = false;
+        decided = false;
         // Civilians start frozen. civil needs at least two entries for the idle animations below.
         for (int i = 0; i < civil.Length; i++)
         {
@@ -39,20 +39,20 @@ public class level_4_failed : MonoBehaviour
         if (check)
         {
             // Unity's == null is true once the object is destroyed.
-            if (civil_enemy == null && temp == false)
+            if (civil_enemy == null && decided == false)
             {
                 check = false;
-                temp = true;
+                decided = true;
                 
                 PlayerPrefs.SetString("level_failed_complete", "complete");
             }
 
             for (int i = 0; i < civil.Length; i++)
             {
-                if (civil[i] == null && temp == false)
+                if (civil[i] == null && decided == false)
                 {
                     check = false;
-                    temp = true;
+                    decided = true;
 
                     PlayerPrefs.SetString("level_failed_complete", "failed");
                 }

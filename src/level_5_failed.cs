@@ -12,12 +12,12 @@ public class level_5_failed : MonoBehaviour
     /// </summary>
     public static bool check;
     public static bool check1 = true ;   
-    bool temp;
+    bool decided;
 
     // Start is called before the first frame update
     void Start()
     {
-        temp = false;
+        decided = false;
        
     }
 
@@ -29,21 +29,21 @@ public class level_5_failed : MonoBehaviour
         // "failed".
         if (check)
         {
-            if (civil1 == null && temp == false)
+            if (civil1 == null && decided == false)
             {
                 check = false;
                 check1 = false;
-                temp = true;
+                decided = true;
                 PlayerPrefs.SetString("level_failed_complete", "complete");
                 Destroy(civil1);
                 
 
             }
            
-            if (civil2 == null && temp == false)
+            if (civil2 == null && decided == false)
             {
                 check1 = false;
-                temp = true;
+                decided = true;
                 PlayerPrefs.SetString("level_failed_complete", "failed");
                 Destroy(civil2);
 
@@ -52,19 +52,19 @@ public class level_5_failed : MonoBehaviour
         }
         else if(check1)
         {
-            if (civil2 == null && temp == false)
+            if (civil2 == null && decided == false)
             {
                 check1 = false;
-                temp = true;
+                decided = true;
                 PlayerPrefs.SetString("level_failed_complete", "failed");
                 Destroy(civil2);
 
             }
 
-            if (civil1 == null && temp == false)
+            if (civil1 == null && decided == false)
             {
                 check1 = false;
-                temp = true;
+                decided = true;
                 PlayerPrefs.SetString("level_failed_complete", "failed");
                 Destroy(civil1);
 

@@ -5,21 +5,21 @@ using UnityEngine;
 /// </summary>
 public class level_7_failed : MonoBehaviour {
 	public GameObject civil;
-	bool temp;
+	bool decided;
 	bool check = true;
 
 	// Use this for initialization
 	void Start () {
 		check = true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (check) {
-			if (civil == null && temp == false) {
+			if (civil == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "complete");
 			}
 		

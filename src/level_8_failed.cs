@@ -5,20 +5,20 @@ using UnityEngine;
 /// </summary>
 public class level_8_failed : MonoBehaviour {
 	public GameObject civil;
-	bool temp;	bool check =true;
+	bool decided;	bool check =true;
 
 	// Use this for initialization
 	void Start () {
 		check =true;
-		temp = false;
+		decided = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		if (check){
-			if (civil == null && temp == false) {
+			if (civil == null && decided == false) {
 				check = false;
-				temp = true;
+				decided = true;
 				PlayerPrefs.SetString ("level_failed_complete", "complete");
 
 			}
@@ -26,11 +26,11 @@ public class level_8_failed : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only temp blocks the write, so once a result exists, later contacts are ignored.
+	/// Only decided blocks the write, so once a result exists, later contacts are ignored.
 	/// </summary>
 	void OnTriggerEnter(Collider col){
-		if (col.gameObject.CompareTag ("helicoptor") && temp == false) {
-			temp = true;
+		if (col.gameObject.CompareTag ("helicoptor") && decided == false) {
+			decided = true;
 			PlayerPrefs.SetString ("level_failed_complete", "failed");
 		}
 	}
