@@ -60,10 +60,10 @@ public class Level30Work : MonoBehaviour
         characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
       }
 
-      Invoke("Next3tartRun", 5f);
+      Invoke("NextStartRun", 5f);
     }
 
-    void Next3tartRun() {
+    void NextStartRun() {
       for(int i=4 ; i<=6 ; i++){
         paths_run.transform.GetChild(i).gameObject.SetActive(true);
       }
@@ -72,10 +72,10 @@ public class Level30Work : MonoBehaviour
       BlackAssasin3.GetComponent<Animator>().SetBool("Run",true);
       BlackAssasin4.GetComponent<Animator>().SetBool("Run",true);
 
-      Invoke("Next3tartRun2", 5f);
+      Invoke("NextStartRun2", 5f);
     }
 
-    void Next3tartRun2() {
+    void NextStartRun2() {
       for(int i=7 ; i<=9 ; i++){
         paths_run.transform.GetChild(i).gameObject.SetActive(true);
       }

@@ -4,11 +4,10 @@ using System.Collections;
 public class sample : MonoBehaviour {
 
 
-		GameObject advpla;
-		GameObject ta;
+		GameObject trigger;
 	void Start () {
        
-         StartCoroutine(GreenYellowRed());
+         StartCoroutine(TagTriggerAsPlayer());
 	}
 
 
@@ -19,17 +18,17 @@ public class sample : MonoBehaviour {
     /// Polls once per frame until an object named "Trigger" exists, then tags it "Player" and
     /// stops.
     /// </summary>
-    IEnumerator GreenYellowRed()
+    IEnumerator TagTriggerAsPlayer()
 {
-    bool a = true;
-    while (a)
+    bool searching = true;
+    while (searching)
     {
         if (GameObject.Find("Trigger"))
         {
         Debug.Log("finded");
-          ta  = GameObject.Find("Trigger");
-            ta.tag = "Player";
-            a = false;
+          trigger  = GameObject.Find("Trigger");
+            trigger.tag = "Player";
+            searching = false;
           yield break;
             // no need to wait for next frame.
         }

@@ -271,7 +271,7 @@ public class LevelEventsTests : Host
             // Level29Work.HideBoss and Level30Work's later runs send men on their way without asking whether they
             // are still alive.
             Assert.All(Engine.Errors, e => Assert.True(e.StartsWith("Trying to Invoke method: bullet_follow_action.DoThis")
-                || e.Contains("Level29Work.HideBoss") || e.Contains("Level30Work.Next3tartRun"), e));
+                || e.Contains("Level29Work.HideBoss") || e.Contains("Level30Work.NextStartRun"), e));
         }
     }
 }
