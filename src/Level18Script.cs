@@ -27,18 +27,18 @@ public class Level18Script : MonoBehaviour {
 			RealTarget.GetComponent<Animator>().SetBool("Shoot",true);
 			BriefCaseMan.GetComponent<Animator>().SetBool("Death",true);
 			
-			GameObject paths_run=GameObject.Find("Paths Run");
+			GameObject Paths=GameObject.Find("Paths Run");
 			// The loop starts at 1, so the first child path is never activated here.
-			for(int i=1;i<=paths_run.transform.childCount-1;i++)
+			for(int i=1;i<=Paths.transform.childCount-1;i++)
 			{
-				paths_run.transform.GetChild(i).gameObject.SetActive(true);
+				Paths.transform.GetChild(i).gameObject.SetActive(true);
 			}
-			GameObject characters=GameObject.Find("Characters");
+			GameObject Characters=GameObject.Find("Characters");
 			// Children 0 and 1 are skipped, and every later child needs an Animator.
-			for(int i=2;i<=characters.transform.childCount-1;i++)
+			for(int i=2;i<=Characters.transform.childCount-1;i++)
 			{
-				characters.transform.GetChild(i).gameObject.GetComponent<Animator>().enabled=true;
-				characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
+				Characters.transform.GetChild(i).gameObject.GetComponent<Animator>().enabled=true;
+				Characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
 			}
 			Invoke("DoFail",2);
 			

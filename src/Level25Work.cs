@@ -37,29 +37,29 @@ public class Level25Work : MonoBehaviour
     void DoAnimation() {
       if(BodyGuard) {
         BodyGuard.GetComponent<Animator>().SetBool("Nervous",true);
-      GameObject paths_run = GameObject.Find("Paths Run");
+      GameObject Paths = GameObject.Find("Paths Run");
 
-				for(int i=0 ; i <= paths_run.transform.childCount-1 ; i++){
-					paths_run.transform.GetChild(i).gameObject.SetActive(true);
+				for(int i=0 ; i <= Paths.transform.childCount-1 ; i++){
+					Paths.transform.GetChild(i).gameObject.SetActive(true);
 				}
-      GameObject characters = GameObject.Find("Characters");
+      GameObject Characters = GameObject.Find("Characters");
 				// Uses children 1 to 3 of "Characters"; fewer than four children throws here.
 				for(int i=1 ; i <= 3 ; i++){
-					characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
+					Characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
 				}
       }
 
       // If both are alive, both branches run and the path activation is repeated.
       if(ManWithJacket) {
         ManWithJacket.GetComponent<Animator>().SetBool("Nervous",true);
-      GameObject paths_run = GameObject.Find("Paths Run");
+      GameObject Paths = GameObject.Find("Paths Run");
 
-				for(int i=0 ; i <= paths_run.transform.childCount-1 ; i++){
-					paths_run.transform.GetChild(i).gameObject.SetActive(true);
+				for(int i=0 ; i <= Paths.transform.childCount-1 ; i++){
+					Paths.transform.GetChild(i).gameObject.SetActive(true);
 				}
-      GameObject characters = GameObject.Find("Characters");
+      GameObject Characters = GameObject.Find("Characters");
 				for(int i=1 ; i <= 3 ; i++){
-					characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
+					Characters.transform.GetChild(i).gameObject.GetComponent<Animator>().SetBool("Run",true);
 				}
       }
 
