@@ -9,7 +9,7 @@ using UnityEngine.AI;
 /// </summary>
 public class Civilian : MonoBehaviour
 {
-    private Animator EnemyAnim;
+    private Animator CivilianAnim;
     public Transform[] WalkingPoint;
     private NavMeshAgent navAgent;
     private int currentwalkpoint;
@@ -35,7 +35,7 @@ public class Civilian : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        EnemyAnim = GetComponent<Animator>();
+        CivilianAnim = GetComponent<Animator>();
     }
 
     // Update is called once per frame
@@ -49,31 +49,31 @@ public class Civilian : MonoBehaviour
         if (other.CompareTag("WalkPoint"))
         {
             Debug.Log("in walk1");
-            if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") && !EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
+            if (!CivilianAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") && !CivilianAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
             {
-                StartCoroutine("StopAndMOveToNextPoint");
+                StartCoroutine("StopAndMoveToNextPoint");
             }
         }
         else if (other.CompareTag("Running"))
         {
             Debug.Log("in walk1");
-            if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") || !EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
+            if (!CivilianAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") || !CivilianAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
             {
                 flag = true;
                 navAgent.speed=2f;
-                EnemyAnim.SetBool("RunT", false);
-                StartCoroutine("StopAndMOveToNextPoint");
+                CivilianAnim.SetBool("RunT", false);
+                StartCoroutine("StopAndMoveToNextPoint");
             }
         }
     }
 
-    IEnumerator StopAndMOveToNextPoint()
+    IEnumerator StopAndMoveToNextPoint()
     {
         if (!FollowPlayer)
         {
             // The index wraps after the last point. With 4 points it goes 1, 2, 3, 0.
             currentwalkpoint++;
-            EnemyAnim.SetBool("Idle", true);
+            CivilianAnim.SetBool("Idle", true);
             if (currentwalkpoint == WalkingPoint.Length)
             {
                 Debug.Log("InFinalPoint");
@@ -83,7 +83,7 @@ public class Civilian : MonoBehaviour
             // SetDestination, because a disabled agent cannot take a destination.
             navAgent.enabled = false;
             yield return new WaitForSeconds(3f);
-            EnemyAnim.SetBool("Idle", false);
+            CivilianAnim.SetBool("Idle", false);
             navAgent.enabled = true;
             navAgent.SetDestination(WalkingPoint[currentwalkpoint].position);
         }
@@ -103,13 +103,13 @@ public class Civilian : MonoBehaviour
     {
         // Stops a pending pause or flight from re-enabling the agent on the dead body, and a later
         // alert from starting one.
-        StopCoroutine("StopAndMOveToNextPoint");
+        StopCoroutine("StopAndMoveToNextPoint");
         StopCoroutine("Anim1");
         flag = false;
         Debug.Log("enemyhit");
         FollowPlayer = false;
         // Disabling the animator freezes the last pose. Timer deactivates the object after 6 s.
-        EnemyAnim.enabled = false;
+        CivilianAnim.enabled = false;
         GetComponent<AudioSource>().volume = 1;
         GetComponent<AudioSource>().PlayOneShot(EnemyDie);
         navAgent.enabled = false;
@@ -124,7 +124,7 @@ public class Civilian : MonoBehaviour
         {
             flag = false;
             Debug.Log("Alert Enemy");
-            EnemyAnim.SetBool("Run", true);
+            CivilianAnim.SetBool("Run", true);
             // The agent stays off for 1 s while Run plays. Then Anim1 sends it to Running at speed
             // 4.
             navAgent.enabled = false;
@@ -136,11 +136,11 @@ public class Civilian : MonoBehaviour
     public void PlayerDied()
     {
         FollowPlayer = false;
-        if (EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") || EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
+        if (CivilianAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") || CivilianAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
         {
-            EnemyAnim.SetBool("Fire", false);
-            EnemyAnim.SetBool("Run", false);
-            EnemyAnim.SetBool("Idle", true);
+            CivilianAnim.SetBool("Fire", false);
+            CivilianAnim.SetBool("Run", false);
+            CivilianAnim.SetBool("Idle", true);
             Debug.Log("Player is dying");
         }
     }
@@ -154,8 +154,8 @@ public class Civilian : MonoBehaviour
     IEnumerator Anim1()
     {
         yield return new WaitForSeconds(1);
-        EnemyAnim.SetBool("Run", false);
-        EnemyAnim.SetBool("RunT", true);
+        CivilianAnim.SetBool("Run", false);
+        CivilianAnim.SetBool("RunT", true);
         navAgent.enabled = true;
         navAgent.SetDestination(Running.position);
         navAgent.speed = 4f;

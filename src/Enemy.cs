@@ -80,14 +80,14 @@ public class Enemy : MonoBehaviour
             Debug.Log("in walk1");
             if (!EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Fire") || !EnemyAnim.GetCurrentAnimatorStateInfo(0).IsName("Run"))
             {
-                StartCoroutine("StopAndMOveToNextPoint");
+                StartCoroutine("StopAndMoveToNextPoint");
             }
         }
     }
     
     
 
-    IEnumerator StopAndMOveToNextPoint()
+    IEnumerator StopAndMoveToNextPoint()
     {
         if (!FollowPlayer)
         {
@@ -109,7 +109,7 @@ public class Enemy : MonoBehaviour
 
     public void EnemyHit()
     {
-        StopCoroutine("StopAndMOveToNextPoint");
+        StopCoroutine("StopAndMoveToNextPoint");
         Debug.Log("enemyhit");
         FollowPlayer = false;
         EnemyAnim.enabled = false;

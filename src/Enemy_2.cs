@@ -97,7 +97,7 @@ public class Enemy_2 : MonoBehaviour {
 		if (other.CompareTag ("WalkPoint")) {
 			Debug.Log ("in walk1");
 			if (!EnemyAnim.GetCurrentAnimatorStateInfo (0).IsName ("Fire") || !EnemyAnim.GetCurrentAnimatorStateInfo (0).IsName("Run")) {
-				StartCoroutine ("StopAndMOveToNextPoint");
+				StartCoroutine ("StopAndMoveToNextPoint");
 
 
 			} 
@@ -111,7 +111,7 @@ public class Enemy_2 : MonoBehaviour {
 	/// Does nothing while following. The index advances before the 3 s pause and wraps after the
 	/// last point, so with 3 points the order is 1, 2, 0.
 	/// </summary>
-	IEnumerator StopAndMOveToNextPoint()
+	IEnumerator StopAndMoveToNextPoint()
 	{
 		if (!FollowPlayer) {
 
@@ -142,7 +142,7 @@ public class Enemy_2 : MonoBehaviour {
 	public void EnemyHit()
 	{
 		// Stopping by name only works because the coroutine was started with the string form.
-		StopCoroutine ("StopAndMOveToNextPoint");
+		StopCoroutine ("StopAndMoveToNextPoint");
 		Debug.Log ("enemyhit");
 		FollowPlayer = false;
 		EnemyAnim.enabled = false;
