@@ -58,37 +58,37 @@ public class Level21Work : MonoBehaviour
 		if (!Fat) {
 			
 			if (Black) {
-				Black.gameObject.GetComponent<Animator> ().SetBool ("Nervous", true);
+				Black.GetComponent<Animator> ().SetBool ("Nervous", true);
 			}
 			if (Blue) {
-				Blue.gameObject.GetComponent<Animator> ().SetBool ("Nervous", true);
+				Blue.GetComponent<Animator> ().SetBool ("Nervous", true);
 			}
-			Ch1.gameObject.GetComponent<Animator> ().SetBool ("Run", true);
-			Ch2.gameObject.GetComponent<Animator> ().SetBool ("Run", true);
+			Ch1.GetComponent<Animator> ().SetBool ("Run", true);
+			Ch2.GetComponent<Animator> ().SetBool ("Run", true);
 			PathFor1Ch.SetActive (true);
 		
 		}
 		if (!Black) {
 			if (Fat) {
-				Fat.gameObject.GetComponent<Animator> ().SetBool ("Nervous", true);
+				Fat.GetComponent<Animator> ().SetBool ("Nervous", true);
 			}
 			if (Blue) {
-				Blue.gameObject.GetComponent<Animator> ().SetBool ("Nervous", true);
+				Blue.GetComponent<Animator> ().SetBool ("Nervous", true);
 			}
-			Ch1.gameObject.GetComponent<Animator> ().SetBool ("Run", true);
-			Ch2.gameObject.GetComponent<Animator> ().SetBool ("Run", true);
+			Ch1.GetComponent<Animator> ().SetBool ("Run", true);
+			Ch2.GetComponent<Animator> ().SetBool ("Run", true);
 			PathFor1Ch.SetActive (true);
 		}
 		if (!Blue) {
 			if (Fat) {
 				
-				Fat.gameObject.GetComponent<Animator> ().SetBool ("Nervous", true);
+				Fat.GetComponent<Animator> ().SetBool ("Nervous", true);
 			}
 			if (Black) {
-				Black.gameObject.GetComponent<Animator> ().SetBool ("Nervous", true);
+				Black.GetComponent<Animator> ().SetBool ("Nervous", true);
 			}
-			Ch1.gameObject.GetComponent<Animator> ().SetBool ("Run", true);
-			Ch2.gameObject.GetComponent<Animator> ().SetBool ("Run", true);
+			Ch1.GetComponent<Animator> ().SetBool ("Run", true);
+			Ch2.GetComponent<Animator> ().SetBool ("Run", true);
 			PathFor1Ch.SetActive (true);
 		}
 	}
