@@ -5,11 +5,11 @@ using UnityEngine.Advertisements;
 public class LoadingScenee : MonoBehaviour {
 
 	void Start () {
-		// loaddd runs after half a second, and this string must match its name.
-		Invoke ("loaddd",0.5f);
+		// LoadSplash runs after half a second, and this string must match its name.
+		Invoke ("LoadSplash",0.5f);
 	}
 	
-	void loaddd()
+	void LoadSplash()
 	{
 		Application.LoadLevel(1);
 	}

@@ -31,7 +31,7 @@ public class levelSelection : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// Loadding waits in scaled time, so a leftover time scale of 0 would stall the scene
+		// LoadMainScene waits in scaled time, so a leftover time scale of 0 would stall the scene
 		// change.
 		Time.timeScale=1f;
 
@@ -115,7 +115,7 @@ public class levelSelection : MonoBehaviour
 	{
 		PlayerPrefs.SetInt("Level",a);
 		Debug.Log("level sel "+PlayerPrefs.GetInt("Level"));
-		StartCoroutine(Loadding());
+		StartCoroutine(LoadMainScene());
 	}
 	public void SoundOf ()
 	{
@@ -135,7 +135,7 @@ public class levelSelection : MonoBehaviour
 	{
 		Application.Quit ();
 	}
-	IEnumerator Loadding ()
+	IEnumerator LoadMainScene ()
 	{
 		Debug.Log("Loading");
 		loding.SetActive (true);
