@@ -42,8 +42,8 @@ public class Level21Work : MonoBehaviour
 
 	void FailFunction ()
 	{
-		// Fails only if all three enemies are still counted and Gun.ShotResult is zero when the timer
-		// ends.
+		// Fails only if all three enemies are still counted and Gun.ShotResult is zero when the
+		// timer ends.
 		if (EnemyCounter.instance.TotalEnemies == 3 && Gun.ShotResult == 0) {
 			Black.GetComponent<Animator> ().SetBool ("Phone Talking", true);
 			GameObject.Find ("Weltarex Script").GetComponent<GameStat> ().FailFun2 ();

@@ -22,8 +22,8 @@ public class Level26Work : MonoBehaviour
     void Update()
     {
 
-      // Runs once, on the first frame Gun.ShotResult is 0 and the StopManForLevel26 flag on RealTarget2
-      // is false; RealTarget2 must still exist.
+      // Runs once, on the first frame Gun.ShotResult is 0 and the StopManForLevel26 flag on
+      // RealTarget2 is false; RealTarget2 must still exist.
       if(Gun.ShotResult == 0 && RealTarget2.GetComponent<StopManForLevel26>().flag == false && FlagForAfterStopWork == true) {
           FlagForAfterStopWork = false;
             DoNextWork();

@@ -30,7 +30,8 @@ public class Level27Work : MonoBehaviour {
             Invoke("DoAnimation",0.1f);
         }
 
-        // DeadFlag makes the fail call happen only once. Gun.ShotResult equal to 4 stops the failure.
+        // DeadFlag makes the fail call happen only once. Gun.ShotResult equal to 4 stops the
+        // failure.
         if (DeadFlag == true && PlayerHealth <= 0 && Gun.ShotResult != 4)
         {
             GameObject.Find("Weltarex Script").GetComponent<GameStat>().FailFun3();
@@ -89,8 +90,8 @@ public class Level27Work : MonoBehaviour {
     }
     void BlueMuzzleOff()
     {
-        // The loop stops when the player is dead, the shooter is destroyed, or Gun.ShotResult is 4. If
-        // it stops here, the muzzle flash stays on.
+        // The loop stops when the player is dead, the shooter is destroyed, or Gun.ShotResult is 4.
+        // If it stops here, the muzzle flash stays on.
         if (PlayerHealth > 0 && BlueShirt && Gun.ShotResult != 4)
         {
             BlueMuzzle.SetActive(false);

@@ -95,7 +95,8 @@ public class Level28Work : MonoBehaviour
 
     void PoliceDie() {
 
-      // The policeman is killed at the timed moment only if Gun.ShotResult is 0 and the player is alive.
+      // The policeman is killed at the timed moment only if Gun.ShotResult is 0 and the player is
+      // alive.
       if(Gun.ShotResult == 0 && PlayerHealth > 0) {
 
 

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// A level's failure timer, enabled when the briefing is dismissed: after FailTime seconds, if the
-/// target is still there and Gun.ShotResult says it was not shot, the target gets away and the level fails.
+/// target is still there and Gun.ShotResult says it was not shot, the target gets away and the
+/// level fails.
 /// </summary>
 public class Level2FailDueToLostTarget : MonoBehaviour
 {

@@ -9,8 +9,8 @@ public class Level31Work : MonoBehaviour
     void Start()
     {
 
-        // At 58 s, with Gun.ShotResult still 0, the route switches; the mission fails at 68 s if it is
-        // still 0.
+        // At 58 s, with Gun.ShotResult still 0, the route switches; the mission fails at 68 s if it
+        // is still 0.
         Invoke("DoWork", 58f);
 
     }

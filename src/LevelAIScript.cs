@@ -116,8 +116,8 @@ public class LevelAIScript : MonoBehaviour
 	{
 		if(Gun.ShotResult==0)
 		{
-			// Fail2 checks Gun.InnocentShot, not ShotResult. Scheduling it depends on ShotResult being 0 now, and
-			// failing depends on InnocentShot being 0 after 0.1 s.
+			// Fail2 checks Gun.InnocentShot, not ShotResult. Scheduling it depends on ShotResult
+			// being 0 now, and failing depends on InnocentShot being 0 after 0.1 s.
 			Invoke("Fail2",0.1f);
 		}
 
@@ -324,8 +324,8 @@ public class LevelAIScript : MonoBehaviour
 		Paths.transform.GetChild(2).gameObject.GetComponent<BGCcCursorChangeLinear>().OverflowControl = BGCcCursorChangeLinear.OverflowControlEnum.PingPong;
 
 		Invoke("Level13_3", 0.1f);
-		// The runners resume, now reversed, only when Gun.ShotResult is not 4 at the five-second mark.
-		// Otherwise every path stays disabled.
+		// The runners resume, now reversed, only when Gun.ShotResult is not 4 at the five-second
+		// mark. Otherwise every path stays disabled.
 		if(Gun.ShotResult != 4)
 		{
 			for(int i=0; i<=Paths.transform.childCount-1; i++)
@@ -382,8 +382,8 @@ public class LevelAIScript : MonoBehaviour
 		GameObject Characters = GameObject.Find("Characters");
 		Characters.transform.GetChild(0).gameObject.GetComponent<Animator>().SetBool("Run", true);
 
-		 // Path 0 was skipped in Level14, so character 0 moves along it only when Gun.ShotResult is not
-		 // 1 after the laptop closes.
+		 // Path 0 was skipped in Level14, so character 0 moves along it only when Gun.ShotResult is
+		 // not 1 after the laptop closes.
 		 if(Gun.ShotResult !=1)
 		{
 			Paths.transform.GetChild(0).gameObject.SetActive(true);

@@ -17,7 +17,8 @@ public class bullet_follow_camera : MonoBehaviour
 
     void Start()
     {
-        // Level 0 overrides the inspector offset. next_x, next_y and next_z copy whichever offset applies.
+        // Level 0 overrides the inspector offset. next_x, next_y and next_z copy whichever offset
+        // applies.
         if (PlayerPrefs.GetInt("level_num") == 0)
         {
             xVal = -0.75f;

@@ -190,8 +190,8 @@ public class gun_upgrade : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// part_index is lowered before showing. With 3 parts and part_index left at 3 by Start, the first press
-	/// shows index 2.
+	/// part_index is lowered before showing. With 3 parts and part_index left at 3 by Start, the
+	/// first press shows index 2.
 	/// </summary>
 	public void Left_Parts(){
 		if (part_index > 0) {
@@ -426,8 +426,8 @@ public class gun_upgrade : MonoBehaviour {
 		{
 			Left_gun();
 		}
-		// These are separate ifs, but parts_loaded lets only the first matching block load part_index. It stays
-		// latched until parts_loaded is reset to false, for example by Start.
+		// These are separate ifs, but parts_loaded lets only the first matching block load
+		// part_index. It stays latched until parts_loaded is reset to false, for example by Start.
 		if (follow_camera.scope_bool) {
 			if (!parts_loaded) {
 					part_index = scope.Length;
